@@ -1,0 +1,7 @@
+namespace QUALERIO.Mobile.Interfaces
+{
+    public interface IDismissKeyboard
+    {
+        void DismissKeyboard();
+    }
+}

@@ -1,0 +1,8 @@
+namespace QUALERIO.Mobile.Interfaces
+{
+    public interface IStatusBarStyleManager
+    {
+        void SetLightTheme();
+        void SetDarkTheme();
+    }
+}

@@ -1,0 +1,8 @@
+namespace QUALERIO.Mobile.ViewModels.Offers
+{
+    public interface IUIService
+    {
+        void ScrollToTop();
+        void FinaliseUI();
+    }
+}

@@ -1,0 +1,14 @@
+namespace QUALERIO.Mobile.Views.Cells
+{
+    using Xamarin.Forms.Xaml;
+
+    [XamlFilePath("Views/Cells/KeyValueCell.xaml")]
+    public partial class KeyValueCell : BaseCell
+    {
+        public KeyValueCell()
+        {
+            // Builds the row from the XAML; its bindings read the row item.
+            InitializeComponent();
+        }
+    }
+}

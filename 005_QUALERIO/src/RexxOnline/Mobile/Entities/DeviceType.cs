@@ -1,0 +1,17 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name="DeviceType", Namespace="http://schemas.datacontract.org/2004/07/QUALERIO.RexxOnline.Mobile.Entities")]
+    public enum DeviceType
+    {
+        [EnumMember]
+        NotSet,
+        [EnumMember]
+        iOS,
+        [EnumMember]
+        Android
+    }
+}

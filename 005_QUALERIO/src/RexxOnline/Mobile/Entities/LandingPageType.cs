@@ -1,0 +1,15 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name="LandingPageType", Namespace="http://schemas.datacontract.org/2004/07/QUALERIO.RexxOnline.Mobile.Entities")]
+    public enum LandingPageType
+    {
+        [EnumMember]
+        Default = 1,
+        [EnumMember]
+        Paywith
+    }
+}

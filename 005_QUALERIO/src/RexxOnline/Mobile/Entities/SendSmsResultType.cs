@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name="SendSmsResultType", Namespace="http://schemas.datacontract.org/2004/07/QUALERIO.RexxOnline.Mobile.Entities")]
+    public enum SendSmsResultType
+    {
+        [EnumMember]
+        NotSet,
+        [EnumMember]
+        Sent,
+        [EnumMember]
+        NoAccount,
+        [EnumMember]
+        InvalidNumber,
+        [EnumMember]
+        InternalError,
+        [EnumMember]
+        NotAuthorised,
+        [EnumMember]
+        MobileNotRegistered
+    }
+}

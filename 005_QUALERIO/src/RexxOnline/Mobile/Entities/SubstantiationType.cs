@@ -1,0 +1,17 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name="SubstantiationType", Namespace="http://schemas.datacontract.org/2004/07/QUALERIO.RexxOnline.Mobile.Entities")]
+    public enum SubstantiationType
+    {
+        [EnumMember]
+        NoSet,
+        [EnumMember]
+        Substantiation,
+        [EnumMember]
+        SupportingDocument
+    }
+}

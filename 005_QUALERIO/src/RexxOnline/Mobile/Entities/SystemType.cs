@@ -1,0 +1,19 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name="SystemType", Namespace="http://schemas.datacontract.org/2004/07/QUALERIO.RexxOnline.Mobile.Entities")]
+    public enum SystemType
+    {
+        [EnumMember]
+        NotSet,
+        [EnumMember]
+        Comet,
+        [EnumMember]
+        VMS,
+        [EnumMember]
+        Sherlock
+    }
+}

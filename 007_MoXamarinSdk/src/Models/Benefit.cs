@@ -1,0 +1,11 @@
+namespace MoXamarinSdk.Models
+{
+    /// <summary>
+    /// Benefit categories used to filter offers.
+    /// </summary>
+    public enum Benefit
+    {
+		LivingExpenses,
+		MealsAndEntertainment
+    }
+}
