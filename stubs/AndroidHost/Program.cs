@@ -1,0 +1,126 @@
+// The launcher's console: starts the app as Android does and shows its current page as text; reads tap/type/pick/back/quit.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+
+namespace AndroidHost
+{
+    static class Program
+    {
+        // The Preferences keys that hold the back end's base address. The back-end issue names them; until then --backend
+        // has nothing to set.
+        static readonly string[] BackendAddressKeys = { };
+
+        const string AppAssembly = "QUALERIO.Mobile.Droid";
+
+        const string Usage = @"usage: dotnet run --project stubs/AndroidHost -- [options]
+  --data <folder>          the app's data folder (Preferences, SecureStorage, Application.Properties); default ./androidhost-data
+  --pref key=value         sets a Preference before the start (repeatable)
+  --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5000
+  --offline                starts with no network
+commands: tap N | type N text | pick N item | back | show | quit";
+
+        static int Main(string[] args)
+        {
+            string data = "androidhost-data";
+            var preferences = new Dictionary<string, string>();
+            bool offline = false;
+            for (int i = 0; i < args.Length; i++)
+            {
+                switch (args[i])
+                {
+                    case "--data" when i + 1 < args.Length:
+                        data = args[++i];
+                        break;
+                    case "--pref" when i + 1 < args.Length && args[i + 1].Contains('='):
+                        var pair = args[++i].Split('=', 2);
+                        preferences[pair[0]] = pair[1];
+                        break;
+                    case "--backend" when i + 1 < args.Length:
+                        var address = args[++i];
+                        if (BackendAddressKeys.Length == 0)
+                            Console.Error.WriteLine("--backend: no Preferences key for the back end's address is known yet; use --pref.");
+                        foreach (var key in BackendAddressKeys)
+                            preferences[key] = address;
+                        break;
+                    case "--offline":
+                        offline = true;
+                        break;
+                    default:
+                        Console.Error.WriteLine(Usage);
+                        return 2;
+                }
+            }
+
+            Assembly app;
+            try
+            {
+                app = Assembly.Load(AppAssembly);
+            }
+            catch (FileNotFoundException)
+            {
+                Console.WriteLine($"{AppAssembly} (004, the Android head) is not built into the launcher yet: there is no app to start.");
+                return 0;
+            }
+            var activity = AndroidDevice.FindLauncherActivity(app);
+            if (activity == null)
+            {
+                Console.WriteLine($"{AppAssembly} has no [Activity(MainLauncher = true)].");
+                return 0;
+            }
+
+            using (var device = AndroidDevice.Start(data, preferences, offline))
+            {
+                device.Launch(activity);
+                Console.Write(device.Render());
+                string line;
+                while (!device.Finished && (line = Prompt()) != null)
+                {
+                    var parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+                    if (parts.Length == 0)
+                        continue;
+                    try
+                    {
+                        switch (parts[0])
+                        {
+                            case "tap" when parts.Length >= 2:
+                                device.Tap(int.Parse(parts[1]));
+                                break;
+                            case "type" when parts.Length >= 2:
+                                device.Type(int.Parse(parts[1]), parts.Length > 2 ? parts[2] : "");
+                                break;
+                            case "pick" when parts.Length == 3:
+                                device.Pick(int.Parse(parts[1]), parts[2]);
+                                break;
+                            case "back":
+                                device.Back();
+                                break;
+                            case "show":
+                                break;
+                            case "quit":
+                                device.Quit();
+                                break;
+                            default:
+                                Console.WriteLine("commands: tap N | type N text | pick N item | back | show | quit");
+                                continue;
+                        }
+                    }
+                    catch (Exception e) when (e is InvalidOperationException || e is ArgumentException || e is FormatException)
+                    {
+                        Console.WriteLine("! " + e.Message);
+                    }
+                    if (!device.Finished)
+                        Console.Write(device.Render());
+                }
+            }
+            return 0;
+        }
+
+        static string Prompt()
+        {
+            Console.Write("> ");
+            return Console.ReadLine();
+        }
+    }
+}

@@ -1,0 +1,198 @@
+// Stand-in for Forms' Android Platform: the part of the renderers that the app feels without a device. It shows pages
+// (Appearing/Disappearing, IsPlatformEnabled), holds the dialog the app asked for, handles the back key and opened links.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Android.OS;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public sealed class Platform
+    {
+        List<Page> _shown = new List<Page>();
+        readonly List<Uri> _openedUris = new List<Uri>();
+
+        internal Platform(FormsAppCompatActivity activity, Application application)
+        {
+            Activity = activity;
+            Application = application;
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (sender, args) => Popup = new Popup(this, args));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (sender, args) => Popup = new Popup(this, args));
+            MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (sender, args) => Popup = new Popup(this, args));
+            application.PropertyChanged += OnApplicationPropertyChanged;
+            Looper.MainLooper.Idle += UpdateShownPages;
+        }
+
+        /// <summary>The platform of the activity that loaded the application last.</summary>
+        public static Platform Current { get; internal set; }
+
+        public FormsAppCompatActivity Activity { get; }
+
+        public Application Application { get; }
+
+        /// <summary>The dialog the app shows (alert, action sheet or prompt), until the user answers it.</summary>
+        public Popup Popup { get; private set; }
+
+        /// <summary>The pages on screen, from the root (a modal page or MainPage) down to the innermost page shown.</summary>
+        public IReadOnlyList<Page> ShownPages => _shown;
+
+        /// <summary>Links the app asked the system to open (Device.OpenUri).</summary>
+        public IReadOnlyList<Uri> OpenedUris => _openedUris;
+
+        public bool QuitRequested { get; private set; }
+
+        internal void Detach()
+        {
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+            MessagingCenter.Unsubscribe<Page, PromptArguments>(this, Page.PromptSignalName);
+            Application.PropertyChanged -= OnApplicationPropertyChanged;
+            Looper.MainLooper.Idle -= UpdateShownPages;
+        }
+
+        void OnApplicationPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(Application.MainPage))
+                UpdateShownPages();
+        }
+
+        internal void OpenUri(Uri uri) => _openedUris.Add(uri);
+
+        internal void Quit() => QuitRequested = true;
+
+        internal void ClosePopup(Popup popup)
+        {
+            if (Popup == popup)
+                Popup = null;
+        }
+
+        /// <summary>
+        /// Works out which pages are on screen now and tells the pages that left and came (Disappearing, then Appearing),
+        /// as the page renderers do when they are detached from and attached to the window.
+        /// </summary>
+        public void UpdateShownPages()
+        {
+            var now = new List<Page>();
+            var root = Application.NavigationProxy.ModalStack.LastOrDefault() ?? Application.MainPage;
+            AddShown(root, now);
+            var gone = _shown.Where(p => !now.Contains(p)).Reverse().ToList();
+            _shown = now;
+            foreach (var page in gone)
+                page.SendDisappearing();
+            foreach (var page in now)
+            {
+                page.IsPlatformEnabled = true;
+                page.SendAppearing();
+            }
+        }
+
+        static void AddShown(Page page, List<Page> shown)
+        {
+            if (page == null)
+                return;
+            shown.Add(page);
+            switch (page)
+            {
+                case NavigationPage navigation:
+                    AddShown(navigation.CurrentPage, shown);
+                    break;
+                case FlyoutPage flyout: // MasterDetailPage too
+                    AddShown(flyout.Flyout, shown);
+                    AddShown(flyout.Detail, shown);
+                    break;
+                case TabbedPage tabbed:
+                    AddShown(tabbed.CurrentPage, shown);
+                    break;
+                case CarouselPage carousel:
+                    AddShown(carousel.CurrentPage, shown);
+                    break;
+            }
+        }
+
+        /// <summary>Android's back key: a dialog is cancelled, else the top modal or MainPage handles it, else the top modal is popped.</summary>
+        public bool SendBackButtonPressed()
+        {
+            if (Popup != null)
+            {
+                Popup.Cancel();
+                return true;
+            }
+            var modals = Application.NavigationProxy.ModalStack;
+            var root = modals.LastOrDefault() ?? Application.MainPage;
+            if (root == null)
+                return false;
+            if (root.SendBackButtonPressed())
+                return true;
+            if (modals.Count > 0)
+            {
+                Application.MainPage.Navigation.PopModalAsync();
+                return true;
+            }
+            return false;
+        }
+    }
+
+    public enum PopupKind
+    {
+        Alert,
+        ActionSheet,
+        Prompt
+    }
+
+    /// <summary>A dialog the app asked for; the user answers it by choosing one of its buttons.</summary>
+    public sealed class Popup
+    {
+        readonly Platform _platform;
+        readonly Action<string, string> _answer;
+
+        internal Popup(Platform platform, AlertArguments args)
+        {
+            _platform = platform;
+            Kind = PopupKind.Alert;
+            Title = args.Title;
+            Message = args.Message;
+            Buttons = new[] { args.Accept, args.Cancel }.Where(b => b != null).ToList();
+            _answer = (button, text) => args.SetResult(button != null && button == args.Accept);
+        }
+
+        internal Popup(Platform platform, ActionSheetArguments args)
+        {
+            _platform = platform;
+            Kind = PopupKind.ActionSheet;
+            Title = args.Title;
+            Buttons = (args.Buttons ?? Enumerable.Empty<string>()).Concat(new[] { args.Destruction, args.Cancel }).Where(b => b != null).ToList();
+            _answer = (button, text) => args.SetResult(button ?? args.Cancel);
+        }
+
+        internal Popup(Platform platform, PromptArguments args)
+        {
+            _platform = platform;
+            Kind = PopupKind.Prompt;
+            Title = args.Title;
+            Message = args.Message;
+            Placeholder = args.Placeholder;
+            Text = args.InitialValue;
+            Buttons = new[] { args.Accept, args.Cancel }.Where(b => b != null).ToList();
+            _answer = (button, text) => args.SetResult(button != null && button == args.Accept ? text : null);
+        }
+
+        public PopupKind Kind { get; }
+        public string Title { get; }
+        public string Message { get; }
+        public string Placeholder { get; }
+        public IReadOnlyList<string> Buttons { get; }
+
+        /// <summary>The prompt's text field.</summary>
+        public string Text { get; set; }
+
+        public void Choose(string button)
+        {
+            _platform.ClosePopup(this);
+            _answer(button, Text);
+        }
+
+        public void Cancel() => Choose(null);
+    }
+}
