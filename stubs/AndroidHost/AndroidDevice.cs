@@ -138,7 +138,7 @@ namespace AndroidHost
             while (watch.Elapsed < limit)
             {
                 bool waitingForUser = Platform?.Popup != null;
-                if (_looper.IsIdle(TimeSpan.FromSeconds(1), countAsyncVoid: !waitingForUser) && HttpActivity.InFlight == 0)
+                if (_looper.IsIdle(TimeSpan.FromSeconds(1), countAsyncVoid: !waitingForUser) && HttpActivity.InFlight == 0 && _webViews.Loading == 0)
                 {
                     if (++quiet >= 3)
                         return true;

@@ -1,6 +1,4 @@
-// Counts the app's HTTP requests in flight (from .NET's HttpClient diagnostics), so "idle" also means no reply is awaited.
-using System;
-using System.Collections.Generic;
+// Counts the app's HTTP requests in flight (from HttpClient's "System.Net.Http" activities), so "idle" also means no reply is awaited.
 using System.Diagnostics;
 using System.Threading;
 
@@ -9,40 +7,22 @@ namespace AndroidHost
     static class HttpActivity
     {
         static int _inFlight;
-        static int _started;
+        static ActivityListener _listener;
 
         public static int InFlight => Volatile.Read(ref _inFlight);
 
         public static void Start()
         {
-            if (Interlocked.Exchange(ref _started, 1) == 0)
-                DiagnosticListener.AllListeners.Subscribe(new Listeners());
-        }
-
-        sealed class Listeners : IObserver<DiagnosticListener>
-        {
-            public void OnNext(DiagnosticListener listener)
+            if (_listener != null)
+                return;
+            _listener = new ActivityListener
             {
-                if (listener.Name == "HttpHandlerDiagnosticListener")
-                    listener.Subscribe(new Events(), name => name == "System.Net.Http.HttpRequestOut" || name.StartsWith("System.Net.Http.HttpRequestOut."));
-            }
-
-            public void OnCompleted() { }
-            public void OnError(Exception error) { }
-        }
-
-        sealed class Events : IObserver<KeyValuePair<string, object>>
-        {
-            public void OnNext(KeyValuePair<string, object> value)
-            {
-                if (value.Key == "System.Net.Http.HttpRequestOut.Start")
-                    Interlocked.Increment(ref _inFlight);
-                else if (value.Key == "System.Net.Http.HttpRequestOut.Stop")
-                    Interlocked.Decrement(ref _inFlight);
-            }
-
-            public void OnCompleted() { }
-            public void OnError(Exception error) { }
+                ShouldListenTo = source => source.Name == "System.Net.Http",
+                Sample = (ref ActivityCreationOptions<ActivityContext> options) => ActivitySamplingResult.PropagationData,
+                ActivityStarted = activity => { if (activity.OperationName == "System.Net.Http.HttpRequestOut") Interlocked.Increment(ref _inFlight); },
+                ActivityStopped = activity => { if (activity.OperationName == "System.Net.Http.HttpRequestOut") Interlocked.Decrement(ref _inFlight); }
+            };
+            ActivitySource.AddActivityListener(_listener);
         }
     }
 }

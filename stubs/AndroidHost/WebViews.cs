@@ -24,7 +24,12 @@ namespace AndroidHost
             public string Status = "loading";
         }
 
+        int _loading;
+
         public WebViews(AndroidDevice device) { _device = device; }
+
+        /// <summary>Pages being fetched now.</summary>
+        public int Loading => _loading;
 
         public string Describe(WebView web)
         {
@@ -58,7 +63,13 @@ namespace AndroidHost
                 {
                     state.RequestedUrl = source.Url;
                     state.Status = "loading";
-                    _ = Load(web, state, source.Url);
+                    _loading++;
+                    Load(web, state, source.Url).ContinueWith(t =>
+                    {
+                        _loading--;
+                        if (t.IsFaulted)
+                            state.Status = "error: " + t.Exception.GetBaseException().Message;
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
                 }
                 return;
             }
@@ -68,7 +79,9 @@ namespace AndroidHost
 
         async Task Load(WebView web, State state, string url)
         {
-            for (int hop = 0; hop < 20 && state.RequestedUrl == url; hop++)
+            var requested = url;
+            // Each redirect is one hop; a new URL from the app ends this load.
+            for (int hop = 0; hop < 20 && state.RequestedUrl == requested; hop++)
             {
                 var navigating = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url);
                 web.SendNavigating(navigating);

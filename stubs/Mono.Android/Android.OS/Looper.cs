@@ -63,9 +63,11 @@ namespace Android.OS
                             break;
                         }
                         var wait = looper.NextDelay();
+                        looper._running = 1;
                         Monitor.Exit(looper._gate);
                         try { looper.Idle?.Invoke(); }
-                        finally { Monitor.Enter(looper._gate); }
+                        catch (Exception e) { Console.Error.WriteLine("Unhandled exception in an idle handler: " + e); }
+                        finally { Monitor.Enter(looper._gate); looper._running = 0; }
                         if (looper._queue.Count == 0 && !looper._quit)
                             Monitor.Wait(looper._gate, wait);
                     }
