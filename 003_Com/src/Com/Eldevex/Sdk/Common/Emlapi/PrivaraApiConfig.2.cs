@@ -60,7 +60,7 @@ namespace Com.Eldevex.Sdk.Common.Emlapi
         static IntPtr Validate(IntPtr handle)
         {
             if (!global::Android.Runtime.JNIEnv.IsInstanceOf(handle, java_class_ref))
-                throw new InvalidCastException($"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle)}' to type '{@"com.eldevex.sdk.common.emlapi.PrivaraApiConfig"}'.");
+                throw new InvalidCastException($"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle))}' to type '{@"com.eldevex.sdk.common.emlapi.PrivaraApiConfig"}'.");
             return handle;
         }
 
