@@ -23,7 +23,8 @@ namespace Privara.Sdk
 	{
 		Beta,
 		PreProd,
-		Prod
+		Prod,
+		Staging
 	}
 
     /// <summary>

@@ -152,6 +152,24 @@ namespace Privara.Sdk
     }
 
 
+    /// <summary>
+    /// The account's free-text slots: two integers and eight strings whose meaning the card program defines.
+    /// </summary>
+    public interface IFreeText
+    {
+		int Int1 { get; }
+		int Int2 { get; }
+		string Text1 { get; }
+		string Text2 { get; }
+		string Text3 { get; }
+		string Text4 { get; }
+		string Text5 { get; }
+		string Text6 { get; }
+		string Text7 { get; }
+		string Text8 { get; }
+    }
+
+
     public interface IPassport
     {
 		DateTime? Expiry { get; }

@@ -135,8 +135,8 @@ namespace Privara.Sdk
         public override async Task<IAccountSummary> GetAccountSummary(ICard card)
         {
             Init();
-            var t = new TaskCompletionSource<Privara.Android.Entity.IAccountSummaryEntity>();
-            _privara.GetAccountSummary(CardMapper.Map(card)).Subscribe(new SingleCompletionWrapper<Privara.Android.Entity.IAccountSummaryEntity>(t));
+            var t = new TaskCompletionSource<global::Privara.Android.Entity.IAccountSummaryEntity>();
+            _privara.GetAccountSummary(CardMapper.Map(card)).Subscribe(new SingleCompletionWrapper<global::Privara.Android.Entity.IAccountSummaryEntity>(t));
             var summary = await t.Task;
 
             return AccountSummaryMapper.Map(summary);
@@ -145,8 +145,8 @@ namespace Privara.Sdk
         public override async Task<IAccountDetails> GetAccountDetails(ICard card, bool withClient, bool withFreeText)
         {
             Init();
-            var t = new TaskCompletionSource<Privara.Android.Entity.IAccountDetailsEntity>();
-            _privara.GetAccountDetails(CardMapper.Map(card), withClient, withFreeText).Subscribe(new SingleCompletionWrapper<Privara.Android.Entity.IAccountDetailsEntity>(t));
+            var t = new TaskCompletionSource<global::Privara.Android.Entity.IAccountDetailsEntity>();
+            _privara.GetAccountDetails(CardMapper.Map(card), withClient, withFreeText).Subscribe(new SingleCompletionWrapper<global::Privara.Android.Entity.IAccountDetailsEntity>(t));
             var model = await t.Task;
 
             return AccountDetailsMapper.Map(model);
@@ -155,9 +155,9 @@ namespace Privara.Sdk
         public override async Task<ITransactions> GetTransactions(ICard card, int offset, int limit, DateTime startDate, DateTime endDate, bool includeDiscount = false)
         {
             Init();
-            var t = new TaskCompletionSource<Privara.Android.Entity.ITransactionsEntity>();
+            var t = new TaskCompletionSource<global::Privara.Android.Entity.ITransactionsEntity>();
             _privara.GetTransactionHistory(CardMapper.Map(card), offset, limit, DateMapper.Map(startDate), DateMapper.Map(endDate),
-                includeDiscount).Subscribe(new SingleCompletionWrapper<Privara.Android.Entity.ITransactionsEntity>(t));
+                includeDiscount).Subscribe(new SingleCompletionWrapper<global::Privara.Android.Entity.ITransactionsEntity>(t));
             var model = await t.Task;
 
             return TransactionsMapper.Map(model);
@@ -287,8 +287,8 @@ namespace Privara.Sdk
         public override async Task<ICardNotPresentDetails> GetCardNotPresentDetails(ICard card)
         {
             Init();
-            var t = new TaskCompletionSource<Privara.Android.Entity.IDipEntity>();
-            _privara.GetAccountSummary(CardMapper.Map(card)).Subscribe(new SingleCompletionWrapper<Privara.Android.Entity.IDipEntity>(t));
+            var t = new TaskCompletionSource<global::Privara.Android.Entity.IDipEntity>();
+            _privara.GetAccountSummary(CardMapper.Map(card)).Subscribe(new SingleCompletionWrapper<global::Privara.Android.Entity.IDipEntity>(t));
             var summary = await t.Task;
 
             return DipMapper.Map(summary);
