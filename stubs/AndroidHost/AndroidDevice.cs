@@ -11,6 +11,7 @@ using Android.OS;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using Application = Xamarin.Forms.Application;
 using FormsPlatform = Xamarin.Forms.Platform.Android.Platform;
 
 namespace AndroidHost
