@@ -65,9 +65,20 @@ namespace AndroidHost
         public bool Finished { get; private set; }
 
         /// <summary>The activity marked [Activity(MainLauncher = true)] in the assembly, or null.</summary>
-        public static Type FindLauncherActivity(Assembly assembly) =>
-            assembly.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
+        public static Type FindLauncherActivity(Assembly assembly)
+        {
+            Type[] types;
+            try
+            {
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types.Where(t => t != null).ToArray();
+            }
+            return types.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
                 && t.GetCustomAttributes<ActivityAttribute>(false).Any(a => a.MainLauncher));
+        }
 
         /// <summary>As Android starts an app: creates the activity, then OnCreate, OnStart and OnResume on the main thread.</summary>
         public Activity Launch(Type activityType)

@@ -60,13 +60,13 @@ commands: tap N | type N text | pick N item | back | show | quit";
             }
             catch (FileNotFoundException)
             {
-                Console.WriteLine($"{AppAssembly} (004, the Android head) is not built into the launcher yet: there is no app to start.");
+                Console.WriteLine($"{AppAssembly} (004, the Android head) is not built: there is no app to start.");
                 return 0;
             }
             var activity = AndroidDevice.FindLauncherActivity(app);
             if (activity == null)
             {
-                Console.WriteLine($"{AppAssembly} has no [Activity(MainLauncher = true)].");
+                Console.WriteLine($"{AppAssembly} has no [Activity(MainLauncher = true)] yet (MainActivity is left out of the build until App exists): there is no app to start.");
                 return 0;
             }
 
