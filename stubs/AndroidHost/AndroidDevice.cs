@@ -80,11 +80,13 @@ namespace AndroidHost
                 && t.GetCustomAttributes<ActivityAttribute>(false).Any(a => a.MainLauncher));
         }
 
-        /// <summary>As Android starts an app: creates the activity, then OnCreate, OnStart and OnResume on the main thread.</summary>
+        /// <summary>As Android starts an app: the application context, the activity, then OnCreate, OnStart and OnResume on the main thread.</summary>
         public Activity Launch(Type activityType)
         {
             OnMain(() =>
             {
+                if (Android.App.Application.Context == null)
+                    Android.App.Application.Context = new Android.App.Application();
                 Activity = (Activity)Activator.CreateInstance(activityType);
                 Activity.PerformCreate(null);
                 Activity.PerformStart();
@@ -150,7 +152,8 @@ namespace AndroidHost
             while (watch.Elapsed < limit)
             {
                 bool waitingForUser = Platform?.Popup != null;
-                if (_looper.IsIdle(TimeSpan.FromSeconds(1), countAsyncVoid: !waitingForUser) && HttpActivity.InFlight == 0 && _webViews.Loading == 0)
+                // Work the app has timed to run within two seconds (a progress pause before the next page) is waited for.
+                if (_looper.IsIdle(TimeSpan.FromSeconds(2), countAsyncVoid: !waitingForUser) && HttpActivity.InFlight == 0 && _webViews.Loading == 0)
                 {
                     if (++quiet >= 3)
                         return true;

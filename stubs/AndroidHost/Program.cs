@@ -8,16 +8,20 @@ namespace AndroidHost
 {
     static class Program
     {
-        // The Preferences keys that hold the back end's base address. The back-end issue names them; until then --backend
-        // has nothing to set.
-        static readonly string[] BackendAddressKeys = { };
+        // The Preferences the app reads the back end's addresses from (the back-end issue names them), from --backend's
+        // base address. WPSEndpoint and MigrationUri (SecureStorage) go here too once the back end serves them.
+        static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
+        {
+            baseAddress = baseAddress.TrimEnd('/');
+            yield return new KeyValuePair<string, string>("QUALERIOWebServiceUri", baseAddress + "/MFEvrarex/{0}.svc/{1}");
+        }
 
         const string AppAssembly = "QUALERIO.Mobile.Droid";
 
         const string Usage = @"usage: dotnet run --project stubs/AndroidHost -- [options]
   --data <folder>          the app's data folder (Preferences, SecureStorage, Application.Properties); default ./androidhost-data
   --pref key=value         sets a Preference before the start (repeatable)
-  --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5000
+  --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5080
   --offline                starts with no network
 commands: tap N | type N text | pick N item | back | show | quit";
 
@@ -38,11 +42,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
                         preferences[pair[0]] = pair[1];
                         break;
                     case "--backend" when i + 1 < args.Length:
-                        var address = args[++i];
-                        if (BackendAddressKeys.Length == 0)
-                            Console.Error.WriteLine("--backend: no Preferences key for the back end's address is known yet; use --pref.");
-                        foreach (var key in BackendAddressKeys)
-                            preferences[key] = address;
+                        foreach (var setting in BackendPreferences(args[++i]))
+                            preferences[setting.Key] = setting.Value;
                         break;
                     case "--offline":
                         offline = true;

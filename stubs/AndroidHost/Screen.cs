@@ -67,6 +67,10 @@ namespace AndroidHost
             if (modal > 0)
                 _text.Append("  (modal)");
             _text.AppendLine();
+            // The drawer's menu button (a MasterDetailPage is a FlyoutPage).
+            var drawer = shown.OfType<FlyoutPage>().LastOrDefault();
+            if (drawer != null && !drawer.IsPresented)
+                Add("toolbar", "[menu]", drawer, 0, tap: () => drawer.IsPresented = true);
             foreach (var item in page.ToolbarItems)
                 Add("toolbar", $"[{item.Text}]", item, 0, tap: ((IMenuItemController)item).Activate);
             if (page is ContentPage content)
