@@ -25,11 +25,26 @@ namespace AndroidHost
         readonly WebViews _webViews;
         bool _disposed;
 
+        readonly List<Exception> _errors = new List<Exception>();
+
         AndroidDevice(Looper looper)
         {
             _looper = looper;
             _webViews = new WebViews(this);
             _looper.Idle += _webViews.LoadChangedSources;
+            _looper.UnhandledException += OnUnhandledException;
+        }
+
+        /// <summary>What the app threw on the main thread and left unhandled (on a phone, each would end the app).</summary>
+        public IReadOnlyList<Exception> Errors
+        {
+            get { lock (_errors) return _errors.ToList(); }
+        }
+
+        void OnUnhandledException(Exception e)
+        {
+            lock (_errors)
+                _errors.Add(e);
         }
 
         /// <summary>Set on the way in: the app's data folder, its Preferences and the network state.</summary>
@@ -235,6 +250,7 @@ namespace AndroidHost
             finally
             {
                 _looper.Idle -= _webViews.LoadChangedSources;
+                _looper.UnhandledException -= OnUnhandledException;
                 OneDevice.Release();
             }
         }

@@ -74,6 +74,9 @@ commands: tap N | type N text | pick N item | back | show | quit";
             using (var device = AndroidDevice.Start(data, preferences, offline))
             {
                 device.Launch(activity);
+                int shownErrors = 0;
+                for (; shownErrors < device.Errors.Count; shownErrors++)
+                    Console.WriteLine("! the app threw on the main thread: " + device.Errors[shownErrors]);
                 Console.Write(device.Render());
                 string line;
                 while (!device.Finished && (line = Prompt()) != null)
@@ -111,6 +114,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
                     {
                         Console.WriteLine("! " + e.Message);
                     }
+                    for (; shownErrors < device.Errors.Count; shownErrors++)
+                        Console.WriteLine("! the app threw on the main thread: " + device.Errors[shownErrors]);
                     if (!device.Finished)
                         Console.Write(device.Render());
                 }

@@ -161,6 +161,11 @@ namespace AndroidHost
                     Add("entry", $"editor \"{editor.Text}\" ({editor.Placeholder})" + Disabled(editor), editor, depth,
                         tap: () => Focus(editor), type: t => TypeInto(editor, Editor.TextProperty, t));
                     return;
+                case RefreshView refresh when refresh.IsEnabled && !absorbed:
+                    // Pulling the list down.
+                    Add("tap", refresh.IsRefreshing ? "(refreshing)" : "[pull to refresh]", refresh, depth,
+                        tap: () => ((IElementController)refresh).SetValueFromRenderer(RefreshView.IsRefreshingProperty, true));
+                    break;
                 case SearchBar search:
                     Add("entry", $"search \"{search.Text}\" ({search.Placeholder})", search, depth,
                         type: t => { TypeInto(search, SearchBar.TextProperty, t); search.OnSearchButtonPressed(); });
@@ -398,7 +403,8 @@ namespace AndroidHost
             return null;
         }
 
-        static string Disabled(VisualElement element) => element.IsEnabled ? "" : " (disabled)";
+        static string Disabled(VisualElement element) =>
+            !element.IsEnabled ? " (disabled)" : element is InputView input && input.IsReadOnly ? " (read-only)" : "";
 
         static string Describe(ImageSource source) => source switch
         {
@@ -418,8 +424,8 @@ namespace AndroidHost
 
         static void TypeInto(VisualElement element, BindableProperty textProperty, string text)
         {
-            if (!element.IsEnabled)
-                throw new InvalidOperationException("The field is disabled.");
+            if (!element.IsEnabled || element is InputView input && input.IsReadOnly)
+                throw new InvalidOperationException("The field takes no typing (disabled or read-only).");
             Focus(element);
             ((IElementController)element).SetValueFromRenderer(textProperty, text);
             ((IElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);

@@ -23,6 +23,9 @@ namespace Android.OS
         /// <summary>Raised on the looper's thread each time its queue runs empty (Android's MessageQueue.IdleHandler).</summary>
         public event Action Idle;
 
+        /// <summary>Raised with what posted work threw (an async void handler's exception comes here too).</summary>
+        public event Action<Exception> UnhandledException;
+
         public static Looper MyLooper() => _myLooper;
 
         /// <summary>Makes the calling thread's looper the main one; <see cref="Loop"/> then runs it.</summary>
@@ -78,8 +81,11 @@ namespace Android.OS
                 }
                 catch (Exception e)
                 {
-                    // An unhandled exception on Android's main thread ends the app; here it is reported and the loop goes on.
-                    Console.Error.WriteLine("Unhandled exception on the main thread: " + e);
+                    // An unhandled exception on Android's main thread ends the app; here it is handed to the host and the loop goes on.
+                    if (looper.UnhandledException != null)
+                        looper.UnhandledException(e);
+                    else
+                        Console.Error.WriteLine("Unhandled exception on the main thread: " + e);
                 }
                 finally
                 {

@@ -70,6 +70,7 @@ namespace QUALERIO.Tests.Host
                 Assert.Equal("Holiday card", NicknameActivity.Nickname.Value);
                 Assert.True(NicknameActivity.Nickname.IsValid);
                 Assert.DoesNotContain("cannot be blank", device.Render());
+                Assert.Empty(device.Errors);
             }
         }
     }
