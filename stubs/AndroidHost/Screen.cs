@@ -78,11 +78,19 @@ namespace AndroidHost
             else
                 foreach (var child in ((IElementController)page).LogicalChildren)
                     Visit(child, 0, false);
-            foreach (var uri in platform.OpenedUris)
-                _text.AppendLine($"    (opened in the browser: {uri})");
+            if (platform.OpenedUris.Count > 0)
+                _text.AppendLine($"    (last opened in the browser: {platform.OpenedUris[platform.OpenedUris.Count - 1]})");
             var popup = platform.Popup;
             if (popup != null)
             {
+                // A dialog is modal: the page beneath takes no touch until it is answered.
+                foreach (var item in _items)
+                {
+                    Action blocked = () => throw new InvalidOperationException("A dialog is open: answer it first.");
+                    item.OnTap = item.OnTap == null ? null : blocked;
+                    item.OnType = item.OnType == null ? null : _ => blocked();
+                    item.OnPick = item.OnPick == null ? null : _ => blocked();
+                }
                 _text.AppendLine($"-- {popup.Kind}: {popup.Title} --");
                 if (!string.IsNullOrEmpty(popup.Message))
                     _text.AppendLine("    " + popup.Message);
