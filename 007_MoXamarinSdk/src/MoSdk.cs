@@ -9,6 +9,7 @@ using Com.Eldevex.Merchantoffers.Sdk.Models;
 using Com.Eldevex.Sdk;
 
 using Environment = MoXamarinSdk.Environment;
+using ExternalOfferProvider = MoXamarinSdk.Models.ExternalOfferProvider;
 
 namespace MoXamarinSdk
 {

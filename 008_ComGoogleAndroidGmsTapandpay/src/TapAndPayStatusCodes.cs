@@ -39,7 +39,7 @@ namespace Com.Google.Android.Gms.Tapandpay {
 		protected TapAndPayStatusCodes (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.tapandpay']/class[@name='TapAndPayStatusCodes']/constructor[@name='TapAndPayStatusCodes' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public TapAndPayStatusCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe TapAndPayStatusCodes () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Handle is nonzero only if a Java peer already exists for this object. Creating
 			// another would give one managed wrapper two Java objects.

@@ -298,7 +298,7 @@ namespace Com.Google.Android.Gms.Tapandpay.Quickaccesswallet {
 			internal Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.tapandpay.quickaccesswallet']/class[@name='CardIconMessage']/class[@name='Builder']/constructor[@name='CardIconMessage.Builder' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public Builder () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Builder () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Same guard as the other constructors: if a Java peer already exists, no second
 				// one is created.
