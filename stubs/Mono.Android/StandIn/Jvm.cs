@@ -43,6 +43,7 @@ namespace StandIn
 		static readonly Dictionary<string, JClass> classes = new Dictionary<string, JClass> ();
 		static readonly Dictionary<string, IntPtr> classRefs = new Dictionary<string, IntPtr> ();
 		static readonly Dictionary<string, IntPtr> methodIds = new Dictionary<string, IntPtr> ();
+		static readonly List<string> methodKeys = new List<string> ();
 		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
 		static int scannedCount;
 		static readonly Dictionary<string, List<Type>> registered = new Dictionary<string, List<Type>> ();
@@ -356,8 +357,10 @@ namespace StandIn
 				throw new MissingMethodException ($"java.lang.NoSuchMethodError: no method {name}{signature} in class {c.Name}");
 			var key = name + "." + signature;
 			lock (gate) {
-				if (!methodIds.TryGetValue (key, out var id))
-					methodIds [key] = id = new IntPtr (methodIds.Count + 1);
+				if (!methodIds.TryGetValue (key, out var id)) {
+					methodKeys.Add (key);
+					methodIds [key] = id = new IntPtr (methodKeys.Count);
+				}
 				return id;
 			}
 		}
@@ -365,7 +368,7 @@ namespace StandIn
 		internal static string MethodKey (IntPtr id)
 		{
 			lock (gate)
-				return methodIds.First (p => p.Value == id).Key;
+				return methodKeys [id.ToInt32 () - 1];
 		}
 
 		static MethodBase FindMethod (Type type, string name, string signature)
