@@ -55,6 +55,13 @@ namespace Java.Lang
 
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => Jvm.GetObject<T> (handle, transfer);
 
+		/// <summary>Java's toString of the object behind the peer (a Java string is its own text).</summary>
+		public override string ToString ()
+		{
+			var target = Jvm.Deref (Handle);
+			return target == null || ReferenceEquals (target, this) ? base.ToString () : target.ToString ();
+		}
+
 		public static implicit operator Object (int value) => new Integer (value);
 	}
 
