@@ -1,4 +1,5 @@
 namespace QUALERIO.Mobile.ClaimService {
+    using ClaimService = QUALERIO.RexxOnline.Mobile.Services.ClaimService;
     
     
     /// <remarks/>

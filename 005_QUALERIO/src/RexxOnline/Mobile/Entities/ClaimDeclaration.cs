@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.Serialization;
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [DataContract]
+    public partial class ClaimDeclaration
+    {
+        [DataMember]
+        public string Declaration { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Runtime.Serialization;
+namespace QUALERIO.RexxOnline.Mobile.Entities
+{
+    [DataContract]
+    public partial class ClaimProgressResult
+    {
+    }
+}
