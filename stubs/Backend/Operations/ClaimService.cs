@@ -1,0 +1,10 @@
+// ClaimService of the stand-in back end (SOAP, and REST under ClaimService.svc/REST/Claims/); the claim jobs add its operations.
+namespace Backend
+{
+    public class ClaimService
+    {
+        readonly DataStore store;
+
+        public ClaimService(DataStore store) => this.store = store;
+    }
+}
