@@ -199,7 +199,7 @@ namespace Backend
                 return;
             }
             await Reply(ctx, 200, "application/json; charset=utf-8",
-                op.ReturnType == typeof(void) ? "" : JsonSerializer.Serialize(result, op.ReturnType, Json.Options));
+                op.ReturnType == typeof(void) ? "" : JsonSerializer.Serialize(result, op.ReturnType, Json.Wire));
         }
 
         static async Task Reply(HttpContext ctx, int status, string contentType, string text)

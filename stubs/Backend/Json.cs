@@ -16,9 +16,12 @@ namespace Backend
         /// Names matched case-insensitively; enums as names or numbers; dates as ISO or WCF's "\/Date(ms+zone)\/";
         /// a [DataContract] class shows only its [DataMember]s, as WCF would.
         /// </summary>
-        public static readonly JsonSerializerOptions Options = Create();
+        public static readonly JsonSerializerOptions Options = Create(true);
 
-        static JsonSerializerOptions Create()
+        /// <summary>What the REST services write: the same, with enums as numbers, as WCF writes them.</summary>
+        public static readonly JsonSerializerOptions Wire = Create(false);
+
+        static JsonSerializerOptions Create(bool enumNames)
         {
             var options = new JsonSerializerOptions
             {
@@ -28,7 +31,8 @@ namespace Backend
                 NumberHandling = JsonNumberHandling.AllowReadingFromString,
                 TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { DataContractsOnly } },
             };
-            options.Converters.Add(new JsonStringEnumConverter());
+            if (enumNames)
+                options.Converters.Add(new JsonStringEnumConverter());
             options.Converters.Add(new WcfDateConverter());
             return options;
         }
