@@ -93,6 +93,35 @@ namespace Android.Runtime
 		public object this [int index] => Jvm.PeerFor (Items [index], typeof (Java.Lang.Object));
 	}
 
+	/// <summary>A java.util.List of T as the bindings read one: its items as T (peers for Java objects).</summary>
+	public static class JavaList<T>
+	{
+		public static System.Collections.Generic.IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			try {
+				if (!(Jvm.Deref (handle) is IList items))
+					return null;
+				var result = new System.Collections.Generic.List<T> (items.Count);
+				foreach (var item in items)
+					result.Add ((T) Jvm.ToParameter (item, typeof (T)));
+				return result;
+			} finally {
+				if (transfer != JniHandleOwnership.DoNotTransfer)
+					Jvm.DeleteRef (handle);
+			}
+		}
+
+		public static IntPtr ToLocalJniHandle (System.Collections.Generic.IList<T> items)
+		{
+			if (items == null)
+				return IntPtr.Zero;
+			var list = new System.Collections.Generic.List<object> (items.Count);
+			foreach (var item in items)
+				list.Add (Jvm.ToJava (item));
+			return Jvm.NewRef (list);
+		}
+	}
+
 	[StructLayout (LayoutKind.Explicit, Size = 8)]
 	public struct JValue
 	{
