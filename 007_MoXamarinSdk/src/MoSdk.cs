@@ -314,7 +314,7 @@ namespace MoXamarinSdk
                     BaseAmount = new Currency { amount = (double)nativeTxn.BaseAmount.Amount, currencyCode = nativeTxn.BaseAmount.Code },
                     RunningBalance = new Currency { amount = (double)nativeTxn.RunningBalance.Amount, currencyCode = nativeTxn.RunningBalance.Code },
                     FeeTotal = new Currency { amount = (double)nativeTxn.FeeTotal.Amount, currencyCode = nativeTxn.FeeTotal.Code },
-                    DiscountAmount = new Currency { amount = (double)nativeTxn.DiscountAmount.Amount, currencyCode = nativeTxn.DiscountAmount.Code }
+                    DiscountAmount = nativeTxn.DiscountAmount == null ? null : new Currency { amount = (double)nativeTxn.DiscountAmount.Amount, currencyCode = nativeTxn.DiscountAmount.Code }
                 });
             }
 
