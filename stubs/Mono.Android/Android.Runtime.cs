@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Runtime: JNIEnv and the binding attributes, over the stand-in JVM (StandIn.Jvm).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Java.Interop;
 using StandIn;
@@ -91,6 +92,32 @@ namespace Android.Runtime
 		public int Count => Items.Count;
 
 		public object this [int index] => Jvm.PeerFor (Items [index], typeof (Java.Lang.Object));
+	}
+
+	/// <summary>A java.util.List of T as a binding reads a List return: a managed list of the items' peers.</summary>
+	public static class JavaList<T>
+	{
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			if (handle == IntPtr.Zero)
+				return null;
+			var items = new List<T> ();
+			foreach (var item in (IList) Jvm.Deref (handle))
+				items.Add ((T) Jvm.ToParameter (item, typeof (T)));
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				Jvm.DeleteRef (handle);
+			return items;
+		}
+
+		public static IntPtr ToLocalJniHandle (IList<T> items)
+		{
+			if (items == null)
+				return IntPtr.Zero;
+			var list = new List<object> ();
+			foreach (var item in items)
+				list.Add (Jvm.ToJava (item));
+			return Jvm.NewRef (list);
+		}
 	}
 
 	[StructLayout (LayoutKind.Explicit, Size = 8)]

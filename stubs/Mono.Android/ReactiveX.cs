@@ -147,6 +147,8 @@ namespace ReactiveX
 
 		public static Observable FromArray (params object[] items) => new Observable (() => items);
 
+		public static Observable FromCallable (Func<object> call) => new Observable (() => new [] { call () });
+
 		public static Observable Error (System.Exception throwable) => new Observable (() => throw throwable);
 
 		public void Subscribe (IObserver observer)
