@@ -10,12 +10,12 @@ namespace Privara.Sdk
     public abstract class BasePrivaraSdk
     {
         /// <summary>
-        /// These read-only properties have no setter, so nothing shown assigns them.
+        /// Read-only; the platform implementation reads them from the native library.
         /// </summary>
-        public string Identifier { get; }
-        public string Version { get; }
-        public int ApiVersion { get; }
-        public bool IsLoggedIn { get; }
+        public abstract string Identifier { get; }
+        public abstract string Version { get; }
+        public abstract int ApiVersion { get; }
+        public abstract bool IsLoggedIn { get; }
         public abstract Task SetAuthenticationToken(string token); //Should return task to forward calls
         public abstract Task Logout();
         public abstract Task<IAccountSummary> GetAccountSummary(ICard card);

@@ -95,7 +95,7 @@ namespace Privara.Sdk
         /// Like the other members, this may build the library object on first access and throw if
         /// Init(Activity, Config) has not run.
         /// </summary>
-        public string Identifier
+        public override string Identifier
         {
             get
             {
@@ -104,7 +104,7 @@ namespace Privara.Sdk
             }
         }
 
-        public string Version
+        public override string Version
         {
             get
             {
@@ -113,7 +113,7 @@ namespace Privara.Sdk
             }
         }
 
-        public int ApiVersion
+        public override int ApiVersion
         {
             get
             {
@@ -122,7 +122,7 @@ namespace Privara.Sdk
             }
         }
 
-        public bool IsLoggedIn
+        public override bool IsLoggedIn
         {
             get
             {
@@ -288,7 +288,7 @@ namespace Privara.Sdk
         {
             Init();
             var t = new TaskCompletionSource<global::Privara.Android.Entity.IDipEntity>();
-            _privara.GetAccountSummary(CardMapper.Map(card)).Subscribe(new SingleCompletionWrapper<global::Privara.Android.Entity.IDipEntity>(t));
+            _privara.GetCardNotPresentDetails(CardMapper.Map(card)).Subscribe(new SingleCompletionWrapper<global::Privara.Android.Entity.IDipEntity>(t));
             var summary = await t.Task;
 
             return DipMapper.Map(summary);

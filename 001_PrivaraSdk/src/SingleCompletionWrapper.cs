@@ -8,7 +8,7 @@ using ReactiveX.Disposables;
 namespace Privara.Sdk
 {
     /// <summary>
-    /// Completes a task from an RxJava single; only the three listed entity types are accepted.
+    /// Completes a task from an RxJava single; only the listed entity types are accepted.
     /// </summary>
     class SingleCompletionWrapper<T> : Java.Lang.Object, ISingleObserver where T : IJavaObject
     {
@@ -49,6 +49,11 @@ namespace Privara.Sdk
                      p0 is ITransactionsEntity transactions)
             {
                 _source.SetResult((T) transactions);
+            }
+            else if (type == typeof(IDipEntity) &&
+                     p0 is IDipEntity dip)
+            {
+                _source.SetResult((T) dip);
             }
             else
             {

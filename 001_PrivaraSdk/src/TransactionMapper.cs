@@ -26,7 +26,8 @@ namespace Privara.Sdk
                 ParentId = model.ParentId,
                 RunningBalance = CurrencyMapper.Map(model.RunningBalance),
                 TypeDescription = model.TypeDescription,
-                TypeId = model.TypeId
+                TypeId = model.TypeId,
+                DiscountAmount = CurrencyMapper.Map(model.DiscountAmount)
             };
         }
     }
