@@ -378,8 +378,8 @@ namespace JavaSdks.Pays
 	{
 		static readonly DateTime epoch = new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-		public static Java.Util.Date ToDate (DateTime value) => new Java.Util.Date ((long) (value.ToUniversalTime () - epoch).TotalMilliseconds);
+		public static long Millis (DateTime value) => (long) (value.ToUniversalTime () - epoch).TotalMilliseconds;
 
-		public static DateTime FromDate (Java.Util.Date value) => epoch.AddMilliseconds (value.Time);
+		public static Java.Util.Date ToDate (DateTime value) => new Java.Util.Date (Millis (value));
 	}
 }

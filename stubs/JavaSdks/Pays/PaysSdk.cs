@@ -76,7 +76,6 @@ namespace JavaSdks.Pays
 		public const string WrongActivationCode = "The activation code is not valid for this card.";
 		public const string NotActive = "The card is not active.";
 		public const int Google = 1;
-		public const int Samsung = 2;
 
 		// AccountSummaryEntity status codes, and PaysSdk wallet status codes.
 		const int PreActive = 1, Active = 2, Inactive = 3, Closed = 5, LostOrStolen = 31;
@@ -128,10 +127,8 @@ namespace JavaSdks.Pays
 		/// <summary>The transactions dated from start to end, newest first, paged by offset and limit.</summary>
 		static TransactionsModel Transactions (CardAccount account, int offset, int limit, Java.Util.Date start, Java.Util.Date end, bool includeDiscount, bool simplified)
 		{
-			var from = JavaDates.FromDate (start);
-			var to = JavaDates.FromDate (end);
 			var inRange = account.Transactions
-				.Where (t => t.Date >= from && t.Date <= to && !(simplified && t.ParentId != null))
+				.Where (t => JavaDates.Millis (t.Date) >= start.Time && JavaDates.Millis (t.Date) <= end.Time && !(simplified && t.ParentId != null))
 				.OrderByDescending (t => t.Date)
 				.ToList ();
 			var page = inRange.Skip (offset).Take (limit)
@@ -218,7 +215,7 @@ namespace JavaSdks.Pays
 		public Completable AddCardToWallet (object card, int provider, string displayName) => Completable.FromAction (() => Change (card, account => {
 			RequireActive (account, provider);
 			if (provider != Google)
-				throw new PrivaraPayException (provider, "Samsung Pay is not available.", "Samsung Pay is not installed on this device.");
+				throw new PrivaraPayException (provider, "The wallet is not available.", "Only Google Pay is installed on this device.");
 			account.Wallets [provider] = WalletAdded;
 		}));
 
