@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Runtime: JNIEnv and the binding attributes, over the stand-in JVM (StandIn.Jvm).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Java.Interop;
 using StandIn;
