@@ -1,0 +1,18 @@
+// Stand-in for Microcharts.Forms.ChartView: a View that holds the Chart bound to it; it draws nothing.
+using Microcharts;
+using Xamarin.Forms;
+
+namespace Microcharts.Forms
+{
+    public class ChartView : View
+    {
+        public static readonly BindableProperty ChartProperty = BindableProperty.Create(
+            nameof(Chart), typeof(Chart), typeof(ChartView), null);
+
+        public Chart Chart
+        {
+            get => (Chart)GetValue(ChartProperty);
+            set => SetValue(ChartProperty, value);
+        }
+    }
+}
