@@ -24,7 +24,5 @@ namespace Xamarin.Forms.Maps
         public static bool operator ==(Position left, Position right) => left.Equals(right);
 
         public static bool operator !=(Position left, Position right) => !left.Equals(right);
-
-        public override string ToString() => $"{Latitude}, {Longitude}";
     }
 }
