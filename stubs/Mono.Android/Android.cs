@@ -17,7 +17,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
-	public class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object
 	{
 	}
 }

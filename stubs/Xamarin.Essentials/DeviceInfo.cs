@@ -10,6 +10,13 @@ namespace Xamarin.Essentials
         public static DevicePlatform Platform => DevicePlatform.Android;
 
         public static DeviceType DeviceType => DeviceType.Physical;
+
+        // The phone the launcher plays: this machine, running the stand-in's Android.
+        public static string Model => "AndroidHost";
+
+        public static string Name => Environment.MachineName;
+
+        public static string VersionString => "13";
     }
 
     public enum DeviceType

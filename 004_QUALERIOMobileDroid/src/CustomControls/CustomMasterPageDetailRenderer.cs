@@ -4,6 +4,7 @@ using Android.Content;
 using AndroidX.AppCompat.Graphics.Drawable;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 using Android.Widget;
+using ImageButton = Android.Widget.ImageButton;
 
 using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.Helpers;

@@ -3,6 +3,7 @@ using Android.Views;
 using QUALERIO.Mobile.CustomControls;
 
 using Xamarin.Forms;
+using View = Android.Views.View;
 
 namespace QUALERIO.Mobile.Droid.CustomControls
 {
