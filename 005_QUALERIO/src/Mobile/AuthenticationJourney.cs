@@ -12,6 +12,7 @@ namespace QUALERIO.Mobile
         pinReset,
         Register,
         SelectAccount,
-        ToggleBiometrics
+        ToggleBiometrics,
+        Authenticate
     }
 }

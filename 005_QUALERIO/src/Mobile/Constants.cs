@@ -13,5 +13,29 @@ namespace QUALERIO.Mobile
             get => Preferences.Get(nameof(QUALERIOWebServiceUri), "https://testapp.fleetservice.example/MFEvrarex/{0}.svc/{1}");
             set => Preferences.Set(nameof(QUALERIOWebServiceUri), value);
         }
+
+        /// <summary>The value of App.UserSelected while a further account is being added on this device.</summary>
+        public const string AddUser = "AddUser";
+
+        /// <summary>The image name for a CMS benefit-group icon name.</summary>
+        public static string TranslateIconName(string name) => name;
+
+        /// <summary>Corner radius of the app's cards (frames and sheets).</summary>
+        public const float CardsCornerRadius = 10;
+
+        public static class ImageOptions
+        {
+            /// <summary>The folder, under the app's files, that receipt images are kept in.</summary>
+            public const string Directory = "Receipts";
+        }
+
+        public static class Caching
+        {
+            public const double DefaultFundsReversalBalancesLocalCacheExpiryMinutes = 5;
+            public const double NovatedLeaseBudgetAmendDefaultCacheExpiryMinutes = 5;
+            public const double IsEmployeeFbtCapTempSuspendedCacheExpiryMinutes = 5;
+            /// <summary>Preferences key per employee ({0}) and employer ({1}).</summary>
+            public const string HasDismissedAtCapNotification = "HasDismissedAtCapNotification_{0}_{1}";
+        }
     }
 }

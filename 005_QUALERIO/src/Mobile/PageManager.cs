@@ -13,7 +13,6 @@ using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.ContentPages.Pays;
 using QUALERIO.Mobile.ContentPages.Offers;
 using QUALERIO.Mobile.Helpers;
-using QUALERIO.Mobile.PlatformSpecific;
 using QUALERIO.Mobile.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using QUALERIO.Mobile.DependencyInterface;
 using QUALERIO.Mobile.Resources;
 using QUALERIO.Mobile.ViewModels;
 using Xamarin.Forms;

@@ -7,7 +7,6 @@ using QUALERIO.Mobile.Helpers;
 
 namespace QUALERIO.Mobile.ContentPages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LoginPage : BasePage<LoginViewModel>
     {
         private enum ActiveField

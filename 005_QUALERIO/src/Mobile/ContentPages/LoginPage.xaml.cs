@@ -2,17 +2,14 @@ using DarkIce.Toolkit.Core.Extensions;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Resources;
 using QUALERIO.Mobile.Services;
-using QUALERIO.Mobile.Services.Model;
 using QUALERIO.Mobile.ViewModels;
-using QUALERIO.Mobile.ViewModels.Authentication;
-using QUALERIO.Mobile.ViewModels.Extension;
-using QUALERIO.Mobile.ViewModels.HomeTab;
 using System;
 using System.Diagnostics;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
 
 namespace QUALERIO.Mobile.ContentPages
 {

@@ -10,8 +10,8 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using FreshMvvm;
 using QUALERIO.Mobile.Apis;
-using QUALERIO.Mobile.Views.General;
 using DarkIce.Toolkit.Core.Extensions;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 
 namespace QUALERIO.Mobile.Helpers
 {

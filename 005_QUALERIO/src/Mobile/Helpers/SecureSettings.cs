@@ -2,6 +2,7 @@ using System;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Essentials;
 using QUALERIO.Mobile.Apis;
+using DeviceType = Xamarin.Essentials.DeviceType;
 
 namespace QUALERIO.Mobile.Helpers
 {

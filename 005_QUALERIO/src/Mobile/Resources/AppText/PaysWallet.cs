@@ -1,4 +1,3 @@
-using QUALERIO.Mobile.Infrastructure.Configuration;
 
 
 namespace QUALERIO.Mobile.Resources.AppText

@@ -1,4 +1,3 @@
-using QUALERIO.Mobile.Infrastructure.Configuration;
 using System;
 
 namespace QUALERIO.Mobile.Resources.AppText

@@ -1,4 +1,3 @@
-using QUALERIO.Mobile.Infrastructure.Configuration;
 using System.Collections.Generic;
 
 namespace QUALERIO.Mobile.Resources.AppText

@@ -8,6 +8,7 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
         OK,
         Undefined,
         NoPackages,
-        NoReimbursementAccounts
+        NoReimbursementAccounts,
+        PackageDefinitionError
     }
 }

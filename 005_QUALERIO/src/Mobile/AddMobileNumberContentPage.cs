@@ -1,0 +1,9 @@
+// AddMobileNumberContentPage: named by PageManager; its layout and view model come with job 15's issue.
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile
+{
+    public class AddMobileNumberContentPage : ContentPage
+    {
+    }
+}

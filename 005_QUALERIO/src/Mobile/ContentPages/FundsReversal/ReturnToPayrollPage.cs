@@ -1,0 +1,9 @@
+// ReturnToPayrollPage: named by PageManager; its layout and view model come with job 21's issue.
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile.ContentPages.FundsReversal
+{
+    public class ReturnToPayrollPage : ContentPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// NovatedLeaseEnquiryPage: named by PageManager; its layout and view model come with job 24's issue.
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile.ContentPages.LeadGeneration
+{
+    public class NovatedLeaseEnquiryPage : ContentPage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// ProfileUpdateReimbursementBankAccountPage: named by PageManager; its layout and view model come with job 14's issue.
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile.ContentPages
+{
+    public class ProfileUpdateReimbursementBankAccountPage : ContentPage
+    {
+    }
+}

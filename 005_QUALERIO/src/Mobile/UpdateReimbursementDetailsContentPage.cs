@@ -1,0 +1,12 @@
+// UpdateReimbursementDetailsContentPage: named by PageManager; its layout and view model come with job 14's issue.
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile
+{
+    public class UpdateReimbursementDetailsContentPage : ContentPage
+    {
+        public UpdateReimbursementDetailsContentPage(object reimbursementDetails)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// ViewReimbursementOptionsContentPage: named by PageManager; its layout and view model come with job 14's issue.
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile
+{
+    public class ViewReimbursementOptionsContentPage : ContentPage
+    {
+    }
+}
