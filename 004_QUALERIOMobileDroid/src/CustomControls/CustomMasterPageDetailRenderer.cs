@@ -38,7 +38,7 @@ namespace QUALERIO.Mobile.Droid.CustomControls
                 }
                 catch (Exception e)
                 {
-                    Logging.Log(e, LogLevel.FATAL);
+                    Logging.Log(e, LogLevel.Critical);
                 }
             });
         }
