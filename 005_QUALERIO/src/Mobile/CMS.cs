@@ -14,7 +14,7 @@ namespace QUALERIO.Mobile
     /// <summary>
     /// The app's text and content settings, by section and key, as the back end's UpdateContent serves them. The copy
     /// is kept on the device (IDeviceInfo.PersistCMS) with the back end's time stamp, and an update asks only for
-    /// what is newer.
+    /// what is newer. In memory it belongs to the running App, which loads it from the device when first asked.
     /// </summary>
     public static class CMS
     {
@@ -25,7 +25,8 @@ namespace QUALERIO.Mobile
         }
 
         static readonly object sync = new object();
-        static Store store;
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, Store> stores = new System.Runtime.CompilerServices.ConditionalWeakTable<object, Store>();
+        static readonly object noApp = new object();
 
         static IDeviceInfo DeviceInfo => (Application.Current as App)?.DeviceInfo;
 
@@ -33,21 +34,22 @@ namespace QUALERIO.Mobile
         {
             get
             {
+                var owner = (object)Application.Current ?? noApp;
                 lock (sync)
                 {
-                    if (store == null)
+                    if (stores.TryGetValue(owner, out var store))
+                        return store;
+                    try
                     {
-                        try
-                        {
-                            var text = DeviceInfo?.LoadCMS();
-                            store = string.IsNullOrEmpty(text) ? null : JsonConvert.DeserializeObject<Store>(text);
-                        }
-                        catch (Exception ex)
-                        {
-                            Logging.Log(ex, LogLevel.Warning);
-                        }
-                        store = store ?? new Store();
+                        var text = DeviceInfo?.LoadCMS();
+                        store = string.IsNullOrEmpty(text) ? null : JsonConvert.DeserializeObject<Store>(text);
                     }
+                    catch (Exception ex)
+                    {
+                        Logging.Log(ex, LogLevel.Warning);
+                    }
+                    store = store ?? new Store();
+                    stores.Add(owner, store);
                     return store;
                 }
             }

@@ -58,6 +58,27 @@ namespace QUALERIO.Tests.Start
         }
 
         [Fact]
+        public void AVersionBelowTheContentsMinimumGoesToTheUpgradePage()
+        {
+            var upgrade = _backend.Host.Store.State.Content["AppUpgrade"];
+            var minimum = upgrade["Version"];
+            upgrade["Version"] = "99.0.0";
+            try
+            {
+                using (var device = AndroidDevice.Start(_data, BackendAddress()))
+                {
+                    device.Launch(typeof(StartActivity));
+                    Assert.True(device.WaitUntil(s => s.Contains("Update available") && s.Contains("[Update now]"), Wait), device.Render());
+                    Assert.Equal(QUALERIO.Mobile.AppPage.UPGRADE, ((QUALERIO.Mobile.App)device.Application).Page.CurrentPage);
+                }
+            }
+            finally
+            {
+                upgrade["Version"] = minimum;
+            }
+        }
+
+        [Fact]
         public void WithoutANetworkTheInitialisePageShowsTheOfflineMessageAndRetryTriesAgain()
         {
             using (var device = AndroidDevice.Start(_data, BackendAddress(), offline: true))

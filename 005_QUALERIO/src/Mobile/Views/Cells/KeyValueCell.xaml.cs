@@ -2,7 +2,6 @@ namespace QUALERIO.Mobile.Views.Cells
 {
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("Views/Cells/KeyValueCell.xaml")]
     public partial class KeyValueCell : BaseCell
     {
         public KeyValueCell()

@@ -1,0 +1,26 @@
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+
+namespace QUALERIO.Mobile.Converters
+{
+    /// <summary>An amount shown as currency (StringExtensions.ToCurrencyDisplay); empty for no amount.</summary>
+    public class CurrencyConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value == null || value is string text && string.IsNullOrWhiteSpace(text))
+                return string.Empty;
+            try
+            {
+                return System.Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToCurrencyDisplay();
+            }
+            catch (FormatException)
+            {
+                return value.ToString();
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
+    }
+}
