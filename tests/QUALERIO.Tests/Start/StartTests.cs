@@ -58,6 +58,30 @@ namespace QUALERIO.Tests.Start
         }
 
         [Fact]
+        public void ASecondLaunchRestoresTheSavedStateAndKeepsTheDevicesId()
+        {
+            int deviceId;
+            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            {
+                device.Launch(typeof(StartActivity));
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
+                deviceId = ((QUALERIO.Mobile.App)device.Application).User.AccountDeviceID;
+            }
+
+            var devices = _backend.Host.Store.State.Devices.Count;
+            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            {
+                device.Launch(typeof(StartActivity));
+                var app = (QUALERIO.Mobile.App)device.Application;
+                // Restored from Application.Properties before the initialise page asks the back end again.
+                Assert.Equal(deviceId, app.User.AccountDeviceID);
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
+                Assert.Equal(deviceId, app.User.AccountDeviceID);
+                Assert.Equal(devices, _backend.Host.Store.State.Devices.Count);
+            }
+        }
+
+        [Fact]
         public void AVersionBelowTheContentsMinimumGoesToTheUpgradePage()
         {
             var upgrade = _backend.Host.Store.State.Content["AppUpgrade"];
