@@ -58,6 +58,51 @@ namespace QUALERIO.Tests.Start
         }
 
         [Fact]
+        public void ASecondLaunchRestoresTheSavedStateAndKeepsTheDevicesId()
+        {
+            int deviceId;
+            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            {
+                device.Launch(typeof(StartActivity));
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
+                deviceId = ((QUALERIO.Mobile.App)device.Application).User.AccountDeviceID;
+            }
+
+            var devices = _backend.Host.Store.State.Devices.Count;
+            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            {
+                device.Launch(typeof(StartActivity));
+                var app = (QUALERIO.Mobile.App)device.Application;
+                // Restored from Application.Properties before the initialise page asks the back end again.
+                Assert.Equal(deviceId, app.User.AccountDeviceID);
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
+                Assert.Equal(deviceId, app.User.AccountDeviceID);
+                Assert.Equal(devices, _backend.Host.Store.State.Devices.Count);
+            }
+        }
+
+        [Fact]
+        public void AVersionBelowTheContentsMinimumGoesToTheUpgradePage()
+        {
+            var upgrade = _backend.Host.Store.State.Content["AppUpgrade"];
+            var minimum = upgrade["Version"];
+            upgrade["Version"] = "99.0.0";
+            try
+            {
+                using (var device = AndroidDevice.Start(_data, BackendAddress()))
+                {
+                    device.Launch(typeof(StartActivity));
+                    Assert.True(device.WaitUntil(s => s.Contains("Update available") && s.Contains("[Update now]"), Wait), device.Render());
+                    Assert.Equal(QUALERIO.Mobile.AppPage.UPGRADE, ((QUALERIO.Mobile.App)device.Application).Page.CurrentPage);
+                }
+            }
+            finally
+            {
+                upgrade["Version"] = minimum;
+            }
+        }
+
+        [Fact]
         public void WithoutANetworkTheInitialisePageShowsTheOfflineMessageAndRetryTriesAgain()
         {
             using (var device = AndroidDevice.Start(_data, BackendAddress(), offline: true))
