@@ -56,6 +56,9 @@ namespace QUALERIO.Mobile
 
         public Package CurrentPackage => User?.CurrentPackage;
 
+        /// <summary>The user's home holds the card wallet (pay with the card): the current package has a card account.</summary>
+        public bool IsPayWithHome => CurrentPackage?.Accounts?.Any(a => a.IsCard) == true;
+
         public string AppVersion => DeviceInfo?.AppVersion ?? typeof(App).Assembly.GetName().Version.ToString(3);
 
         public string BuildVersion => DeviceInfo?.BuildVersion ?? typeof(App).Assembly.GetName().Version.ToString();

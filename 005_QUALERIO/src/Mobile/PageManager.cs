@@ -261,6 +261,8 @@ namespace QUALERIO.Mobile
                     return new InformationPage();
                 case AppPage.APP_INFO:
                     return new AppInfoPage();
+                case AppPage.EDIT_SAVED_ACCOUNT:
+                    return new EditSavedAccountPage();
                 case AppPage.BALANCES_AND_TRANSACTIONS_PAGE:
                     return new ContentPages.BalancesAndTransactions.BalancesAndTransactionsPage();
                 case AppPage.RETURN_TO_PAYROLL_PAGE:

@@ -11,5 +11,8 @@ namespace QUALERIO.Mobile.ViewModels.CellModels
         public ICommand TappedCommand { get; set; }
 
         public bool IsEnabled { get; set; } = true;
+
+        /// <summary>The last row of its list (it shows no separator below it).</summary>
+        public bool IsLastItem { get; set; }
     }
 }
