@@ -25,6 +25,8 @@ namespace Backend
         public Dictionary<string, SmsCode> SmsCodes { get; set; } = new();
         public Dictionary<string, SignInCode> SignInCodes { get; set; } = new();
         public List<string> ErrorReports { get; set; } = new();
+        /// <summary>The questions and requests the app sent (RequestService.SubmitRequest).</summary>
+        public List<SupportRequest> Requests { get; set; } = new();
     }
 
     public class User

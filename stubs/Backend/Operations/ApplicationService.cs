@@ -44,7 +44,7 @@ namespace Backend
             => store.State.ErrorReports.Add($"{DateTime.UtcNow:o} {context?.DeviceID} {brand}: {exception}\n{stackTrace}");
     }
 
-    public class RequestService
+    public partial class RequestService
     {
         readonly DataStore store;
 

@@ -1,10 +1,24 @@
 namespace QUALERIO.Mobile.ViewModels
 {
-    // InfoViewModel: PageManager names its page ids; the view model and the ids come with the information pages' issue.
-    public partial class InfoViewModel
+    /// <summary>
+    /// An information page (InfoContentPage): the title and text of the page PageManager was asked for, from the
+    /// content's "Info" section ({page}Title, {page}Text).
+    /// </summary>
+    public partial class InfoViewModel : BaseViewModel
     {
         public enum InfoPage
         {
+            ManagePriorityOfFunds
+        }
+
+        public string InfoText { get; set; }
+
+        public override void Init()
+        {
+            base.Init();
+            var page = App.Page.InfoPage;
+            Title = CMS.GetValue("Info", $"{page}Title");
+            InfoText = CMS.GetValue("Info", $"{page}Text");
         }
     }
 }

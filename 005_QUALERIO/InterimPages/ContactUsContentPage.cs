@@ -1,9 +1,0 @@
-// ContactUsContentPage: interim, so that PageManager builds while src/Mobile/ContactUsContentPage.xaml.cs is left out of the build; delete this file when job 26's issue brings that page in.
-using Xamarin.Forms;
-
-namespace QUALERIO.Mobile
-{
-    public class ContactUsContentPage : ContentPage
-    {
-    }
-}
