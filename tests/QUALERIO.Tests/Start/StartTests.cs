@@ -1,29 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Android.OS;
+using System.Reflection;
 using AndroidHost;
 using QUALERIO.Tests.Backend;
 using Xamarin.Essentials;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace QUALERIO.Tests.Start
 {
-    // 004's MainActivity does not build yet, so the app is started here as its OnCreate does the Forms part of it:
-    // Forms.Init, new App(), LoadApplication.
+    // The start's branches, with the app started as the launcher starts it (004's MainActivity); the plain way to the
+    // login page is MainActivityTests'.
     public class StartTests : IClassFixture<BackendFixture>, IDisposable
     {
-        public class StartActivity : FormsAppCompatActivity
-        {
-            protected override void OnCreate(Bundle bundle)
-            {
-                base.OnCreate(bundle);
-                Forms.Init(this, bundle);
-                LoadApplication(new QUALERIO.Mobile.App());
-            }
-        }
+        static readonly Type StartActivity = AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid"));
 
         static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
 
@@ -44,40 +34,37 @@ namespace QUALERIO.Tests.Start
         };
 
         [Fact]
-        public void ANewInstallStartsAtTheInitialisePageAndReachesTheLoginPageWithTheBackEndsText()
-        {
-            using (var device = AndroidDevice.Start(_data, BackendAddress()))
-            {
-                device.Launch(typeof(StartActivity));
-
-                // The login page's texts are the back end's CMS content, so they show only once UpdateContent came back.
-                Assert.True(device.WaitUntil(s => s.Contains("Welcome back") && s.Contains("User ID or email"), Wait), device.Render());
-                Assert.Equal(QUALERIO.Mobile.AppPage.START, ((QUALERIO.Mobile.App)device.Application).Page.CurrentPage);
-                Assert.True(((QUALERIO.Mobile.App)device.Application).User.AccountDeviceID > 0);
-            }
-        }
-
-        [Fact]
-        public void ASecondLaunchRestoresTheSavedStateAndKeepsTheDevicesId()
+        public void ASecondLaunchRestoresTheSavedStateAndTheContentKeptOnTheDevice()
         {
             int deviceId;
             using (var device = AndroidDevice.Start(_data, BackendAddress()))
             {
-                device.Launch(typeof(StartActivity));
+                device.Launch(StartActivity);
                 Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
                 deviceId = ((QUALERIO.Mobile.App)device.Application).User.AccountDeviceID;
             }
 
-            var devices = _backend.Host.Store.State.Devices.Count;
-            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            var state = _backend.Host.Store.State;
+            var devices = state.Devices.Count;
+            var login = state.Content["SecureLogin"];
+            var text = login["LoginText2"];
+            try
             {
-                device.Launch(typeof(StartActivity));
-                var app = (QUALERIO.Mobile.App)device.Application;
-                // Restored from Application.Properties before the initialise page asks the back end again.
-                Assert.Equal(deviceId, app.User.AccountDeviceID);
-                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
-                Assert.Equal(deviceId, app.User.AccountDeviceID);
-                Assert.Equal(devices, _backend.Host.Store.State.Devices.Count);
+                // A changed text under the same time stamp: the app holds that content already, kept on the device.
+                login["LoginText2"] = "Good to see you";
+                using (var device = AndroidDevice.Start(_data, BackendAddress()))
+                {
+                    device.Launch(StartActivity);
+                    var app = (QUALERIO.Mobile.App)device.Application;
+                    Assert.True(device.WaitUntil(s => s.Contains("Welcome back") && s.Contains("User ID or email"), Wait), device.Render());
+                    // The device id came back from Application.Properties, so the back end knew the device.
+                    Assert.Equal(deviceId, app.User.AccountDeviceID);
+                    Assert.Equal(devices, state.Devices.Count);
+                }
+            }
+            finally
+            {
+                login["LoginText2"] = text;
             }
         }
 
@@ -91,7 +78,7 @@ namespace QUALERIO.Tests.Start
             {
                 using (var device = AndroidDevice.Start(_data, BackendAddress()))
                 {
-                    device.Launch(typeof(StartActivity));
+                    device.Launch(StartActivity);
                     Assert.True(device.WaitUntil(s => s.Contains("Update available") && s.Contains("[Update now]"), Wait), device.Render());
                     Assert.Equal(QUALERIO.Mobile.AppPage.UPGRADE, ((QUALERIO.Mobile.App)device.Application).Page.CurrentPage);
                 }
@@ -107,7 +94,7 @@ namespace QUALERIO.Tests.Start
         {
             using (var device = AndroidDevice.Start(_data, BackendAddress(), offline: true))
             {
-                device.Launch(typeof(StartActivity));
+                device.Launch(StartActivity);
                 var screen = device.Render();
                 Assert.Contains("No network connection", screen);
                 Assert.Contains("[Try again]", screen);
@@ -127,7 +114,7 @@ namespace QUALERIO.Tests.Start
             var unreachable = new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = "http://127.0.0.1:9/MFEvrarex/{0}.svc/{1}" };
             using (var device = AndroidDevice.Start(_data, unreachable))
             {
-                device.Launch(typeof(StartActivity));
+                device.Launch(StartActivity);
                 Assert.True(device.WaitUntil(s => s.Contains("No network connection") && s.Contains("[Try again]"), Wait), device.Render());
 
                 Preferences.Set("QUALERIOWebServiceUri", BackendAddress()["QUALERIOWebServiceUri"]);

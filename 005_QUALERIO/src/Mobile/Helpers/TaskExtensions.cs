@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using QUALERIO.Mobile.Helpers;
 
@@ -5,10 +6,17 @@ namespace QUALERIO.Mobile
 {
     public static class TaskExtensions
     {
-        /// <summary>Lets a task run on without being awaited; a fault it ends in is logged.</summary>
-        public static void RunForget(this Task task)
+        /// <summary>Lets a task run on without the caller awaiting it; a fault it ends in is logged.</summary>
+        public static async void RunForget(this Task task)
         {
-            task.ContinueWith(t => Logging.Log(t.Exception, LogLevel.Error), TaskContinuationOptions.OnlyOnFaulted);
+            try
+            {
+                await task;
+            }
+            catch (Exception ex)
+            {
+                Logging.Log(ex, LogLevel.Error);
+            }
         }
     }
 }
