@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
+using QUALERIO.Mobile.Themes;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -76,6 +77,8 @@ namespace QUALERIO.Mobile
         {
             InitializeComponent();
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
+            // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
+            ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);
