@@ -79,7 +79,11 @@ namespace AndroidHost
                 foreach (var child in ((IElementController)page).LogicalChildren)
                     Visit(child, 0, false);
             if (platform.OpenedUris.Count > 0)
-                _text.AppendLine($"    (last opened in the browser: {platform.OpenedUris[platform.OpenedUris.Count - 1]})");
+            {
+                var last = platform.OpenedUris[platform.OpenedUris.Count - 1];
+                // A tel: link is the phone's dialler, any other the browser.
+                _text.AppendLine(last.Scheme == "tel" ? $"    (last call placed: {last.AbsoluteUri.Substring(4)})" : $"    (last opened in the browser: {last})");
+            }
             var popup = platform.Popup;
             if (popup != null)
             {

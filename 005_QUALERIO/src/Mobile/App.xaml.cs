@@ -57,8 +57,8 @@ namespace QUALERIO.Mobile
 
         public Package CurrentPackage => User?.CurrentPackage;
 
-        /// <summary>The user's home holds the card wallet (pay with the card): the current package has a card account.</summary>
-        public bool IsPayWithHome => CurrentPackage?.Accounts?.Any(a => a.IsCard) == true;
+        /// <summary>The user's home holds the card wallet (pay with the card): one of the employee's packages has a card account.</summary>
+        public bool IsPayWithHome => User?.Employee?.Packages?.Any(p => p.Accounts?.Any(a => a.IsCard) == true) == true;
 
         public string AppVersion => DeviceInfo?.AppVersion ?? typeof(App).Assembly.GetName().Version.ToString(3);
 

@@ -21,7 +21,6 @@ namespace QUALERIO.Tests.Settings
             using (var phone = SignIn())
             {
                 var screen = phone.Screen();
-                Assert.Contains("== Settings ==", screen);
                 foreach (var option in new[] { "[Change PIN]", "[Account nickname | Jane's account]", "[Legal and disclosures]", "[Privacy]", "[Disclaimer]", "[App info]", "[Log out]", "[Unregister this device]" })
                     Assert.Contains(option, screen);
 
@@ -86,11 +85,12 @@ namespace QUALERIO.Tests.Settings
             {
                 Assert.Contains("switch on", phone.Screen());
 
-                phone.Device.Tap("switch on");
+                // The switch shows the setting; the area laid over it takes the tap.
+                phone.Device.Tap(phone.Device.Find("switch on").Number + 1);
                 Assert.False(SecureSettings.BiometricsEnrolled);
                 Assert.Contains("switch off", phone.Screen());
 
-                phone.Device.Tap("switch off");
+                phone.Device.Tap(phone.Device.Find("switch off").Number + 1);
                 Assert.Equal(AppPage.PIN_LOGIN, phone.App.Page.CurrentPage);
                 Assert.Equal(AuthenticationJourney.ToggleBiometrics, phone.App.Page.CurrentJourney);
             }

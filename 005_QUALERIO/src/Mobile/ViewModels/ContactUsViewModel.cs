@@ -98,7 +98,7 @@ namespace QUALERIO.Mobile.ViewModels
             {
                 var request = new RequestSubmit
                 {
-                    PackageSource = App.CurrentPackage?.SourceType ?? SystemType.NotSet,
+                    PackageSource = (App.CurrentPackage ?? App.User.Employee?.Packages?.FirstOrDefault())?.SourceType ?? SystemType.NotSet,
                     Reason = Reason,
                     UserComments = Comments
                 };
