@@ -30,5 +30,14 @@ namespace QUALERIO.Mobile.Extensions
 
             return result;
         }
+
+        /// <summary>The result of a call that succeeded; a call that failed throws, with its status (e.g. "Unauthorized").</summary>
+        public static async Task<T> GetResult<T>(this Task<HttpResponseMessage> call)
+        {
+            var response = await call;
+            if (!response.IsSuccessStatusCode)
+                throw new HttpRequestException(response.StatusCode.ToString());
+            return await response.GetResult<T>();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using QUALERIO.Mobile.CustomControls;
-using QUALERIO.Mobile.Logging;
 using QUALERIO.Mobile.Resources;
 using QUALERIO.Mobile.ViewModels.Dashboard;
 using QUALERIO.Mobile.Views.TemplateSelectors;

@@ -1,5 +1,6 @@
 using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.Resources;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile.Views.ControlTemplates

@@ -10,11 +10,6 @@ namespace QUALERIO.Mobile.Views.DashboardTiles
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WalletTileMultipleBenefits : BaseTile<ViewModels.Dashboard.Tiles.WalletTileViewModel>
     {
-        public WalletTileMultipleBenefits()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the whole tile in code. The root hides when HasError is true, and the content
         /// hides while IsLoading is true, so either state leaves the tile empty.

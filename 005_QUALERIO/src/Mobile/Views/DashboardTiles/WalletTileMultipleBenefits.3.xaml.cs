@@ -1,6 +1,5 @@
 using QUALERIO.Mobile.ViewModels.Dashboard.Tiles;
 using QUALERIO.Mobile.Views.Cells;
-using QUALERIO.Mobile.Views.Forms;
 using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -8,13 +7,10 @@ using Xamarin.Forms.Xaml;
 
 namespace QUALERIO.Mobile.Views.DashboardTiles
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WalletTileMultipleBenefits : BaseTile<WalletTileViewModel>
     {
-        public WalletTileMultipleBenefits()
-        {
-            InitializeComponent();
-        }
+        /// <summary>One row of the benefits repeater (the template below).</summary>
+        private object LoadBenefitItemTemplate() => CreateBenefitItemTemplate().CreateContent();
 
         /// <summary>
         /// Builds one benefit entry per bound item: a row holding the balance and its label, then a

@@ -1,6 +1,5 @@
 namespace QUALERIO.Mobile.Views.DashboardTiles
 {
-    using QUALERIO.Mobile.Hosting;
     using QUALERIO.Mobile.ViewModels.Dashboard.Tiles;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;

@@ -1,0 +1,67 @@
+using QUALERIO.RexxOnline.Mobile.Entities;
+
+// The bodies the REST EmployeeService calls post (IEmployeeServiceApi): each carries the operation's parameters under
+// their names (the back end matches them case-insensitively). The bodies of the calls no job makes yet are empty; the
+// job that makes a call gives its body the parameters it sends.
+namespace QUALERIO.Mobile.DTOs.Employee
+{
+    /// <summary>The signed-in account and the employee (of one employer) a call is about.</summary>
+    public class EmployeeRequest
+    {
+        public AuthenticatedAccount AuthAccount { get; set; }
+        public int EmployeeId { get; set; }
+        public int EmployerId { get; set; }
+    }
+
+    public class GetPrimaryEmployeeAccountRequest : EmployeeRequest
+    {
+    }
+
+    public class GetSurplusFundDetailsRequest : EmployeeRequest
+    {
+    }
+
+    public class GetBenefitSummaryRequest : EmployeeRequest
+    {
+        public int BenefitId { get; set; }
+    }
+
+    public class GetBenefitsRequest { }
+    public class GetAccountDetailsRequest { }
+    public class GetFuelExpensesByMonthsRequest { }
+    public class GetVehicleLeasesRequest { }
+    public class VehicleBenefitRequest { }
+    public class GetEmployeeVMSInsuranceProductDetailsRequest { }
+    public class AddFundReversalRequest { }
+    public class DeleteFundReversalRequest { }
+    public class GetEmployeeFundReversalRequestHistoryRequest { }
+    public class GetEmployeePayrollNumbersRequest { }
+    public class SaveNovatedLeaseEnquiryRequest { }
+    public class GetEmployeeVehicleInsuranceDetailsRequest { }
+}
+
+namespace QUALERIO.Mobile.DTOs.Transactions
+{
+    public class GetTransactionRequest { }
+}
+
+namespace QUALERIO.Mobile.DTOs.Profile
+{
+    public class EmployeeBenefitBankAccountsRequest { }
+}
+
+namespace QUALERIO.Mobile.DTOs.CapTracker
+{
+    public class GetEmployeeCapDetailsRequest { }
+    public class GetEmployeeAtCapDetailsRequest { }
+    public class SaveEmployeeAtCapDetailsRequest { }
+    public class GetEmployeeCapRequest { }
+}
+
+namespace QUALERIO.Mobile.DTOs.NovatedLease
+{
+    public class GetNovatedLeaseBenefitBudgetSpentDetailsRequest { }
+    public class SaveNovatedLeaseBenefitBudgetSpentDetailsRequest { }
+    public class IsEmployeeValidForNovatedLeaseBudgetAmendmentRequest { }
+    public class GetCurrentVehicleNovatedLeaseYearRequest { }
+}
