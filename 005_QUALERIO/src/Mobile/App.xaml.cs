@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
+using QUALERIO.Mobile.Services.Auth;
+using QUALERIO.Mobile.Services.Contracts.Auth;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -76,6 +78,9 @@ namespace QUALERIO.Mobile
         {
             InitializeComponent();
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
+            DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
+            DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
+            DependencyService.Register<IIdentityService, IdentityService>();
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);

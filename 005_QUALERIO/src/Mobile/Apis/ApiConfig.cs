@@ -16,6 +16,17 @@ namespace QUALERIO.Mobile.Apis
             Logging.Log($"MSS instance for a {(SecureSettings.IsAzureADB2CUser ? "B2C" : "MSS")} user: {Constants.QUALERIOWebServiceUri}", LogLevel.Debug);
         }
 
+        /// <summary>The base address of the REST services: the MSS address up to the service's name.</summary>
+        public static string MSSBaseAddress
+        {
+            get
+            {
+                var uri = Constants.QUALERIOWebServiceUri;
+                var at = uri.IndexOf("{0}", StringComparison.Ordinal);
+                return (at < 0 ? uri : uri.Substring(0, at)).TrimEnd('/');
+            }
+        }
+
         /// <summary>The SOAP address of a service, e.g. ".../ApplicationService.svc/".</summary>
         public static EndpointAddress Endpoint(string serviceName) => new EndpointAddress(string.Format(Constants.QUALERIOWebServiceUri, serviceName, ""));
 

@@ -257,6 +257,23 @@ namespace QUALERIO.Mobile.Helpers
             set => Preferences.Set(nameof(WPSSubscription), value);
         }
 
+        /// <summary>
+        /// The B2C tenant's OAuth address: its authorize and token endpoints are under it ("{authority}/authorize").
+        /// Set by the environment selection or the device's settings; empty until then.
+        /// </summary>
+        public static string AzureADB2CAuthority
+        {
+            get => Preferences.Get(nameof(AzureADB2CAuthority), "");
+            set => Preferences.Set(nameof(AzureADB2CAuthority), value);
+        }
+
+        /// <summary>The app's client id at the B2C tenant.</summary>
+        public static string AzureADB2CClientId
+        {
+            get => Preferences.Get(nameof(AzureADB2CClientId), "");
+            set => Preferences.Set(nameof(AzureADB2CClientId), value);
+        }
+
         #endregion
     }
 }

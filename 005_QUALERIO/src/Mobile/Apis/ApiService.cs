@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using Fusillade;
+using Refit;
+
+namespace QUALERIO.Mobile.Apis
+{
+    /// <summary>
+    /// The Refit client of one REST interface: one client per priority, each over its own HttpClient, all at the base
+    /// address the settings give when it is first asked for (by default the MSS address, ApiConfig.MSSBaseAddress).
+    /// </summary>
+    public class ApiService<T> : IApiService<T>
+    {
+        readonly Func<string> _baseAddress;
+        readonly Dictionary<Priority, T> _clients = new Dictionary<Priority, T>();
+
+        public ApiService() : this(() => ApiConfig.MSSBaseAddress)
+        {
+        }
+
+        public ApiService(Func<string> baseAddress)
+        {
+            _baseAddress = baseAddress;
+        }
+
+        public T GetApi(Priority priority)
+        {
+            lock (_clients)
+            {
+                if (!_clients.TryGetValue(priority, out var api))
+                {
+                    var client = new HttpClient { BaseAddress = new Uri(_baseAddress().TrimEnd('/')), Timeout = TimeSpan.FromSeconds(60) };
+                    _clients[priority] = api = RestService.For<T>(client);
+                }
+                return api;
+            }
+        }
+    }
+}
