@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Plugin.Fingerprint;
+using Plugin.Fingerprint.Abstractions;
 
 namespace AndroidHost
 {
@@ -23,6 +25,8 @@ namespace AndroidHost
   --pref key=value         sets a Preference before the start (repeatable)
   --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5080
   --offline                starts with no network
+  --fingerprint available|unavailable   whether the phone has a fingerprint sensor with a finger enrolled (default unavailable)
+  --scan succeeded|failed  what a fingerprint scan gives (default succeeded)
 commands: tap N | type N text | pick N item | back | show | quit";
 
         static int Main(string[] args)
@@ -47,6 +51,12 @@ commands: tap N | type N text | pick N item | back | show | quit";
                         break;
                     case "--offline":
                         offline = true;
+                        break;
+                    case "--fingerprint" when i + 1 < args.Length && (args[i + 1] == "available" || args[i + 1] == "unavailable"):
+                        CrossFingerprint.IsAvailable = args[++i] == "available";
+                        break;
+                    case "--scan" when i + 1 < args.Length && (args[i + 1] == "succeeded" || args[i + 1] == "failed"):
+                        CrossFingerprint.ScanResult = args[++i] == "failed" ? FingerprintAuthenticationResultStatus.Failed : FingerprintAuthenticationResultStatus.Succeeded;
                         break;
                     default:
                         Console.Error.WriteLine(Usage);

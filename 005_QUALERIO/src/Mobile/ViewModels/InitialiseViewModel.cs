@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Plugin.Fingerprint;
 using QUALERIO.Mobile.Apis;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.RexxOnline.Mobile.Services;
@@ -57,6 +58,7 @@ namespace QUALERIO.Mobile.ViewModels
                 app.User.AccountDeviceID = result.AccountDeviceID;
 
                 await CMS.UpdateCMSContentsSynchronously();
+                App.DeviceSupportsBiometrics = await CrossFingerprint.Current.IsAvailableAsync();
 
                 MainThread.BeginInvokeOnMainThread(() =>
                 {

@@ -1,9 +1,0 @@
-// AuthErrorPage: interim, so that PageManager builds while src/Mobile/ContentPages/AuthErrorPage.xaml.cs is left out of the build; delete this file when job 8's issue brings that page in.
-using Xamarin.Forms;
-
-namespace QUALERIO.Mobile.ContentPages
-{
-    public class AuthErrorPage : ContentPage
-    {
-    }
-}
