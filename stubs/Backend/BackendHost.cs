@@ -21,7 +21,7 @@ using Microsoft.Extensions.Logging;
 
 namespace Backend
 {
-    public class BackendHost
+    public partial class BackendHost
     {
         const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
 
@@ -61,6 +61,8 @@ namespace Backend
                 return signIn.Authorize(ctx);
             if (path.EndsWith("/token", StringComparison.OrdinalIgnoreCase))
                 return signIn.Token(ctx);
+            if (Wallet(ctx, path) is Task wallet)
+                return wallet;
 
             var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             var at = Array.FindIndex(segments, s => s.EndsWith(".svc", StringComparison.OrdinalIgnoreCase));

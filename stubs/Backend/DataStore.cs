@@ -47,6 +47,10 @@ namespace Backend
         public List<RegularBenefitBankAccount> BankAccounts { get; set; } = new();
         public List<string> PayrollNumbers { get; set; } = new();
         public JsonObject CapDetails { get; set; }
+        /// <summary>The fees charged on an employee's (a package's) unallocated funds: EmployeeId, AdministrationFee, WalletFee.</summary>
+        public List<JsonObject> SurplusFundFees { get; set; } = new();
+        /// <summary>The reportable fringe benefits of an employee (a package) by FBT year: EmployeeId, FbtYear, FbtAmount.</summary>
+        public List<JsonObject> ReportableFbt { get; set; } = new();
     }
 
     public class Device

@@ -1,7 +1,7 @@
 // EmployeeService of the stand-in back end (REST under EmployeeService.svc/REST/Employee/); the dashboard, profile and other jobs add its operations.
 namespace Backend
 {
-    public class EmployeeService
+    public partial class EmployeeService
     {
         readonly DataStore store;
 

@@ -15,8 +15,8 @@ namespace QUALERIO.Mobile.Helpers
             Trace.WriteLine($"{DateTime.Now:O} [{level}] {message}");
         }
 
-        /// <summary>Logs the exception; with track, an error is also sent to App Center Analytics.</summary>
-        public static void Log(Exception exception, LogLevel level = LogLevel.Error, bool track = true)
+        /// <summary>Logs the exception (also as exception.Log(level)); with track, an error is also sent to App Center Analytics.</summary>
+        public static void Log(this Exception exception, LogLevel level = LogLevel.Error, bool track = true)
         {
             Log(exception?.ToString(), level);
             if (track && (level == LogLevel.Error || level == LogLevel.Critical) && exception != null)

@@ -1,5 +1,6 @@
 using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.Resources;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 using QUALERIO.Mobile.ViewModels.Dashboard;
 using QUALERIO.Mobile.Views.TemplateSelectors;
 using System;
@@ -32,6 +33,23 @@ namespace QUALERIO.Mobile.ContentPages.Dashboard
         }
 
         #endregion
+
+        /// <summary>A tile's tooltip (ShowDashboardToolTip, sent with the tooltip's name) opens the bottom sheet with its text.</summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            MessagingCenter.Subscribe<string>(this, "ShowDashboardToolTip", async key =>
+            {
+                ViewModel.ShowToolTip(key);
+                await bottomSheet.OpenSheet();
+            });
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            MessagingCenter.Unsubscribe<string>(this, "ShowDashboardToolTip");
+        }
 
         #region Layout
 

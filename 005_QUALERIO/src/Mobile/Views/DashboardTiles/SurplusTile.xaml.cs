@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using QUALERIO.Mobile.ViewModels.Dashboard.Tiles;
 using QUALERIO.Mobile.Resources;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 using QUALERIO.Mobile.Converters;
 
 namespace QUALERIO.Mobile.Views.DashboardTiles
@@ -12,6 +13,9 @@ namespace QUALERIO.Mobile.Views.DashboardTiles
         /// sign, thousands separators and two decimals, e.g. 1234.5 becomes "$1,234.50".
         /// </summary>
         private const string CurrencyFormat = "{0:$#,##0.00}";
+
+        private StackLayout surplusTileRef;
+        private Frame surplusTitleFeesButtonRef;
 
         public SurplusTile()
         {
@@ -210,6 +214,12 @@ namespace QUALERIO.Mobile.Views.DashboardTiles
             surplusTileRef = surplusTile;
             surplusTitleFeesButtonRef = feesButton;
             Content = surplusTile;
+        }
+
+        /// <summary>The tooltip beside the unallocated balance: the dashboard shows what it means.</summary>
+        private void Tooltip_Tapped(object sender, System.EventArgs e)
+        {
+            MessagingCenter.Send<string>("Surplus", "ShowDashboardToolTip");
         }
 
         /// <summary>
