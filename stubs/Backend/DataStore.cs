@@ -25,6 +25,8 @@ namespace Backend
         public Dictionary<string, SmsCode> SmsCodes { get; set; } = new();
         public Dictionary<string, SignInCode> SignInCodes { get; set; } = new();
         public List<string> ErrorReports { get; set; } = new();
+        /// <summary>The BSBs (six digits) that banks use: a bank account's BSB must be one of them.</summary>
+        public List<string> BsbNumbers { get; set; } = new();
     }
 
     public class User

@@ -1,9 +1,7 @@
-// AddMobileNumberContentPage: named by PageManager; its layout and view model come with job 15's issue.
-using Xamarin.Forms;
-
 namespace QUALERIO.Mobile
 {
-    public class AddMobileNumberContentPage : ContentPage
+    /// <summary>Adds a mobile number (the phone-number page, on mobile).</summary>
+    public class AddMobileNumberContentPage : ContentPages.ProfileAddPhoneNumberPage
     {
     }
 }

@@ -7,6 +7,8 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
+using VisualElement = Xamarin.Forms.VisualElement;
 
 namespace QUALERIO.Mobile
 {

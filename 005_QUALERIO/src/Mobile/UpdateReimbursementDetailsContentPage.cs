@@ -1,11 +1,11 @@
-// UpdateReimbursementDetailsContentPage: named by PageManager; its layout and view model come with job 14's issue.
-using Xamarin.Forms;
+using QUALERIO.Mobile.Entities;
 
 namespace QUALERIO.Mobile
 {
-    public class UpdateReimbursementDetailsContentPage : ContentPage
+    /// <summary>Changes the reimbursement account given (null: the current package's).</summary>
+    public class UpdateReimbursementDetailsContentPage : ContentPages.ProfileUpdateReimbursementBankAccountPage
     {
-        public UpdateReimbursementDetailsContentPage(object reimbursementDetails)
+        public UpdateReimbursementDetailsContentPage(ReimbursementDetails reimbursementDetails) : base(reimbursementDetails)
         {
         }
     }

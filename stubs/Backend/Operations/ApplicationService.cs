@@ -51,7 +51,7 @@ namespace Backend
         public RequestService(DataStore store) => this.store = store;
     }
 
-    public class HelpersService
+    public partial class HelpersService
     {
         readonly DataStore store;
 

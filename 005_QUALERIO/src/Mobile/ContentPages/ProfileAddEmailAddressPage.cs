@@ -1,9 +1,19 @@
-// ProfileAddEmailAddressPage: named by PageManager; its layout and view model come with job 15's issue.
+using QUALERIO.Mobile.ViewModels;
 using Xamarin.Forms;
+using static QUALERIO.Mobile.ContentPages.ProfileLayout;
 
 namespace QUALERIO.Mobile.ContentPages
 {
-    public class ProfileAddEmailAddressPage : ContentPage
+    public class ProfileAddEmailAddressPage : BasePage<ProfileAddEmailAddressViewModel>
     {
+        public ProfileAddEmailAddressPage()
+        {
+            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            Content = Page(
+                Heading("NEW EMAIL ADDRESS"),
+                Field("Email address", nameof(ViewModel.Email), Keyboard.Email),
+                Error(),
+                Button("Save", nameof(ViewModel.SaveCommand)));
+        }
     }
 }

@@ -1,9 +1,18 @@
-// ProfileEmailAddressPage: named by PageManager; its layout and view model come with job 15's issue.
-using Xamarin.Forms;
+using QUALERIO.Mobile.ViewModels;
+using static QUALERIO.Mobile.ContentPages.ProfileLayout;
 
 namespace QUALERIO.Mobile.ContentPages
 {
-    public class ProfileEmailAddressPage : ContentPage
+    /// <summary>The employee's email address, and the way to a new one.</summary>
+    public class ProfileEmailAddressPage : BasePage<ProfileViewModel>
     {
+        public ProfileEmailAddressPage()
+        {
+            Title = QUALERIO.Mobile.Resources.AppText.Profile.SubTitleEmailAddress;
+            Content = Page(
+                Heading("CURRENT EMAIL ADDRESS"),
+                Value("Employee.HomeEmailAddress"),
+                Link("Add new email address", null, nameof(ViewModel.NavigateCommand), AppPage.PROFILE_ADD_NEW_EMAIL_ADDRESS));
+        }
     }
 }

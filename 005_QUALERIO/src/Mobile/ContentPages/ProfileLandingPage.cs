@@ -1,9 +1,20 @@
-// ProfileLandingPage: named by PageManager; its layout and view model come with job 15's issue.
-using Xamarin.Forms;
+using QUALERIO.Mobile.ViewModels;
+using static QUALERIO.Mobile.ContentPages.ProfileLayout;
+using Profile = QUALERIO.Mobile.Resources.AppText.Profile;
 
 namespace QUALERIO.Mobile.ContentPages
 {
-    public class ProfileLandingPage : ContentPage
+    /// <summary>The profile: the employee's email address, phone numbers, residential address and bank account, each leading to its page.</summary>
+    public class ProfileLandingPage : BasePage<ProfileViewModel>
     {
+        public ProfileLandingPage()
+        {
+            Title = "Profile";
+            Content = Page(
+                Link(Profile.SubTitleEmailAddress, "Employee.HomeEmailAddress", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_EMAIL_ADDRESS),
+                Link(Profile.SubTitlePhoneNumber, "Employee.MobilePhoneNumber", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_PHONE_NUMBERS),
+                Link(Profile.SubTitleResidentialAddress, nameof(ViewModel.ResidentialAddress), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_RESIDENTIAL_ADDRESS),
+                Link(Profile.SubTitleBankAccount, nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_UPDATE_BANK_ACCOUNT_REIMBURSEMENT));
+        }
     }
 }

@@ -1,9 +1,44 @@
-// ProfileUpdateReimbursementBankAccountPage: named by PageManager; its layout and view model come with job 14's issue.
+using QUALERIO.Mobile.Entities;
+using QUALERIO.Mobile.ViewModels;
 using Xamarin.Forms;
+using static QUALERIO.Mobile.ContentPages.ProfileLayout;
 
 namespace QUALERIO.Mobile.ContentPages
 {
-    public class ProfileUpdateReimbursementBankAccountPage : ContentPage
+    /// <summary>A new bank account in place of the reimbursement (claims) account, or (UpdateRegularBenefitBankAccountContentPage) of a regular benefit's.</summary>
+    public class ProfileUpdateReimbursementBankAccountPage : BasePage<UpdateBankAccountDetailsViewModel>
     {
+        public ProfileUpdateReimbursementBankAccountPage() : this((ReimbursementDetails)null)
+        {
+        }
+
+        public ProfileUpdateReimbursementBankAccountPage(ReimbursementDetails details)
+        {
+            ViewModel.Load(details);
+            Layout();
+        }
+
+        protected ProfileUpdateReimbursementBankAccountPage(RegularBenefitAccountDetails details)
+        {
+            ViewModel.Load(details);
+            Layout();
+        }
+
+        void Layout()
+        {
+            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            Content = new ScrollView
+            {
+                Content = Page(
+                    Heading("CURRENT ACCOUNT"),
+                    Value(nameof(ViewModel.CurrentAccount)),
+                    Heading("NEW ACCOUNT"),
+                    Field("Account name", nameof(ViewModel.AccountName)),
+                    Field("BSB", nameof(ViewModel.Bsb), Keyboard.Numeric),
+                    Field("Account number", nameof(ViewModel.AccountNumber), Keyboard.Numeric),
+                    Error(),
+                    Button(ViewModel.SaveText, nameof(ViewModel.SaveCommand)))
+            };
+        }
     }
 }
