@@ -81,6 +81,9 @@ namespace QUALERIO.Mobile
             DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
             DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
             DependencyService.Register<IIdentityService, IdentityService>();
+            DependencyService.Register<Services.IBsbService, Services.BsbService>();
+            // The brand's colours and styles, which the pages look up by key.
+            Themes.ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex");
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);

@@ -17,7 +17,7 @@ namespace QUALERIO.Mobile
 
         void InitializeComponent()
         {
-            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
             var list = new ListView
             {
                 IsGroupingEnabled = true,

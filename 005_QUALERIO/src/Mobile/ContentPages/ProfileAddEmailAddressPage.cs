@@ -8,7 +8,7 @@ namespace QUALERIO.Mobile.ContentPages
     {
         public ProfileAddEmailAddressPage()
         {
-            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
             Content = Page(
                 Heading("NEW EMAIL ADDRESS"),
                 Field("Email address", nameof(ViewModel.Email), Keyboard.Email),

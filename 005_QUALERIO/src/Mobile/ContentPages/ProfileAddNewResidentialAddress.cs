@@ -8,7 +8,7 @@ namespace QUALERIO.Mobile.ContentPages
     {
         public ProfileAddNewResidentialAddress()
         {
-            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
             Content = new ScrollView
             {
                 Content = Page(

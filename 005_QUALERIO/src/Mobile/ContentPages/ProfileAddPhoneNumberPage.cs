@@ -9,7 +9,7 @@ namespace QUALERIO.Mobile.ContentPages
     {
         public ProfileAddPhoneNumberPage()
         {
-            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
             var mobile = new Switch();
             mobile.SetBinding(Switch.IsToggledProperty, nameof(ViewModel.IsMobile));
             Content = Page(

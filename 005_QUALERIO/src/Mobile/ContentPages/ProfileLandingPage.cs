@@ -1,6 +1,6 @@
 using QUALERIO.Mobile.ViewModels;
 using static QUALERIO.Mobile.ContentPages.ProfileLayout;
-using Profile = QUALERIO.Mobile.Resources.AppText.Profile;
+using ProfileText = QUALERIO.Mobile.Resources.AppText.Profile;
 
 namespace QUALERIO.Mobile.ContentPages
 {
@@ -11,10 +11,10 @@ namespace QUALERIO.Mobile.ContentPages
         {
             Title = "Profile";
             Content = Page(
-                Link(Profile.SubTitleEmailAddress, "Employee.HomeEmailAddress", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_EMAIL_ADDRESS),
-                Link(Profile.SubTitlePhoneNumber, "Employee.MobilePhoneNumber", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_PHONE_NUMBERS),
-                Link(Profile.SubTitleResidentialAddress, nameof(ViewModel.ResidentialAddress), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_RESIDENTIAL_ADDRESS),
-                Link(Profile.SubTitleBankAccount, nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_UPDATE_BANK_ACCOUNT_REIMBURSEMENT));
+                Link(ProfileText.SubTitleEmailAddress, "Employee.HomeEmailAddress", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_EMAIL_ADDRESS),
+                Link(ProfileText.SubTitlePhoneNumber, "Employee.MobilePhoneNumber", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_PHONE_NUMBERS),
+                Link(ProfileText.SubTitleResidentialAddress, nameof(ViewModel.ResidentialAddress), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_RESIDENTIAL_ADDRESS),
+                Link(ProfileText.SubTitleBankAccount, nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_UPDATE_BANK_ACCOUNT_REIMBURSEMENT));
         }
     }
 }

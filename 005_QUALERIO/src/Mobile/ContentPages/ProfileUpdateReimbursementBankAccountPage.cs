@@ -26,7 +26,7 @@ namespace QUALERIO.Mobile.ContentPages
 
         void Layout()
         {
-            SetBinding(TitleProperty, nameof(ViewModel.Title));
+            SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
             Content = new ScrollView
             {
                 Content = Page(

@@ -4,9 +4,6 @@ using QUALERIO.Mobile.Apis;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.SecurityServiceReference;
 using QUALERIO.RexxOnline.Mobile.Entities;
-using Xamarin.Forms;
-
-[assembly: Dependency(typeof(QUALERIO.Mobile.Services.BsbService))]
 
 namespace QUALERIO.Mobile.Services
 {

@@ -50,7 +50,7 @@ namespace QUALERIO.Mobile.ViewModels
                 ErrorMessage = await CheckAsync();
                 if (ErrorMessage == null)
                 {
-                    var changed = new Employee { MasterID = App.User.Employee.MasterID };
+                    var changed = new Employee { MasterID = App.User.Employee.MasterID, LandingPage = App.User.Employee.LandingPage };
                     Apply(changed);
                     var service = ApiConfig.CreateChannel<SecurityService>("SecurityService");
                     var saved = await Task.Factory.FromAsync(
