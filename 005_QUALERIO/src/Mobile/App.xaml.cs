@@ -157,6 +157,9 @@ namespace QUALERIO.Mobile
             return Version.TryParse(minimum, out var required) && Version.TryParse(AppVersion, out var current) && current < required;
         }
 
+        /// <summary>HTML text (CMS content) as a web view's source.</summary>
+        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html ?? string.Empty };
+
         public void ReplaceMainPage(Page page)
         {
             if (page == null)
