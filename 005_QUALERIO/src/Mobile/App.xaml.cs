@@ -6,6 +6,7 @@ using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Services.Auth;
 using QUALERIO.Mobile.Services.Contracts.Auth;
+using QUALERIO.Mobile.Themes;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -85,8 +86,8 @@ namespace QUALERIO.Mobile
             DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
             DependencyService.Register<IIdentityService, IdentityService>();
             DependencyService.Register<Services.IBsbService, Services.BsbService>();
-            // The brand's colours and styles, which the pages look up by key.
-            Themes.ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex");
+            // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
+            ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);
