@@ -11,11 +11,12 @@ namespace AndroidHost
     static class Program
     {
         // The Preferences the app reads the back end's addresses from (the back-end issue names them), from --backend's
-        // base address. WPSEndpoint and MigrationUri (SecureStorage) go here too once the back end serves them.
+        // base address: the MSS services and the wallet service (WPSEndpoint). MigrationUri (SecureStorage) goes here too once the back end serves it.
         static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
         {
             baseAddress = baseAddress.TrimEnd('/');
             yield return new KeyValuePair<string, string>("QUALERIOWebServiceUri", baseAddress + "/MFEvrarex/{0}.svc/{1}");
+            yield return new KeyValuePair<string, string>("WPSEndpoint", baseAddress + "/wps_test");
         }
 
         const string AppAssembly = "QUALERIO.Mobile.Droid";

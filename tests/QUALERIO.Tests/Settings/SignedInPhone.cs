@@ -31,7 +31,11 @@ namespace QUALERIO.Tests.Settings
 
         public SignedInPhone(BackendFixture backend, string userId, string password, Func<Page> menuPage)
         {
-            Device = AndroidDevice.Start(_data, new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" });
+            Device = AndroidDevice.Start(_data, new Dictionary<string, string>
+            {
+                ["QUALERIOWebServiceUri"] = backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}",
+                ["WPSEndpoint"] = backend.Host.BaseAddress + "/wps_test"
+            });
             Device.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
             if (!Device.WaitUntil(s => s.Contains("Welcome back"), Wait))
                 throw new InvalidOperationException(Device.Render());
