@@ -6,14 +6,24 @@ using System.Reflection;
 
 namespace AndroidHost
 {
-    static class Program
+    public static class Program
     {
         // The Preferences the app reads the back end's addresses from (the back-end issue names them), from --backend's
-        // base address. WPSEndpoint and MigrationUri (SecureStorage) go here too once the back end serves them.
-        static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
+        // base address: the MSS services and the B2C sign-in stand-in (its authorise/token endpoints, the app's client id).
+        // WPSEndpoint goes here too once the back end serves it.
+        public static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
         {
             baseAddress = baseAddress.TrimEnd('/');
             yield return new KeyValuePair<string, string>("QUALERIOWebServiceUri", baseAddress + "/MFEvrarex/{0}.svc/{1}");
+            yield return new KeyValuePair<string, string>("AzureADB2CAuthority", baseAddress + "/b2c/oauth2/v2.0");
+            yield return new KeyValuePair<string, string>("AzureADB2CClientId", "qualerio-app");
+        }
+
+        // What the app keeps in SecureStorage on a phone: the migration API's address (the back end's stand-in) and its key.
+        public static IEnumerable<KeyValuePair<string, string>> BackendSecureSettings(string baseAddress)
+        {
+            yield return new KeyValuePair<string, string>("MigrationUri", baseAddress.TrimEnd('/') + "/migration");
+            yield return new KeyValuePair<string, string>("OcpApimSubscriptionKey", "launcher-key");
         }
 
         const string AppAssembly = "QUALERIO.Mobile.Droid";
@@ -21,7 +31,7 @@ namespace AndroidHost
         const string Usage = @"usage: dotnet run --project stubs/AndroidHost -- [options]
   --data <folder>          the app's data folder (Preferences, SecureStorage, Application.Properties); default ./androidhost-data
   --pref key=value         sets a Preference before the start (repeatable)
-  --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5080
+  --backend <url>          sets the back end's addresses (Preferences, SecureStorage), e.g. http://127.0.0.1:5080
   --offline                starts with no network
 commands: tap N | type N text | pick N item | back | show | quit";
 
@@ -29,6 +39,7 @@ commands: tap N | type N text | pick N item | back | show | quit";
         {
             string data = "androidhost-data";
             var preferences = new Dictionary<string, string>();
+            var secure = new Dictionary<string, string>();
             bool offline = false;
             for (int i = 0; i < args.Length; i++)
             {
@@ -44,6 +55,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
                     case "--backend" when i + 1 < args.Length:
                         foreach (var setting in BackendPreferences(args[++i]))
                             preferences[setting.Key] = setting.Value;
+                        foreach (var setting in BackendSecureSettings(args[i]))
+                            secure[setting.Key] = setting.Value;
                         break;
                     case "--offline":
                         offline = true;
@@ -73,6 +86,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
 
             using (var device = AndroidDevice.Start(data, preferences, offline))
             {
+                foreach (var setting in secure)
+                    Xamarin.Essentials.SecureStorage.SetAsync(setting.Key, setting.Value);
                 device.Launch(activity);
                 int shownErrors = 0;
                 for (; shownErrors < device.Errors.Count; shownErrors++)

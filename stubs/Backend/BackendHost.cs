@@ -30,6 +30,7 @@ namespace Backend
         /// <summary>One dispatch table per service: its operations by name, case-insensitive.</summary>
         readonly Dictionary<string, (object Service, Dictionary<string, MethodInfo> Operations)> services = new(StringComparer.OrdinalIgnoreCase);
         readonly SignIn signIn;
+        readonly Migration migration;
 
         public BackendHost(int port, string seedFile, string dataFolder)
         {
@@ -43,6 +44,7 @@ namespace Backend
                 services[service.GetType().Name] = (service, ops);
             }
             signIn = new SignIn(Store);
+            migration = new Migration(Store);
 
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
@@ -61,6 +63,8 @@ namespace Backend
                 return signIn.Authorize(ctx);
             if (path.EndsWith("/token", StringComparison.OrdinalIgnoreCase))
                 return signIn.Token(ctx);
+            if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))
+                return migration.Handle(ctx);
 
             var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             var at = Array.FindIndex(segments, s => s.EndsWith(".svc", StringComparison.OrdinalIgnoreCase));

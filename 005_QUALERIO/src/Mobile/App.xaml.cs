@@ -77,6 +77,8 @@ namespace QUALERIO.Mobile
         public App()
         {
             InitializeComponent();
+            // The brand's styles, colours and fonts (applied on the main thread, for the pages after the first).
+            Themes.ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex");
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
             DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
             DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
@@ -138,6 +140,12 @@ namespace QUALERIO.Mobile
             if (CheckUpgradeRequired())
             {
                 ReplaceMainPage(Page.GetPage(AppPage.UPGRADE));
+                return;
+            }
+            // Debug builds that may choose their back end start at the environment page (once).
+            if (AppSettings.AllowUserToSelectMSS && !ViewModels.SelectEnvironmentViewModel.EnvironmentSelected)
+            {
+                ReplaceMainPage(Page.GetPage(AppPage.SELECT_ENVIRONMENT));
                 return;
             }
             var isRegistered = SecureSettings.HasPin && !string.IsNullOrEmpty(SecureSettings.UserId);
@@ -250,10 +258,35 @@ namespace QUALERIO.Mobile
                 EmployerSelected = employers[0].ID;
         }
 
-        /// <summary>Ends the session: the user's credentials and account are dropped and the state saved.</summary>
+        /// <summary>
+        /// A sign-in succeeded: its account becomes the current user and is kept among the device's saved accounts (by
+        /// user ID, with its nickname), and the session is authenticated.
+        /// </summary>
+        public void SignIn(AuthenticateResult result, string password, string nickname = null)
+        {
+            var userId = result.AuthAccount.UserID;
+            if (!SavedUsers.TryGetValue(userId, out var user))
+                SavedUsers[userId] = user = SavedUsers.Count == 0 ? User : new UserManager();
+            if (!string.IsNullOrWhiteSpace(nickname))
+                user.AccountNickname = nickname.Trim();
+            else if (string.IsNullOrEmpty(user.AccountNickname))
+                user.AccountNickname = result.Employee?.FirstName;
+            user.Set(result.AuthAccount, result.Employee, password);
+            User = user;
+            UserSelected = userId;
+            SecureSettings.UserId = userId;
+            SecureSettings.IsAuthenticated = true;
+            AppSettings.LastSuccessfulLogin = DateTime.Now;
+            UpdateEmployerSelectedOnAuthentication(result.Employee?.Packages?.Select(p => p.Employer).Where(e => e != null).ToList());
+            SaveState();
+            SavePropertiesAsync();
+        }
+
+        /// <summary>Ends the session: the user's credentials and account are dropped, the account choice is cleared and the state saved.</summary>
         public void Logout()
         {
             User.Logout();
+            UserSelected = null;
             SaveState();
         }
 

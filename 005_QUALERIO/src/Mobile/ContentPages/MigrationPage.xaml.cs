@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace QUALERIO.Mobile.ContentPages
 {
-    [XamlFilePath("ContentPages/Authentication/MigrationPage.xaml")]
     public partial class MigrationPage : ContentPages.BasePage<ViewModels.MigrationViewModel>
     {
         // Xaml Constructor

@@ -1,6 +1,10 @@
 using System;
 using System.Threading.Tasks;
+using Fusillade;
 using QUALERIO.Mobile.Apis;
+using QUALERIO.Mobile.Apis.Security;
+using QUALERIO.Mobile.DTOs.Security;
+using QUALERIO.Mobile.Extensions;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.SecurityServiceReference;
 using QUALERIO.RexxOnline.Mobile.Entities;
@@ -10,7 +14,8 @@ namespace QUALERIO.Mobile.Services
 {
     /// <summary>
     /// The account's calls to the SOAP SecurityService, over the app's own proxy (SecurityServiceReference): signing
-    /// in with a user ID and password or with the PIN, SMS codes, and a new token when a call was refused as unauthorised.
+    /// in with a user ID and password or with the PIN, SMS codes, and a new token when a call was refused as unauthorised;
+    /// and its REST calls (Security): signing in with a B2C token, and whether the account has moved to B2C.
     /// </summary>
     public class UserService
     {
@@ -59,6 +64,30 @@ namespace QUALERIO.Mobile.Services
             return Task.Factory.FromAsync(
                 (callback, state) => service.BeginAuthenticate(App.DeviceContext, App.BrandType, App.User.AccountDeviceID, pin, true, callback, state),
                 service.EndAuthenticate, null);
+        }
+
+        static readonly ApiService<ISecurityServiceApi> SecurityApi = new ApiService<ISecurityServiceApi>();
+
+        /// <summary>Signs in the B2C user whose access token the sign-in service gave, on this device.</summary>
+        public static async Task<AuthenticateResult> AuthenticateWithAzure(string accessToken)
+        {
+            var response = await SecurityApi.GetApi(Priority.UserInitiated).AuthenticateWithAzure(new AuthenticateWithAzureRequest
+            {
+                Context = App.DeviceContext, BrandID = App.BrandType, AccountDeviceID = App.User.AccountDeviceID,
+                AccessToken = accessToken, DoLogin = true
+            });
+            if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+                return new AuthenticateResult { Result = AuthenticationOutcome.NotAuthorised };
+            response.EnsureSuccessStatusCode();
+            return await response.GetResult<AuthenticateResult>();
+        }
+
+        /// <summary>Whether the user (a user ID or a B2C email) has moved to B2C sign-in.</summary>
+        public static async Task<MigrationStatus> GetMigrationStatus(string userId)
+        {
+            var response = await SecurityApi.GetApi(Priority.UserInitiated).GetMigrationStatus(new MigrationStatusRequest { UserID = userId });
+            response.EnsureSuccessStatusCode();
+            return await response.GetResult<MigrationStatus>();
         }
 
         /// <summary>

@@ -1,9 +1,0 @@
-// SelectEnvironmentPage: interim, so that PageManager builds while src/Mobile/ContentPages/SelectEnvironmentPage.xaml.cs is left out of the build; delete this file when job 2's issue brings that page in.
-using Xamarin.Forms;
-
-namespace QUALERIO.Mobile.ContentPages
-{
-    public class SelectEnvironmentPage : ContentPage
-    {
-    }
-}
