@@ -239,6 +239,12 @@ namespace QUALERIO.Mobile
             onClosed?.Invoke();
         }
 
+        /// <summary>A web view's source for a CMS text (HTML).</summary>
+        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html };
+
+        /// <summary>The receipt-photo tips, over the claim page.</summary>
+        public void ShowPhotoHelpPage() => PushPage(AppSubPage.PHOTO_HELP);
+
         /// <summary>Chooses the employer kept for this session: the one chosen before if it is still among them, else the first.</summary>
         public void UpdateEmployerSelectedOnAuthentication(List<Employer> employers)
         {
