@@ -6,6 +6,7 @@ using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Services.Auth;
 using QUALERIO.Mobile.Services.Contracts.Auth;
+using QUALERIO.Mobile.Themes;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -77,12 +78,12 @@ namespace QUALERIO.Mobile
         public App()
         {
             InitializeComponent();
-            // The brand's styles, colours and fonts (applied on the main thread, for the pages after the first).
-            Themes.ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex");
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
             DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
             DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
             DependencyService.Register<IIdentityService, IdentityService>();
+            // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
+            ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);
@@ -248,6 +249,12 @@ namespace QUALERIO.Mobile
             await MainPage.DisplayAlert(title, message, cancel);
             onClosed?.Invoke();
         }
+
+        /// <summary>A web view's source for a CMS text (HTML).</summary>
+        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html };
+
+        /// <summary>The receipt-photo tips, over the claim page.</summary>
+        public void ShowPhotoHelpPage() => PushPage(AppSubPage.PHOTO_HELP);
 
         /// <summary>Chooses the employer kept for this session: the one chosen before if it is still among them, else the first.</summary>
         public void UpdateEmployerSelectedOnAuthentication(List<Employer> employers)
