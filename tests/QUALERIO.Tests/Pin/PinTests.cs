@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading.Tasks;
+using AndroidHost;
+using Plugin.Fingerprint;
+using Plugin.Fingerprint.Abstractions;
+using QUALERIO.Mobile;
+using QUALERIO.Mobile.Helpers;
+using QUALERIO.RexxOnline.Mobile.Entities;
+using QUALERIO.Tests.Backend;
+using Xamarin.Forms;
+using Xunit;
+
+namespace QUALERIO.Tests.Pin
+{
+    // The PIN, biometrics and auth-error jobs, through the launcher activity against the stand-in back end. The user signs
+    // in on the login page with a user ID; the password step (the sign-in issue) is done here with the back end's
+    // AuthenticateUser, as the sign-in's view model calls it, and the app goes on to PIN setup as its own code does.
+    // The fingerprint stand-in's settings are the phone's, shared by every test: no other test runs beside these.
+    [CollectionDefinition(nameof(PinTests), DisableParallelization = true)]
+    public class PinTestsCollection
+    {
+    }
+
+    [Collection(nameof(PinTests))]
+    public class PinTests : IDisposable
+    {
+        static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        readonly BackendFixture _backend = new BackendFixture();
+        readonly string _data = Path.Combine(Path.GetTempPath(), "qualerio-pin-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            CrossFingerprint.IsAvailable = false;
+            CrossFingerprint.ScanResult = FingerprintAuthenticationResultStatus.Succeeded;
+            _backend.Dispose();
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        global::Backend.User Jane => _backend.Host.Store.FindUser("jcitizen");
+
+        AndroidDevice Launch()
+        {
+            var preferences = new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = _backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" };
+            // A start is a new process on a phone: the in-memory session of the last one is gone.
+            SecureSettings.IsAuthenticated = false;
+            var phone = AndroidDevice.Start(_data, preferences);
+            phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
+            return phone;
+        }
+
+        static App AppOf(AndroidDevice phone) => (App)phone.Application;
+
+        /// <summary>A new install: the user ID on the login page, the password with the back end, then PIN setup.</summary>
+        async Task<AndroidDevice> SignInToNewPin(AuthenticationJourney journey = AuthenticationJourney.Register)
+        {
+            var phone = Launch();
+            Assert.True(phone.WaitUntil(s => s.Contains("Welcome back"), Wait), phone.Render());
+            phone.Type("(User ID or email)", "jcitizen");
+            phone.Tap("Next");
+            await SignInWithPassword(phone, journey);
+            return phone;
+        }
+
+        async Task SignInWithPassword(AndroidDevice phone, AuthenticationJourney journey)
+        {
+            var app = AppOf(phone);
+            var client = _backend.SecurityClient();
+            var done = new TaskCompletionSource<AuthenticateResult>(TaskCreationOptions.RunContinuationsAsynchronously);
+            client.AuthenticateUserCompleted += (s, e) => { if (e.Error != null) done.SetException(e.Error); else done.SetResult(e.Result); };
+            client.AuthenticateUserAsync(app.DeviceContext, app.BrandType, app.User.AccountDeviceID, "jcitizen", "Secret#2024", true);
+            var result = await done.Task;
+            Assert.Equal(AuthenticationOutcome.OK, result.Result);
+            phone.OnMain(() =>
+            {
+                app.User.Set(result.AuthAccount, result.Employee, "Secret#2024");
+                app.ReplaceMainPage(new NavigationPage(app.Page.GetPage(AppPage.NEW_PIN, journey)));
+            });
+            phone.WaitForIdle();
+        }
+
+        static void EnterPin(AndroidDevice phone, string pin) => phone.Type("(PIN)", pin);
+
+        static bool AtHome(AndroidDevice phone) => phone.OnMain(() => phone.Application.MainPage is MainPage);
+
+        /// <summary>Sets and confirms a PIN at PIN setup; the app goes on to the home page.</summary>
+        static void SetPin(AndroidDevice phone, string pin)
+        {
+            Assert.Contains("Create a 4-digit PIN", phone.Render());
+            EnterPin(phone, pin);
+            Assert.Contains("Confirm your PIN", phone.Render());
+            EnterPin(phone, pin);
+        }
+
+        [Fact]
+        public async Task ASignedInUserSetsAndConfirmsAPinAndSignsInWithItAfterARestart()
+        {
+            using (var phone = await SignInToNewPin())
+            {
+                EnterPin(phone, "2468");
+                EnterPin(phone, "2486");
+                Assert.Contains("The PINs don't match", phone.Render());
+                Assert.Contains("Create a 4-digit PIN", phone.Render());
+                Assert.Equal("1357", Jane.PIN);
+
+                SetPin(phone, "2468");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("2468", Jane.PIN);
+                Assert.Empty(phone.Errors);
+            }
+
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "2468");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("Citizen", AppOf(phone).User.Employee.LastName);
+                Assert.Empty(phone.Errors);
+            }
+        }
+
+        /// <summary>A device whose user has signed in and set a PIN; it is left again at the home page.</summary>
+        async Task SetUpWithPin(string pin)
+        {
+            using (var phone = await SignInToNewPin())
+            {
+                SetPin(phone, pin);
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+            }
+        }
+
+        [Fact]
+        public async Task ThreeWrongPinsSuspendThePinAndTheSuspensionShowsAtTheNextStart()
+        {
+            await SetUpWithPin("2468");
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "0000");
+                EnterPin(phone, "1111");
+                Assert.Contains("Incorrect PIN", phone.Render());
+                Assert.Equal(2, SecureSettings.PinAttempts);
+                Assert.False(SecureSettings.PinSuspended);
+
+                EnterPin(phone, "2222");
+                Assert.True(phone.WaitUntil(s => s.Contains("Your account is suspended"), Wait), phone.Render());
+                Assert.Equal(3, SecureSettings.PinAttempts);
+                Assert.True(SecureSettings.PinSuspended);
+            }
+            using (var phone = Launch())
+                Assert.True(phone.WaitUntil(s => s.Contains("Your account is suspended") && !s.Contains("Enter your PIN"), Wait), phone.Render());
+        }
+
+        [Fact]
+        public async Task APinChangeNeedsTheCurrentPinAndSavesTheNewOne()
+        {
+            await SetUpWithPin("2468");
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "2468");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+
+                // The pinChange journey as PageManager routes it: the login page for a registered user is OLD_PIN.
+                var app = AppOf(phone);
+                phone.OnMain(() =>
+                {
+                    app.Page.ResumeJourney = AuthenticationJourney.pinChange;
+                    app.ReplaceMainPage(app.Page.GetLoginPage(true));
+                });
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your current PIN"), Wait), phone.Render());
+                EnterPin(phone, "1111");
+                SetPin(phone, "8642");
+                Assert.True(phone.WaitUntil(s => s.Contains("could not be saved") && s.Contains("Enter your current PIN"), Wait), phone.Render());
+                Assert.Equal("2468", Jane.PIN);
+
+                EnterPin(phone, "2468");
+                SetPin(phone, "8642");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("8642", Jane.PIN);
+                Assert.Equal("8642", SecureSettings.UserPin);
+            }
+        }
+
+        [Fact]
+        public async Task AForgottenPinIsResetAfterSigningInAgain()
+        {
+            await SetUpWithPin("2468");
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Forgot your PIN?"), Wait), phone.Render());
+                phone.Tap("Forgot your PIN?");
+                Assert.True(phone.WaitUntil(s => s.Contains("Welcome back"), Wait), phone.Render());
+                var app = AppOf(phone);
+                Assert.Equal(AuthenticationJourney.pinReset, app.Page.CurrentJourney);
+
+                phone.Type("(User ID or email)", "jcitizen");
+                phone.Tap("Next");
+                await SignInWithPassword(phone, app.Page.CurrentJourney);
+                Assert.Contains("Reset your PIN", phone.Render());
+                SetPin(phone, "9753");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("9753", Jane.PIN);
+                Assert.False(SecureSettings.IsForgotPinJourney);
+            }
+        }
+
+        [Fact]
+        public async Task WithAFingerprintSensorTheUserEnrolsAndSignsInWithAScanOrFallsBackToThePin()
+        {
+            CrossFingerprint.IsAvailable = true;
+            using (var phone = await SignInToNewPin())
+            {
+                // A B2C sign-in keeps its token, which is what brings a later start to biometrics or the PIN.
+                SecureSettings.UserAccessToken = AppOf(phone).User.Account.TokenResult.EncryptedToken;
+                SetPin(phone, "2468");
+                Assert.True(phone.WaitUntil(s => s.Contains("Would you like to log in with your fingerprint?"), Wait), phone.Render());
+                phone.Tap("Use fingerprint");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.True(SecureSettings.BiometricsEnrolled);
+            }
+
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("jcitizen", AppOf(phone).User.Account.UserID);
+            }
+
+            CrossFingerprint.ScanResult = FingerprintAuthenticationResultStatus.Failed;
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "2468");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+            }
+        }
+
+        [Fact]
+        public async Task AUserTheBackEndRefusesSeesTheAuthErrorPageAndGoesBackToTheLogin()
+        {
+            await SetUpWithPin("2468");
+            Jane.IsActive = false;
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "2468");
+                Assert.True(phone.WaitUntil(s => s.Contains("This account is disabled.") && s.Contains("[Back]"), Wait), phone.Render());
+                Assert.False(SecureSettings.PinSuspended);
+
+                phone.Tap("Back");
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+            }
+        }
+
+        [Fact]
+        public void TheGenericErrorPageShowsTheContentsGenericError()
+        {
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Welcome back"), Wait), phone.Render());
+                var app = AppOf(phone);
+                phone.OnMain(() => app.ReplaceMainPage(app.Page.GetPage(QUALERIO.Mobile.ViewModels.ErrorViewModel.ErrorPage.Generic)));
+                Assert.True(phone.WaitUntil(s => s.Contains("Something went wrong. Please try again."), Wait), phone.Render());
+                Assert.Equal(AppPage.ERROR_PAGE, app.Page.CurrentPage);
+            }
+        }
+    }
+}
