@@ -61,6 +61,24 @@ namespace QUALERIO.Mobile.Services
                 service.EndAuthenticate, null);
         }
 
+        /// <summary>Changes the signed-in account's PIN; false when the current PIN is not the account's.</summary>
+        public static Task<bool> ChangePin(string currentPin, string newPin)
+        {
+            var service = Channel();
+            return Task.Factory.FromAsync(
+                (callback, state) => service.BeginChangePIN(App.User.Account, currentPin, newPin, callback, state),
+                service.EndChangePIN, null);
+        }
+
+        /// <summary>Sets a new PIN for the signed-in account with its password; false when the password is not the account's.</summary>
+        public static Task<bool> ResetPin(string password, string newPin)
+        {
+            var service = Channel();
+            return Task.Factory.FromAsync(
+                (callback, state) => service.BeginResetPIN(App.User.Account, password, newPin, callback, state),
+                service.EndResetPIN, null);
+        }
+
         /// <summary>
         /// After a call was refused as unauthorised: gets a new token for the signed-in account, then runs the call again
         /// with retry false, so that a second refusal is reported instead of retried.

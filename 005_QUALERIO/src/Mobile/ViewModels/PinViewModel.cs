@@ -2,11 +2,10 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using QUALERIO.Mobile.Apis;
 using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Resources.AppText;
-using QUALERIO.Mobile.SecurityServiceReference;
+using QUALERIO.Mobile.Services;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -144,11 +143,11 @@ namespace QUALERIO.Mobile.ViewModels
             try
             {
                 if (change)
-                    saved = await Call(s => (cb, st) => s.BeginChangePIN(user.Account, user.OldPin, pin, cb, st), (s, r) => s.EndChangePIN(r));
+                    saved = await UserService.ChangePin(user.OldPin, pin);
                 else if (!string.IsNullOrEmpty(user.Password))
-                    saved = await Call(s => (cb, st) => s.BeginResetPIN(user.Account, user.Password, pin, cb, st), (s, r) => s.EndResetPIN(r));
+                    saved = await UserService.ResetPin(user.Password, pin);
                 else
-                    saved = await Call(s => (cb, st) => s.BeginChangePIN(user.Account, SecureSettings.UserPin, pin, cb, st), (s, r) => s.EndChangePIN(r));
+                    saved = await UserService.ChangePin(SecureSettings.UserPin, pin);
             }
             catch (Exception ex)
             {
@@ -209,7 +208,7 @@ namespace QUALERIO.Mobile.ViewModels
             AuthenticateResult result;
             try
             {
-                result = await Call(s => (cb, st) => s.BeginAuthenticate(app.DeviceContext, app.BrandType, app.User.AccountDeviceID, pin, true, cb, st), (s, r) => s.EndAuthenticate(r));
+                result = await UserService.Authenticate(pin);
             }
             catch (Exception ex)
             {
@@ -262,13 +261,6 @@ namespace QUALERIO.Mobile.ViewModels
         {
             SecureSettings.IsForgotPinJourney = true;
             App.ReplaceMainPage(new NavigationPage(App.Page.GetPage(AppPage.LOGIN, AuthenticationJourney.pinReset)));
-        }
-
-        /// <summary>One call of the back end's SecurityService (SOAP).</summary>
-        static Task<T> Call<T>(Func<SecurityService, Func<AsyncCallback, object, IAsyncResult>> begin, Func<SecurityService, IAsyncResult, T> end)
-        {
-            var service = ApiConfig.CreateChannel<SecurityService>("SecurityService");
-            return Task.Factory.FromAsync(begin(service), r => end(service, r), null);
         }
     }
 }
