@@ -7,14 +7,16 @@ namespace QUALERIO.Mobile
 {
     public partial class MainPage
     {
-        /// <summary>The dashboard as the detail's root; the menu's entry opens the settings.</summary>
+        /// <summary>The dashboard as the detail's root; the menu's entries open the settings and the support menu.</summary>
         partial void LoadPages()
         {
             var settings = new Button { Text = "Settings" };
             settings.Clicked += (s, e) => ShowPage(new SettingsPage());
             var home = new Button { Text = "Home" };
             home.Clicked += (s, e) => ShowPage(new DashboardPage());
-            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, settings } } };
+            var support = new Button { Text = "Support" };
+            support.Clicked += (s, e) => ShowPage(App.Current.Page.GetPage(AppPage.SUPPORT));
+            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, settings, support } } };
             Detail = new CustomNavigationPage(new DashboardPage());
         }
     }
