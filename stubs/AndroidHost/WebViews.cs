@@ -44,13 +44,15 @@ namespace AndroidHost
             }
         }
 
-        // Runs on the main thread whenever it has nothing else to do.
+        // Runs on the main thread whenever it has nothing else to do: the web views of the app's pages (a page pushed
+        // while the app waits for its web view loads as on a phone, without a look at the screen first).
         public void LoadChangedSources()
         {
-            var pages = _device.Platform?.ShownPages;
-            if (pages == null)
+            var main = _device.Application?.MainPage;
+            if (main == null)
                 return;
-            foreach (var page in pages.OfType<ContentPage>())
+            Find(main);
+            foreach (var page in main.Navigation.ModalStack)
                 Find(page);
         }
 

@@ -8,12 +8,12 @@ namespace QUALERIO.Mobile.Apis
 {
     /// <summary>
     /// The Refit client of one REST interface: one client per priority, each over its own HttpClient, all at the base
-    /// address the settings give when it is first asked for (by default the MSS address, ApiConfig.MSSBaseAddress).
+    /// address the settings give (by default the MSS address, ApiConfig.MSSBaseAddress).
     /// </summary>
     public class ApiService<T> : IApiService<T>
     {
         readonly Func<string> _baseAddress;
-        readonly Dictionary<Priority, T> _clients = new Dictionary<Priority, T>();
+        readonly Dictionary<Priority, (string BaseAddress, T Api)> _clients = new Dictionary<Priority, (string, T)>();
 
         public ApiService() : this(() => ApiConfig.MSSBaseAddress)
         {
@@ -26,14 +26,16 @@ namespace QUALERIO.Mobile.Apis
 
         public T GetApi(Priority priority)
         {
+            var baseAddress = _baseAddress().TrimEnd('/');
             lock (_clients)
             {
-                if (!_clients.TryGetValue(priority, out var api))
+                // A changed setting (another environment) gets a new client.
+                if (!_clients.TryGetValue(priority, out var client) || client.BaseAddress != baseAddress)
                 {
-                    var client = new HttpClient { BaseAddress = new Uri(_baseAddress().TrimEnd('/')), Timeout = TimeSpan.FromSeconds(60) };
-                    _clients[priority] = api = RestService.For<T>(client);
+                    var http = new HttpClient { BaseAddress = new Uri(baseAddress), Timeout = TimeSpan.FromSeconds(60) };
+                    _clients[priority] = client = (baseAddress, RestService.For<T>(http));
                 }
-                return api;
+                return client.Api;
             }
         }
     }
