@@ -29,9 +29,9 @@ namespace QUALERIO.Mobile.ViewModels.Dashboard
 
         public ObservableCollection<BaseTileViewModel> Tiles { get; } = new ObservableCollection<BaseTileViewModel>();
 
-        public ICommand MakeAClaim => new Command(() => App.PushPage(AppPage.CATEGORY_SELECT));
+        public ICommand MakeAClaim { get; }
 
-        public ICommand CallSupport => new Command(() => Device.OpenUri(new Uri("tel:" + new string(AppText.Support.PhoneNumberSubsidised.Where(char.IsDigit).ToArray()))));
+        public ICommand CallSupport { get; }
 
         public string BottomSheetTitleText { get; set; }
 
@@ -40,6 +40,12 @@ namespace QUALERIO.Mobile.ViewModels.Dashboard
         public bool IsBalanceTileTooltip { get; set; }
 
         public string BottomSheetDetailText { get; set; }
+
+        public DashboardViewModel()
+        {
+            MakeAClaim = new Command(() => App.PushPage(AppPage.CATEGORY_SELECT));
+            CallSupport = new Command(() => Device.OpenUri(new Uri("tel:" + new string(AppText.Support.PhoneNumberSubsidised.Where(char.IsDigit).ToArray()))));
+        }
 
         public override void Init()
         {
