@@ -121,6 +121,10 @@ namespace QUALERIO.Tests.SignInPages
                 Assert.Equal("jane.citizen@example.com", SecureSettings.AzureADUserName);
                 Assert.True(SecureSettings.IsAzureADB2CUser);
                 Assert.Equal("jcitizen", AppOf(phone).User.Account.UserID);
+
+                // The account had a PIN on another phone: the password of this session confirms the new one.
+                SetPin(phone, "2468");
+                Assert.Equal("2468", Jane.PIN);
             }
             Directory.Delete(_data, true);
 

@@ -84,7 +84,8 @@ namespace QUALERIO.Mobile.ViewModels
                     ShowError(AccountSignIn.ErrorText(result.Result), "error.json");
                     return;
                 }
-                App.SignIn(result, null);
+                // The password this session signed in with still confirms the account (the PIN is set with it).
+                App.SignIn(result, App.User.Password);
                 SecureSettings.IsMigrationJourney = true;
                 SetNotBusy();
                 App.ReplaceMainPage(new NavigationPage(App.Page.GetPage(AppPage.SETUP)));
