@@ -21,7 +21,7 @@ using Microsoft.Extensions.Logging;
 
 namespace Backend
 {
-    public class BackendHost
+    public partial class BackendHost
     {
         const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
 
@@ -65,6 +65,8 @@ namespace Backend
                 return signIn.Token(ctx);
             if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))
                 return migration.Handle(ctx);
+            if (Wallet(ctx, path) is Task wallet)
+                return wallet;
 
             var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             var at = Array.FindIndex(segments, s => s.EndsWith(".svc", StringComparison.OrdinalIgnoreCase));

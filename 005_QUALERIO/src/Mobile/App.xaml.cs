@@ -59,6 +59,9 @@ namespace QUALERIO.Mobile
 
         public Package CurrentPackage => User?.CurrentPackage;
 
+        /// <summary>The user's home holds the card wallet (pay with the card): the current package has a card account.</summary>
+        public bool IsPayWithHome => CurrentPackage?.Accounts?.Any(a => a.IsCard) == true;
+
         public string AppVersion => DeviceInfo?.AppVersion ?? typeof(App).Assembly.GetName().Version.ToString(3);
 
         public string BuildVersion => DeviceInfo?.BuildVersion ?? typeof(App).Assembly.GetName().Version.ToString();
@@ -82,6 +85,7 @@ namespace QUALERIO.Mobile
             DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
             DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
             DependencyService.Register<IIdentityService, IdentityService>();
+            DependencyService.Register<Services.IBsbService, Services.BsbService>();
             // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
             ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 

@@ -1,17 +1,20 @@
-// Stand-in for XamarinForms.Plugin.Repeater's RepeaterView: a stack of views, one made from ItemTemplate per item of ItemsSource.
+// XamarinForms.Plugin.Repeater's RepeaterView (a control the app compiled into its own assembly; its source is not in the tree).
 using System.Collections;
 using System.Collections.Specialized;
 using Xamarin.Forms;
 
 namespace XamarinForms.Plugin.Repeater
 {
+    /// <summary>A stack of views made from ItemTemplate (a DataTemplateSelector picks per item), one per item of ItemsSource, each bound to its item.</summary>
     public class RepeaterView : StackLayout
     {
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(
-            nameof(ItemsSource), typeof(IEnumerable), typeof(RepeaterView), null, propertyChanged: (b, o, n) => ((RepeaterView)b).SourceChanged(o, n));
+            nameof(ItemsSource), typeof(IEnumerable), typeof(RepeaterView), null,
+            propertyChanged: (b, o, n) => ((RepeaterView)b).OnItemsSourceChanged(o as IEnumerable, n as IEnumerable));
 
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(
-            nameof(ItemTemplate), typeof(DataTemplate), typeof(RepeaterView), null, propertyChanged: (b, o, n) => ((RepeaterView)b).Populate());
+            nameof(ItemTemplate), typeof(DataTemplate), typeof(RepeaterView), null,
+            propertyChanged: (b, o, n) => ((RepeaterView)b).Populate());
 
         public IEnumerable ItemsSource
         {
@@ -25,11 +28,11 @@ namespace XamarinForms.Plugin.Repeater
             set => SetValue(ItemTemplateProperty, value);
         }
 
-        void SourceChanged(object oldValue, object newValue)
+        void OnItemsSourceChanged(IEnumerable oldSource, IEnumerable newSource)
         {
-            if (oldValue is INotifyCollectionChanged oldCollection)
+            if (oldSource is INotifyCollectionChanged oldCollection)
                 oldCollection.CollectionChanged -= OnCollectionChanged;
-            if (newValue is INotifyCollectionChanged newCollection)
+            if (newSource is INotifyCollectionChanged newCollection)
                 newCollection.CollectionChanged += OnCollectionChanged;
             Populate();
         }
@@ -44,7 +47,7 @@ namespace XamarinForms.Plugin.Repeater
             foreach (var item in ItemsSource)
             {
                 var template = ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, this) : ItemTemplate;
-                var content = template.CreateContent();
+                var content = template?.CreateContent();
                 var view = content as View ?? (content as ViewCell)?.View;
                 if (view == null)
                     continue;
