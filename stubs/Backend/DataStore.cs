@@ -25,6 +25,10 @@ namespace Backend
         public Dictionary<string, SmsCode> SmsCodes { get; set; } = new();
         public Dictionary<string, SignInCode> SignInCodes { get; set; } = new();
         public List<string> ErrorReports { get; set; } = new();
+        /// <summary>The BSBs (six digits) that banks use: a bank account's BSB must be one of them.</summary>
+        public List<string> BsbNumbers { get; set; } = new();
+        /// <summary>The questions and requests the app sent (RequestService.SubmitRequest).</summary>
+        public List<SupportRequest> Requests { get; set; } = new();
     }
 
     public class User
@@ -47,6 +51,10 @@ namespace Backend
         public List<RegularBenefitBankAccount> BankAccounts { get; set; } = new();
         public List<string> PayrollNumbers { get; set; } = new();
         public JsonObject CapDetails { get; set; }
+        /// <summary>The fees charged on an employee's (a package's) unallocated funds: EmployeeId, AdministrationFee, WalletFee.</summary>
+        public List<JsonObject> SurplusFundFees { get; set; } = new();
+        /// <summary>The reportable fringe benefits of an employee (a package) by FBT year: EmployeeId, FbtYear, FbtAmount.</summary>
+        public List<JsonObject> ReportableFbt { get; set; } = new();
     }
 
     public class Device

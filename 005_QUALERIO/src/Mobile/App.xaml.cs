@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
+using QUALERIO.Mobile.Services.Auth;
+using QUALERIO.Mobile.Services.Contracts.Auth;
 using QUALERIO.Mobile.Themes;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
@@ -57,6 +59,9 @@ namespace QUALERIO.Mobile
 
         public Package CurrentPackage => User?.CurrentPackage;
 
+        /// <summary>The user's home holds the card wallet (pay with the card): the current package has a card account.</summary>
+        public bool IsPayWithHome => CurrentPackage?.Accounts?.Any(a => a.IsCard) == true;
+
         public string AppVersion => DeviceInfo?.AppVersion ?? typeof(App).Assembly.GetName().Version.ToString(3);
 
         public string BuildVersion => DeviceInfo?.BuildVersion ?? typeof(App).Assembly.GetName().Version.ToString();
@@ -77,6 +82,10 @@ namespace QUALERIO.Mobile
         {
             InitializeComponent();
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
+            DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
+            DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
+            DependencyService.Register<IIdentityService, IdentityService>();
+            DependencyService.Register<Services.IBsbService, Services.BsbService>();
             // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
             ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 
@@ -148,6 +157,9 @@ namespace QUALERIO.Mobile
             var minimum = CMS.GetValue("AppUpgrade", "Version", false);
             return Version.TryParse(minimum, out var required) && Version.TryParse(AppVersion, out var current) && current < required;
         }
+
+        /// <summary>HTML text (CMS content) as a web view's source.</summary>
+        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html ?? string.Empty };
 
         public void ReplaceMainPage(Page page)
         {
