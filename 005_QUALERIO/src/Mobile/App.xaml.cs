@@ -251,9 +251,6 @@ namespace QUALERIO.Mobile
             onClosed?.Invoke();
         }
 
-        /// <summary>A web view's source for a CMS text (HTML).</summary>
-        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html };
-
         /// <summary>The receipt-photo tips, over the claim page.</summary>
         public void ShowPhotoHelpPage() => PushPage(AppSubPage.PHOTO_HELP);
 
