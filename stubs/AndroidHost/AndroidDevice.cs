@@ -57,6 +57,8 @@ namespace AndroidHost
                 Directory.CreateDirectory(dataFolder);
                 FileSystem.AppDataDirectory = dataFolder;
                 Forms.DataFolder = dataFolder;
+                // The card SDK stand-in keeps its cards' state in the app's data folder, as the SDK does on a phone.
+                JavaSdks.Pays.CardAccounts.Folder = dataFolder;
                 if (preferences != null)
                     foreach (var pair in preferences)
                         Preferences.Set(pair.Key, pair.Value);

@@ -17,6 +17,7 @@ namespace AndroidHost
         {
             baseAddress = baseAddress.TrimEnd('/');
             yield return new KeyValuePair<string, string>("QUALERIOWebServiceUri", baseAddress + "/MFEvrarex/{0}.svc/{1}");
+            yield return new KeyValuePair<string, string>("WPSEndpoint", baseAddress + "/wps_test");
             yield return new KeyValuePair<string, string>("AzureADB2CAuthority", baseAddress + "/b2c/oauth2/v2.0");
             yield return new KeyValuePair<string, string>("AzureADB2CClientId", "qualerio-app");
         }

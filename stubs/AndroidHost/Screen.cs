@@ -210,8 +210,9 @@ namespace AndroidHost
                     if (HasTap(image))
                         Add("tap", $"[image {Describe(image.Source)}]", image, depth, tap: Tapper(image));
                     return;
-                case View view when HasTap(view) && !absorbed:
-                    Add("tap", $"[{Texts(view)}]", view, depth, tap: Tapper(view));
+                case View view when HasTap(view):
+                    // A tappable view inside another (a tile's own buttons) has its own line under it.
+                    Add("tap", $"[{Texts(view)}]", view, absorbed ? depth + 1 : depth, tap: Tapper(view));
                     absorbed = true;
                     break;
             }

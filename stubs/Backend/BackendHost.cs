@@ -63,6 +63,8 @@ namespace Backend
                 return signIn.Authorize(ctx);
             if (path.EndsWith("/token", StringComparison.OrdinalIgnoreCase))
                 return signIn.Token(ctx);
+            if (WalletTransactions(ctx, path) is Task transactions)
+                return transactions;
             if (Wallet(ctx, path) is Task wallet)
                 return wallet;
             if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))

@@ -55,6 +55,8 @@ namespace Backend
         public List<JsonObject> SurplusFundFees { get; set; } = new();
         /// <summary>The reportable fringe benefits of an employee (a package) by FBT year: EmployeeId, FbtYear, FbtAmount.</summary>
         public List<JsonObject> ReportableFbt { get; set; } = new();
+        /// <summary>The lines of the employee's wallet cards, for the wallet service: ExternalAccountId (the card), Id, Date, Description, Amount.</summary>
+        public List<JsonObject> CardTransactions { get; set; } = new();
     }
 
     public class Device

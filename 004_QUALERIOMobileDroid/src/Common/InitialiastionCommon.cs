@@ -6,7 +6,10 @@ using Plugin.CurrentActivity;
 using QUALERIO.Mobile;
 using QUALERIO.Mobile.Droid;
 using QUALERIO.Mobile.Droid.CustomControls;
+using QUALERIO.Mobile.Droid.Services;
+using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Interfaces;
+using QUALERIO.Mobile.Services.Contracts;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -25,9 +28,11 @@ namespace QUALERIO.Droid.Common
             Forms.Init(activity, bundle);
             Xamarin.Essentials.Platform.Init(activity, bundle);
             CrossCurrentActivity.Current.Init(activity, bundle);
+            Privara.Sdk.PrivaraSdkImpl.Init(activity, new Privara.Sdk.Config(Privara.Sdk.Environment.Prod, AppSettings.WPSSubscription, null, null, null, false));
 
             DependencyService.Register<IDeviceInfo, DeviceInfo_Droid>();
             DependencyService.Register<IDismissKeyboard, DismissKeyboard>();
+            DependencyService.Register<IPrivaraSdkService, PrivaraSdkService>();
         }
     }
 }

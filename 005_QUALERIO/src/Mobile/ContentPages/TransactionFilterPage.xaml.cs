@@ -2,11 +2,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 using QUALERIO.Mobile.Helpers;
-using QUALERIO.Mobile.DependencyInterface;
 using QUALERIO.Mobile.Models;
 using QUALERIO.Mobile.Services;
 using QUALERIO.Mobile.ViewModels;
-using QUALERIO.Mobile.Abstractions;
 using QUALERIO.Mobile.Converters;
 using QUALERIO.Mobile.Effects;
 using Plugin.Media;
@@ -34,11 +32,11 @@ namespace QUALERIO.Mobile.ContentPages
             resources.Add("ErrorColor", Color.FromHex("#E40039"));
 
             var layoutTitle = new Style(typeof(StackLayout));
-            layoutTitle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(15, 5) });
+            layoutTitle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(15, 5) });
             resources.Add("layoutTitle", layoutTitle);
 
             var layoutSpacingPrimary = new Style(typeof(StackLayout));
-            layoutSpacingPrimary.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(15, 24) });
+            layoutSpacingPrimary.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(15, 24) });
             resources.Add("layoutSpacingPrimary", layoutSpacingPrimary);
 
             var labelTitle = new Style(typeof(Label));
@@ -55,7 +53,7 @@ namespace QUALERIO.Mobile.ContentPages
             resources.Add("separator", separator);
 
             var layoutListItem = new Style(typeof(StackLayout));
-            layoutListItem.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0, 12, 15, 12) });
+            layoutListItem.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0, 12, 15, 12) });
             layoutListItem.Setters.Add(new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal });
             resources.Add("layoutListItem", layoutListItem);
 
