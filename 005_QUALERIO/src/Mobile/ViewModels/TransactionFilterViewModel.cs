@@ -115,7 +115,7 @@ namespace QUALERIO.Mobile.ViewModels
                 IsLastItem = t == types.Last()
             }).ToList();
             TransactionBenefitViewModels = new[] { new TransactionBenefitItem { BenefitName = WalletTransactions.FilterAll } }
-                .Concat(ManageWalletCardViewModel.CardsOf(App.CurrentPackage).Select(c => new TransactionBenefitItem { BenefitId = c.BenefitId, BenefitName = c.BenefitName }))
+                .Concat(ManageWalletCardViewModel.CardsOf(App.User.Employee).Select(c => new TransactionBenefitItem { BenefitId = c.BenefitId, BenefitName = c.BenefitName }))
                 .ToList();
             SelectedBenefit = TransactionBenefitViewModels.FirstOrDefault(b => b.BenefitId == current.BenefitId) ?? TransactionBenefitViewModels[0];
             FromDateFilter = current.From;

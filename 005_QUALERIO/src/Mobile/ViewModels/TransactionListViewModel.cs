@@ -63,7 +63,7 @@ namespace QUALERIO.Mobile.ViewModels
             try
             {
                 var api = new ApiService<IWalletServiceApi>(() => AppSettings.WPSEndpoint).GetApi(Fusillade.Priority.UserInitiated);
-                var page = await api.GetTransactions(EmployeeExtensions.GetCAK(App.CurrentPackage.EmployeeID), "Bearer " + App.User.Account?.TokenResult?.EncryptedToken,
+                var page = await api.GetTransactions(EmployeeExtensions.GetCAK(Pays.ManageWalletCardViewModel.CardsOf(App.User.Employee).FirstOrDefault()?.EmployeeId ?? 0), "Bearer " + App.User.Account?.TokenResult?.EncryptedToken,
                     SecureSettings.IsAzureADB2CUser.ToString(), AppSettings.WPSSubscription, filter?.From.ToString("yyyy-MM-dd"), filter?.To.ToString("yyyy-MM-dd"),
                     filter == null || filter.BenefitId == 0 ? null : filter.BenefitId.ToString(), null, false, 1, PageSize).GetResult<WalletTransactions>();
                 Transactions = (page.Transactions ?? new WalletTransaction[0]).Where(t => filter == null || filter.Matches(t.Amount)).ToList();

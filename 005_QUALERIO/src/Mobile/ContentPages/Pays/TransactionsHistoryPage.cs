@@ -1,9 +1,7 @@
-// TransactionsHistoryPage: named by PageManager; its layout and view model come with job 16's issue.
-using Xamarin.Forms;
-
 namespace QUALERIO.Mobile.ContentPages.Pays
 {
-    public class TransactionsHistoryPage : ContentPage
+    /// <summary>The wallet's transactions (the wallet tile's "View transactions"): the card transactions list and its filter.</summary>
+    public class TransactionsHistoryPage : TransactionListPage
     {
     }
 }

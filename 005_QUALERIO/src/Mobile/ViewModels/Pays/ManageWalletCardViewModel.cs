@@ -21,6 +21,8 @@ namespace QUALERIO.Mobile.ViewModels.Pays
     /// <summary>A wallet card: a benefit of the current package that the card SDK holds an account for (its ExternalAccountId).</summary>
     public class WalletCardItem
     {
+        public int EmployeeId { get; set; }
+
         public int BenefitId { get; set; }
 
         public string BenefitName { get; set; }
@@ -96,17 +98,17 @@ namespace QUALERIO.Mobile.ViewModels.Pays
             ReportLostStolenCommand = new Command(() => App.PushPage(AppPage.WALLET_REPORT_CARD_LOST_PAGE));
         }
 
-        /// <summary>The cards of a package: its benefits that have a card account.</summary>
-        public static List<WalletCardItem> CardsOf(Package package) =>
-            (package?.Benefits ?? new Benefit[0]).Where(b => !string.IsNullOrEmpty(b.ExternalAccountId))
-                .Select(b => new WalletCardItem { BenefitId = b.ID, BenefitName = b.Name, Card = new CardModel { ExternalAccountId = b.ExternalAccountId } })
+        /// <summary>The employee's cards: the benefits of the packages that have a card account.</summary>
+        public static List<WalletCardItem> CardsOf(Employee employee) =>
+            (employee?.Packages ?? new Package[0]).SelectMany(p => (p.Benefits ?? new Benefit[0]).Where(b => !string.IsNullOrEmpty(b.ExternalAccountId))
+                .Select(b => new WalletCardItem { EmployeeId = p.EmployeeID, BenefitId = b.ID, BenefitName = b.Name, Card = new CardModel { ExternalAccountId = b.ExternalAccountId } }))
                 .ToList();
 
         public override void Init()
         {
             Title = PaysWallet.ManageWalletCard;
             BackButtonText = PaysWallet.BackButtonText;
-            Cards = CardsOf(App.CurrentPackage);
+            Cards = CardsOf(App.User.Employee);
             SelectedCard = Cards.FirstOrDefault();
         }
 
@@ -130,7 +132,7 @@ namespace QUALERIO.Mobile.ViewModels.Pays
             HasError = false;
             try
             {
-                await SignIn();
+                await SignIn(card.EmployeeId);
                 var details = await Sdk.GetAccountDetails(card.Card);
                 var account = details.Account;
                 CardName = account.DisplayName;
@@ -156,12 +158,12 @@ namespace QUALERIO.Mobile.ViewModels.Pays
             }
         }
 
-        /// <summary>Signs the card SDK in with a card token the back end issues for the current employee.</summary>
-        async Task SignIn()
+        /// <summary>Signs the card SDK in with a card token the back end issues for the card's employee.</summary>
+        async Task SignIn(int employeeId)
         {
             await Sdk.Init();
             var token = await new ApiService<ISecurityServiceApi>().GetApi(Fusillade.Priority.UserInitiated)
-                .RefreshPaysSDKTokenForEmployeeID(new RefreshPaysSDKTokenRequest { AuthAccount = App.User.Account, EmployeeId = App.CurrentPackage.EmployeeID })
+                .RefreshPaysSDKTokenForEmployeeID(new RefreshPaysSDKTokenRequest { AuthAccount = App.User.Account, EmployeeId = employeeId })
                 .GetResult<TokenResult>();
             if (token?.Status != true || !await Sdk.SetAuthToken(token.EncryptedToken, App.User.Account?.UserID))
                 throw new InvalidOperationException("The card token was refused: " + token?.Message);
