@@ -63,12 +63,12 @@ namespace Backend
                 return signIn.Authorize(ctx);
             if (path.EndsWith("/token", StringComparison.OrdinalIgnoreCase))
                 return signIn.Token(ctx);
+            if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))
+                return migration.Handle(ctx);
             if (WalletTransactions(ctx, path) is Task transactions)
                 return transactions;
             if (Wallet(ctx, path) is Task wallet)
                 return wallet;
-            if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))
-                return migration.Handle(ctx);
 
             var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             var at = Array.FindIndex(segments, s => s.EndsWith(".svc", StringComparison.OrdinalIgnoreCase));

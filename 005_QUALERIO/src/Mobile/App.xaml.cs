@@ -164,9 +164,6 @@ namespace QUALERIO.Mobile
             return Version.TryParse(minimum, out var required) && Version.TryParse(AppVersion, out var current) && current < required;
         }
 
-        /// <summary>HTML text (CMS content) as a web view's source.</summary>
-        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html ?? string.Empty };
-
         public void ReplaceMainPage(Page page)
         {
             if (page == null)
@@ -256,6 +253,9 @@ namespace QUALERIO.Mobile
             await MainPage.DisplayAlert(title, message, cancel);
             onClosed?.Invoke();
         }
+
+        /// <summary>A web view's source for a CMS text (HTML).</summary>
+        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html };
 
         /// <summary>The receipt-photo tips, over the claim page.</summary>
         public void ShowPhotoHelpPage() => PushPage(AppSubPage.PHOTO_HELP);
