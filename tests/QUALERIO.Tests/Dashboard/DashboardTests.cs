@@ -28,7 +28,7 @@ namespace QUALERIO.Tests.Dashboard
             using (var phone = SignIn("jcitizen", "Secret#2024"))
             {
                 WaitFor(phone, "Jane Citizen", "Harbour City Health", "Employee number 4001",
-                    "[Wallet | Living expenses | available | $1,850.40", "[Card account | $1,730.40 | available",
+                    "[Wallet | $2,263.15 | available | $1,850.40 | Living expenses | $412.75 | Meal entertainment", "[Card account | $1,730.40 | available",
                     "[Unallocated funds | $35.20 | unallocated | Show fees]",
                     "[Your benefits | $2,263.15 | available | Balances by benefit | Living expenses | $1,850.40 | Meal entertainment | $412.75]");
 
