@@ -46,6 +46,8 @@ namespace QUALERIO.Mobile.ViewModels.Pays
             });
         }
 
+        public override void Init() => Title = PaysWallet.AddToWalletCardName;
+
         public override void OnAppearing()
         {
             if (started || Card == null)
