@@ -120,6 +120,12 @@ namespace QUALERIO.Tests.Wallet
                 Assert.DoesNotContain("Pyrmont Rentals", screen);
                 Assert.DoesNotContain("Meal entertainment contribution", screen);
 
+                phone.Device.Tap("Quay Street Bistro");
+                Until(phone, "You paid");
+                Assert.Contains("$142.00", phone.Screen());
+                phone.Device.Back();
+
+                Until(phone, "Filter (applied)");
                 phone.Device.Tap("Filter (applied)");
                 Until(phone, "Clear filters");
                 phone.Device.Tap("Clear filters");

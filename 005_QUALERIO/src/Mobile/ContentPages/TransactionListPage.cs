@@ -18,6 +18,7 @@ namespace QUALERIO.Mobile.ContentPages
 
             var list = new ListView { ItemTemplate = new DataTemplate(typeof(TransactionListItemCell)), VerticalOptions = LayoutOptions.FillAndExpand };
             list.SetBinding(ListView.ItemsSourceProperty, nameof(TransactionListViewModel.Transactions));
+            list.SetBinding(ListView.SelectedItemProperty, nameof(TransactionListViewModel.SelectedTransaction));
 
             var busy = new ActivityIndicator();
             busy.SetBinding(ActivityIndicator.IsRunningProperty, nameof(TransactionListViewModel.IsBusy));

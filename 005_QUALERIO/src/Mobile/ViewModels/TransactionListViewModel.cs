@@ -25,6 +25,7 @@ namespace QUALERIO.Mobile.ViewModels
 
         public List<WalletTransaction> Transactions { get; set; }
 
+        /// <summary>The row tapped: its details page.</summary>
         public WalletTransaction SelectedTransaction { get; set; }
 
         public bool HasNoTransactions { get; set; }
@@ -36,6 +37,18 @@ namespace QUALERIO.Mobile.ViewModels
         public string FooterText { get; set; }
 
         public ICommand FilterCommand { get; }
+
+        /// <summary>Called by PropertyChanged.Fody when a row is tapped.</summary>
+        void OnSelectedTransactionChanged()
+        {
+            if (SelectedTransaction == null)
+                return;
+            var page = new ContentPages.Pays.TransactionDetailsPage();
+            page.ViewModel.Transaction = SelectedTransaction;
+            SelectedTransaction = null;
+            App.Page.PushState();
+            App.PushPage(page);
+        }
 
         public TransactionListViewModel()
         {
