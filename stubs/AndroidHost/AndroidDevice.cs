@@ -238,6 +238,15 @@ namespace AndroidHost
             WaitForIdle();
         }
 
+        /// <summary>Puts a picture in the device's gallery (newest last), as a photo taken or saved on the phone would be.</summary>
+        public void AddPhoto(string file)
+        {
+            Directory.CreateDirectory(Xamarin.Essentials.MediaPicker.GalleryDirectory);
+            var target = Path.Combine(Xamarin.Essentials.MediaPicker.GalleryDirectory, Path.GetFileName(file));
+            File.Copy(file, target, true);
+            File.SetLastWriteTimeUtc(target, DateTime.UtcNow);
+        }
+
         public void Dispose()
         {
             if (_disposed)

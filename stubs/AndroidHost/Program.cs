@@ -23,6 +23,7 @@ namespace AndroidHost
   --pref key=value         sets a Preference before the start (repeatable)
   --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5080
   --offline                starts with no network
+  --photo <file>           puts a picture in the device's gallery, where the app's photo picker finds it (repeatable)
 commands: tap N | type N text | pick N item | back | show | quit";
 
         static int Main(string[] args)
@@ -30,6 +31,7 @@ commands: tap N | type N text | pick N item | back | show | quit";
             string data = "androidhost-data";
             var preferences = new Dictionary<string, string>();
             bool offline = false;
+            var photos = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -47,6 +49,9 @@ commands: tap N | type N text | pick N item | back | show | quit";
                         break;
                     case "--offline":
                         offline = true;
+                        break;
+                    case "--photo" when i + 1 < args.Length && File.Exists(args[i + 1]):
+                        photos.Add(args[++i]);
                         break;
                     default:
                         Console.Error.WriteLine(Usage);
@@ -73,6 +78,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
 
             using (var device = AndroidDevice.Start(data, preferences, offline))
             {
+                foreach (var photo in photos)
+                    device.AddPhoto(photo);
                 device.Launch(activity);
                 int shownErrors = 0;
                 for (; shownErrors < device.Errors.Count; shownErrors++)

@@ -25,6 +25,9 @@ namespace Backend
         public Dictionary<string, SmsCode> SmsCodes { get; set; } = new();
         public Dictionary<string, SignInCode> SignInCodes { get; set; } = new();
         public List<string> ErrorReports { get; set; } = new();
+        /// <summary>Claims sent from the app (header, images, finalising), kept after they are finalised or discarded.</summary>
+        public List<SubmittedClaim> SubmittedClaims { get; set; } = new();
+        public List<SentClaimDeclaration> ClaimDeclarations { get; set; } = new();
     }
 
     public class User

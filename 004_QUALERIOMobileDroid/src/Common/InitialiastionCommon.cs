@@ -28,6 +28,8 @@ namespace QUALERIO.Droid.Common
 
             DependencyService.Register<IDeviceInfo, DeviceInfo_Droid>();
             DependencyService.Register<IDismissKeyboard, DismissKeyboard>();
+            DependencyService.Register<IMediaPicker, MediaPicker_Droid>();
+            DependencyService.Register<IUploadImages, UploadImages_Droid>();
         }
     }
 }

@@ -75,6 +75,7 @@ namespace QUALERIO.Mobile
         public App()
         {
             InitializeComponent();
+            _ = Themes.ThemeHelper.ChangeTheme(BrandType.ToString());
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
 
             LoadState();

@@ -1,9 +1,23 @@
-// CellularWarningContentPage: named by PageManager; its layout and view model come with job 11's issue.
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.CustomControls;
+using QUALERIO.Mobile.ViewModels.Claims;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
-    public class CellularWarningContentPage : ContentPage
+    /// <summary>The warning before photos are uploaded over mobile data.</summary>
+    public class CellularWarningContentPage : BasePage<CellularWarningViewModel>
     {
+        public CellularWarningContentPage()
+        {
+            Title = "Mobile data";
+            var message = new Label();
+            message.SetBinding(Label.TextProperty, "Message");
+            var hide = new CustomCheckBox { Text = "Don't show this again" };
+            hide.SetBinding(CustomCheckBox.IsCheckedProperty, "DontShowAgain");
+            var proceed = new Button { Text = "Continue" };
+            proceed.SetBinding(Button.CommandProperty, "ContinueCommand");
+            Content = new StackLayout { Padding = 20, Children = { message, hide, proceed } };
+        }
     }
 }

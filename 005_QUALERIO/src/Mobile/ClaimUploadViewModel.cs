@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using QUALERIO.Mobile.Helpers;
+using QUALERIO.Mobile.ClaimService;
 using QUALERIO.Mobile.Services;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Essentials;

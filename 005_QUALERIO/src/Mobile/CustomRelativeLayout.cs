@@ -35,5 +35,20 @@ namespace QUALERIO.Mobile
             Add(button, XP(0.05), y, XP(0.9), 50);
             return button;
         }
+
+        /// <summary>A tappable image of the given size in a frame of the given size; a tap runs the command.</summary>
+        public View ImageButton(string image, double width, double height, double imageWidth, double imageHeight, LayoutOptions options, ICommand command)
+        {
+            var view = new ContentView
+            {
+                WidthRequest = width,
+                HeightRequest = height,
+                HorizontalOptions = options,
+                VerticalOptions = options,
+                Content = new Image { Source = image, WidthRequest = imageWidth, HeightRequest = imageHeight, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center }
+            };
+            view.GestureRecognizers.Add(new TapGestureRecognizer { Command = command });
+            return view;
+        }
     }
 }

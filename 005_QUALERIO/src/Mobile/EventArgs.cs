@@ -21,4 +21,10 @@ namespace QUALERIO.Mobile
     {
         public SendSmsResultType SendSmsResultType { get; set; }
     }
+
+    /// <summary>The code the user entered on the SMS code page.</summary>
+    public class AuthCodeEventArgs : System.EventArgs
+    {
+        public string AuthCode { get; set; }
+    }
 }

@@ -1,9 +1,21 @@
-// FileListContentPage: named by PageManager; its layout and view model come with job 11's issue.
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.ViewModels.Claims;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
-    public class FileListContentPage : ContentPage
+    /// <summary>The claim's photo files.</summary>
+    public class FileListContentPage : BasePage<FileListViewModel>
     {
+        public FileListContentPage()
+        {
+            Title = "Photos";
+            var files = new ListView { ItemTemplate = new DataTemplate(typeof(TextCell)) };
+            files.ItemTemplate.SetBinding(TextCell.TextProperty, ".");
+            files.SetBinding(ListView.ItemsSourceProperty, "Files");
+            var total = new Label();
+            total.SetBinding(Label.TextProperty, "TotalText");
+            Content = new StackLayout { Padding = 20, Children = { files, total } };
+        }
     }
 }

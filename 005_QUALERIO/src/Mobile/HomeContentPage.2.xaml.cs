@@ -47,7 +47,7 @@ namespace QUALERIO.Mobile
                 // The negative bottom margin pulls the amount label down onto the "Available"
                 // caption in row 1, so the two read as one block.
                 amountLabel.Margin = new Thickness(0.0, 0.0, 0.0, -5.0);
-                amountLabel.FontFamily = (string)GetStaticResource("Heading3FontFamily");
+                amountLabel.FontFamily = (OnPlatform<string>)GetStaticResource("Heading3FontFamily");
                 // GetNamedSize takes the label so the size can depend on the platform and the
                 // element type.
                 amountLabel.FontSize = Device.GetNamedSize(NamedSize.Medium, amountLabel);
@@ -63,7 +63,7 @@ namespace QUALERIO.Mobile
 
                 var availableLabel = new Label();
                 Grid.SetRow(availableLabel, 1);
-                availableLabel.FontFamily = (string)GetStaticResource("Heading4FontFamily");
+                availableLabel.FontFamily = (OnPlatform<string>)GetStaticResource("Heading4FontFamily");
                 availableLabel.FontSize = Device.GetNamedSize(NamedSize.Small, availableLabel);
                 availableLabel.HorizontalOptions = LayoutOptions.EndAndExpand;
                 availableLabel.HorizontalTextAlignment = TextAlignment.End;

@@ -1,7 +1,5 @@
 using System;
-using QUALERIO.Mobile.DataModels;
 using QUALERIO.Mobile.CustomControls;
-using QUALERIO.Mobile.TemplateSelectors;
 using QUALERIO.Mobile.Resources;
 using Plugin.Fingerprint;
 using SegmentedControl.FormsPlugin.Abstractions;
@@ -18,7 +16,7 @@ namespace QUALERIO.Mobile
         /// </summary>
         private void InitializeComponent()
         {
-            SetBinding(Page.TitleProperty, "TitleText");
+            this.SetBinding(Page.TitleProperty, "TitleText");
             Padding = new Thickness(0);
 
             var rootLayout = new StackLayout

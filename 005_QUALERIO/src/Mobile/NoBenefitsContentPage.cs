@@ -1,9 +1,21 @@
-// NoBenefitsContentPage: named by PageManager; its layout and view model come with job 11's issue.
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.ViewModels.Claims;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
-    public class NoBenefitsContentPage : ContentPage
+    /// <summary>The user has no benefits to claim from.</summary>
+    public class NoBenefitsContentPage : BasePage<NoClaimViewModel>
     {
+        public NoBenefitsContentPage()
+        {
+            Title = "Make a claim";
+            ViewModel.Message = CMS.GetValue("Claim", "NoBenefitsMessage");
+            var message = new Label();
+            message.SetBinding(Label.TextProperty, "Message");
+            var done = new Button { Text = "OK" };
+            done.SetBinding(Button.CommandProperty, "DoneCommand");
+            Content = new StackLayout { Padding = 20, Children = { message, done } };
+        }
     }
 }

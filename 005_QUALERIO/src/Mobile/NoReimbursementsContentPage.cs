@@ -1,9 +1,21 @@
-// NoReimbursementsContentPage: named by PageManager; its layout and view model come with job 11's issue.
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.ViewModels.Claims;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
-    public class NoReimbursementsContentPage : ContentPage
+    /// <summary>The user has no account that claims are paid into.</summary>
+    public class NoReimbursementsContentPage : BasePage<NoClaimViewModel>
     {
+        public NoReimbursementsContentPage()
+        {
+            Title = "Make a claim";
+            ViewModel.Message = CMS.GetValue("Claim", "NoReimbursementsMessage");
+            var message = new Label();
+            message.SetBinding(Label.TextProperty, "Message");
+            var done = new Button { Text = "OK" };
+            done.SetBinding(Button.CommandProperty, "DoneCommand");
+            Content = new StackLayout { Padding = 20, Children = { message, done } };
+        }
     }
 }

@@ -109,7 +109,7 @@ namespace QUALERIO.Mobile
         /// Hides the loader first, then moves to the main thread because it pushes pages and shows
         /// alerts.
         /// </summary>
-        public void SendSmsCompletedEvent(object sender, DigitalWallet.Services.Mobile.SendSmsCompletedEventArgs e)
+        public void SendSmsCompletedEvent(object sender, SecurityServiceReference.SendSmsCompletedEventArgs e)
         {
             ShowLoader(false);
             Device.BeginInvokeOnMainThread(async () =>
@@ -121,7 +121,7 @@ namespace QUALERIO.Mobile
 
                     if (result == QUALERIO.RexxOnline.Mobile.Entities.SendSmsResultType.Sent)
                     {
-                        var page = new Mobile.Content.SmsAuthCodeContentPage();
+                        var page = new SmsAuthCodeContentPage();
                         // The code page sends what the user enters back into ValidateSms.
                         page.ViewModel.AuthCodeEntered += OnAuthCodeEntered;
 
@@ -187,7 +187,7 @@ namespace QUALERIO.Mobile
         /// <summary>
         /// Hides the loader first, then pops the code page on the main thread.
         /// </summary>
-        public void ValidateSmsCompletedEvent(object sender, DigitalWallet.Services.Mobile.ValidateSmsCompletedEventArgs e)
+        public void ValidateSmsCompletedEvent(object sender, SecurityServiceReference.ValidateSmsCompletedEventArgs e)
         {
             ShowLoader(false);
             Device.BeginInvokeOnMainThread(async () =>

@@ -1,9 +1,26 @@
-// SubmissionDeclarationContentPage: named by PageManager; its layout and view model come with job 11's issue.
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.CustomControls;
+using QUALERIO.Mobile.ViewModels.Claims;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
-    public class SubmissionDeclarationContentPage : ContentPage
+    /// <summary>The claim declaration, its acceptance and the way on to the claim's review.</summary>
+    public class SubmissionDeclarationContentPage : BasePage<SubmissionDeclarationViewModel>
     {
+        public SubmissionDeclarationContentPage()
+        {
+            this.SetBinding(TitleProperty, "Title");
+            var text = new Label();
+            text.SetBinding(Label.TextProperty, "DeclarationText");
+            var accept = new CustomCheckBox { Text = "I accept the declaration" };
+            accept.SetBinding(CustomCheckBox.IsCheckedProperty, "Accepted");
+            var error = new Label { TextColor = Color.Red };
+            error.SetBinding(Label.TextProperty, "ErrorMessage");
+            error.SetBinding(IsVisibleProperty, "HasError");
+            var proceed = new Button { Text = "Continue" };
+            proceed.SetBinding(Button.CommandProperty, "AcceptCommand");
+            Content = new ScrollView { Content = new StackLayout { Padding = 20, Children = { text, accept, error, proceed } } };
+        }
     }
 }

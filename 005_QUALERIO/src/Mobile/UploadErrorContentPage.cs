@@ -1,9 +1,20 @@
-// UploadErrorContentPage: named by PageManager; its layout and view model come with job 11's issue.
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.ViewModels.Claims;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
-    public class UploadErrorContentPage : ContentPage
+    /// <summary>The claim could not be uploaded.</summary>
+    public class UploadErrorContentPage : BasePage<UploadErrorViewModel>
     {
+        public UploadErrorContentPage()
+        {
+            Title = "Upload failed";
+            var message = new Label();
+            message.SetBinding(Label.TextProperty, "Message");
+            var done = new Button { Text = "Done" };
+            done.SetBinding(Button.CommandProperty, "DoneCommand");
+            Content = new StackLayout { Padding = 20, Children = { message, done } };
+        }
     }
 }

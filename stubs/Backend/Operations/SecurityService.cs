@@ -7,7 +7,7 @@ using QUALERIO.RexxOnline.Mobile.Entities;
 
 namespace Backend
 {
-    public class SecurityService
+    public partial class SecurityService
     {
         readonly DataStore store;
 

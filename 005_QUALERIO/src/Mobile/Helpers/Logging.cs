@@ -27,5 +27,18 @@ namespace QUALERIO.Mobile.Helpers
         {
             Log(exception, LogLevel.Error);
         }
+
+        /// <summary>Logs a claim's upload result and sends it to App Center Analytics with its attachments' sizes.</summary>
+        public static void TrackClaimResultInAnalytics(List<Models.ClaimAttachmentItem> attachments, bool success, string kind, string error, double milliseconds)
+        {
+            var bytes = 0L;
+            foreach (var attachment in attachments)
+                bytes += attachment.ByteCount;
+            Log($"Claim {(success ? "submitted" : "failed")} ({kind}): {attachments.Count} images, {bytes} bytes, {milliseconds:0} ms {error}".Trim(), success ? LogLevel.Info : LogLevel.Error);
+            Analytics.TrackEvent(success ? "ClaimSubmitted" : "ClaimFailed", new Dictionary<string, string>
+            {
+                { "Kind", kind }, { "Images", attachments.Count.ToString() }, { "Bytes", bytes.ToString() }, { "Milliseconds", milliseconds.ToString("0") }, { "Error", error ?? "" }
+            });
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
         [EnumMember]
         ZalroDor,
         [EnumMember]
-        Evrarex
+        Evrarex,
+        [EnumMember]
+        QUALERIO
     }
 }

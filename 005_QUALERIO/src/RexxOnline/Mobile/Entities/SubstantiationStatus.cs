@@ -14,6 +14,8 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
         [EnumMember]
         Complete,
         [EnumMember]
-        Failed
+        Failed,
+        [EnumMember]
+        Error
     }
 }

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using AndroidHost;
+using QUALERIO.Mobile;
+using QUALERIO.Mobile.CustomControls;
+using QUALERIO.Mobile.SecurityServiceReference;
+using QUALERIO.RexxOnline.Mobile.Entities;
+using QUALERIO.Tests.Backend;
+using Xamarin.Forms;
+using Xunit;
+
+namespace QUALERIO.Tests.Claims
+{
+    // A claim with receipt photos, made as a user makes it in the app started by the launcher: the user is signed in
+    // through the app's SecurityServiceClient, and "Make a claim" starts it from a home page.
+    public class ClaimTests : IClassFixture<BackendFixture>, IDisposable
+    {
+        // A 2 x 3 pixel PNG: what the device's gallery holds.
+        static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAADCAIAAAA2iEnWAAAAEklEQVR4nGP4z8DAwMDAwMAAAA4HAQBmJcqCAAAAAElFTkSuQmCC");
+
+        readonly BackendFixture _backend;
+        readonly string _data = Path.Combine(Path.GetTempPath(), "qualerio-claim-" + Guid.NewGuid().ToString("N"));
+        static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        public ClaimTests(BackendFixture backend) => _backend = backend;
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        AndroidDevice StartSignedIn(string userID, string password)
+        {
+            var phone = AndroidDevice.Start(_data, new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = _backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" });
+            var photo = Path.Combine(_data, "receipt.png");
+            Directory.CreateDirectory(_data);
+            File.WriteAllBytes(photo, Png);
+            phone.AddPhoto(photo);
+            phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
+            Assert.True(phone.WaitUntil(s => s.Contains("User ID or email"), Wait), phone.Render());
+            var app = (App)phone.Application;
+            var client = new SecurityServiceClient(QUALERIO.Mobile.Apis.ApiConfig.Binding("SecurityService"), QUALERIO.Mobile.Apis.ApiConfig.Endpoint("SecurityService"));
+            var done = new TaskCompletionSource<AuthenticateResult>(TaskCreationOptions.RunContinuationsAsynchronously);
+            client.AuthenticateUserCompleted += (s, e) => { if (e.Error != null) done.SetException(e.Error); else done.SetResult(e.Result); };
+            client.AuthenticateUserAsync(app.DeviceContext, app.BrandType, app.User.AccountDeviceID, userID, password, true);
+            var result = done.Task.GetAwaiter().GetResult();
+            Assert.Equal(AuthenticationOutcome.OK, result.Result);
+            phone.OnMain(() =>
+            {
+                app.User.Set(result.AuthAccount, result.Employee, password);
+                app.ReplaceMainPage(new CustomNavigationPage(new ContentPage { Title = "Home" }));
+                app.StartClaim();
+            });
+            return phone;
+        }
+
+        void TapWhen(AndroidDevice phone, string text)
+        {
+            Assert.True(phone.WaitUntil(s => s.Contains(text), Wait), phone.Render());
+            phone.Tap(text);
+        }
+
+        static void TypeInto(AndroidDevice phone, string kind, string text)
+            => phone.Type(phone.Screen().Items.First(i => i.Kind == kind).Number, text);
+
+        [Fact]
+        public void A_claim_with_two_receipts_is_submitted_and_shows_in_the_history()
+        {
+            using (var phone = StartSignedIn("jcitizen", "Secret#2024"))
+            {
+                var app = (App)phone.Application;
+                TapWhen(phone, "Living expenses");
+                TapWhen(phone, "Rent");
+                TapWhen(phone, "Continue");          // what you can claim
+                TapWhen(phone, "Continue");          // photo tips
+                TapWhen(phone, "Choose from gallery");
+                Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
+                phone.Tap("Add another receipt");
+                Assert.True(phone.WaitUntil(s => s.Contains("Receipt 2 of 2"), Wait), phone.Render());
+                phone.Tap("Choose from gallery");
+                Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 2"), Wait), phone.Render());
+                Console.WriteLine(phone.Render());
+                phone.Tap("Next");                   // no amount yet
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter the receipt's amount"), Wait), phone.Render());
+                TypeInto(phone, "entry", "120.50");
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("Receipt 2 of 2"), Wait), phone.Render());
+                TypeInto(phone, "entry", "80");
+                phone.Tap("Next");
+                Console.WriteLine(phone.Render());
+                TapWhen(phone, "Continue");          // funding source
+                Console.WriteLine(phone.Render());
+                TapWhen(phone, "check [ ]");
+                phone.Tap("Continue");
+                TapWhen(phone, "Submit claim");
+                Assert.True(phone.WaitUntil(s => s.Contains("Code"), Wait), phone.Render());
+                Console.WriteLine(phone.Render());
+                var code = _backend.Host.Store.SentSms.Last().Code;
+                TypeInto(phone, "entry", code);
+                phone.Tap("Submit");
+                Assert.True(phone.WaitUntil(s => s.Contains("Claim number"), Wait), phone.Render());
+                Console.WriteLine(phone.Render());
+                var claimId = app.User.Claim.ClaimID;
+                Assert.Contains($"Claim number {claimId}", phone.Render());
+                var user = _backend.Host.Store.FindUser("jcitizen");
+                var history = user.Claims.Single(c => c.ClaimId == claimId);
+                Assert.Equal(200.50m, history.TotalClaimAmount);
+                Assert.Equal(2, history.ClaimItems.Length);
+                var stored = _backend.Host.Store.State.SubmittedClaims.Single(c => c.Claim.ClaimID == claimId);
+                Assert.Equal(2, stored.Images.Count);
+                Assert.All(stored.Images.Values, image => Assert.Equal(Png, image));
+                phone.Tap("Done");
+                Assert.True(phone.WaitUntil(s => s.Contains("Home"), Wait), phone.Render());
+                Assert.Null(app.User.CurrentSubmission);
+                Assert.Empty(phone.Errors);
+            }
+        }
+    }
+}
