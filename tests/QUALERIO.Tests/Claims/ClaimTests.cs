@@ -59,7 +59,7 @@ namespace QUALERIO.Tests.Claims
             return phone;
         }
 
-        void TapWhen(AndroidDevice phone, string text)
+        static void TapWhen(AndroidDevice phone, string text)
         {
             Assert.True(phone.WaitUntil(s => s.Contains(text), Wait), phone.Render());
             phone.Tap(text);
@@ -86,27 +86,25 @@ namespace QUALERIO.Tests.Claims
                 Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
                 phone.Tap("Next");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 2"), Wait), phone.Render());
-                Console.WriteLine(phone.Render());
                 phone.Tap("Next");                   // no amount yet
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter the receipt's amount"), Wait), phone.Render());
                 TypeInto(phone, "entry", "120.50");
                 phone.Tap("Next");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 2 of 2"), Wait), phone.Render());
+                TypeInto(phone, "entry", "120.5");   // the first receipt again, same date
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("already added a receipt with this amount"), Wait), phone.Render());
                 TypeInto(phone, "entry", "80");
                 phone.Tap("Next");
-                Console.WriteLine(phone.Render());
                 TapWhen(phone, "Continue");          // funding source
-                Console.WriteLine(phone.Render());
                 TapWhen(phone, "check [ ]");
                 phone.Tap("Continue");
                 TapWhen(phone, "Submit claim");
                 Assert.True(phone.WaitUntil(s => s.Contains("Code"), Wait), phone.Render());
-                Console.WriteLine(phone.Render());
                 var code = _backend.Host.Store.SentSms.Last().Code;
                 TypeInto(phone, "entry", code);
                 phone.Tap("Submit");
                 Assert.True(phone.WaitUntil(s => s.Contains("Claim number"), Wait), phone.Render());
-                Console.WriteLine(phone.Render());
                 var claimId = app.User.Claim.ClaimID;
                 Assert.Contains($"Claim number {claimId}", phone.Render());
                 var user = _backend.Host.Store.FindUser("jcitizen");
@@ -120,6 +118,70 @@ namespace QUALERIO.Tests.Claims
                 Assert.True(phone.WaitUntil(s => s.Contains("Home"), Wait), phone.Render());
                 Assert.Null(app.User.CurrentSubmission);
                 Assert.Empty(phone.Errors);
+            }
+        }
+    
+        /// <summary>A one-receipt claim of the given amount, as far as its review page.</summary>
+        static void ReachClaimDetails(AndroidDevice phone, string amount)
+        {
+            TapWhen(phone, "Living expenses");
+            TapWhen(phone, "Bills and utilities");
+            TapWhen(phone, "Continue");
+            TapWhen(phone, "Continue");
+            TapWhen(phone, "Choose from gallery");
+            Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
+            phone.Tap("Next");
+            Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 1"), Wait), phone.Render());
+            TypeInto(phone, "entry", amount);
+            phone.Tap("Next");
+            TapWhen(phone, "Continue");
+            TapWhen(phone, "check [ ]");
+            phone.Tap("Continue");
+            Assert.True(phone.WaitUntil(s => s.Contains("Submit claim"), Wait), phone.Render());
+        }
+
+        int ClaimsOf(string userID) => _backend.Host.Store.FindUser(userID).Claims.Count;
+
+        [Fact]
+        public void A_wrong_SMS_code_is_refused_and_the_claim_is_not_sent()
+        {
+            using (var phone = StartSignedIn("jcitizen", "Secret#2024"))
+            {
+                var claims = ClaimsOf("jcitizen");
+                ReachClaimDetails(phone, "45.10");
+                phone.Tap("Submit claim");
+                Assert.True(phone.WaitUntil(s => s.Contains("Code"), Wait), phone.Render());
+                var code = _backend.Host.Store.SentSms.Last().Code;
+                TypeInto(phone, "entry", code == "000000" ? "111111" : "000000");
+                phone.Tap("Submit");
+                Assert.True(phone.WaitUntil(s => s.Contains("The code is incorrect."), Wait), phone.Render());
+                phone.Tap("Ok");
+                Assert.True(phone.WaitUntil(s => s.Contains("Submit claim") && !s.Contains("Code"), Wait), phone.Render());
+                Assert.Equal(claims, ClaimsOf("jcitizen"));
+                Assert.NotNull(((App)phone.Application).User.CurrentSubmission);
+            }
+        }
+
+        [Fact]
+        public void Photos_that_cannot_be_uploaded_end_on_the_error_page_and_the_claim_is_discarded()
+        {
+            using (var phone = StartSignedIn("jcitizen", "Secret#2024"))
+            {
+                var claims = ClaimsOf("jcitizen");
+                ReachClaimDetails(phone, "61.00");
+                var app = (App)phone.Application;
+                // The photo is gone from the phone before it is sent: every upload attempt fails.
+                foreach (var file in Directory.GetFiles(app.DeviceInfo.GetFullPath(Constants.ImageOptions.Directory)))
+                    File.Delete(file);
+                phone.Tap("Submit claim");
+                Assert.True(phone.WaitUntil(s => s.Contains("Code"), Wait), phone.Render());
+                TypeInto(phone, "entry", _backend.Host.Store.SentSms.Last().Code);
+                phone.Tap("Submit");
+                Assert.True(phone.WaitUntil(s => s.Contains("We couldn't upload your claim"), Wait), phone.Render());
+                Assert.Equal(claims, ClaimsOf("jcitizen"));
+                var sent = _backend.Host.Store.State.SubmittedClaims.Last();
+                Assert.Equal(ClaimStatus.Failed, sent.Status);
+                Assert.Equal(app.User.Claim.ClaimID, sent.Claim.ClaimID);
             }
         }
     }

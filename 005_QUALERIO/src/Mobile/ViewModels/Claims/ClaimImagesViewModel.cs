@@ -100,17 +100,24 @@ namespace QUALERIO.Mobile.ViewModels.Claims
             App.PushPage(AppSubPage.IMAGE_DETAILS);
         }
 
-        /// <summary>To the receipts' values once every receipt has a photo; the values are entered from the first receipt.</summary>
+        /// <summary>
+        /// To the receipts' values, from the first receipt, once every receipt has a photo; a receipt added last and
+        /// left without one is dropped.
+        /// </summary>
         void Next()
         {
-            var empty = Submission.Receipts.FirstOrDefault(r => r.Images.Count == 0);
-            if (empty != null && Submission.Receipts.Count > 1 && empty == Submission.Receipts.Last() && empty == Submission.ActiveReceipt)
+            var last = Submission.Receipts.Last();
+            if (last.Images.Count == 0 && Submission.Receipts.Count > 1)
             {
-                Submission.DeleteReceipt(empty.ReceiptNo);
-                empty = null;
+                Submission.DeleteReceipt(last.ReceiptNo);
+                Refresh();
             }
-            if (empty != null || !HasPhotos())
+            if (Submission.Receipts.Any(r => r.Images.Count == 0))
+            {
+                ErrorMessage = CMS.GetValue("Claim", "NoPhotoMessage");
+                HasError = true;
                 return;
+            }
             Submission.SetEditReceipt(-1);
             App.PushPage(AppPage.RECEIPT_VALUE);
         }
