@@ -73,9 +73,6 @@ namespace QUALERIO.Mobile
             });
         }
 
-        /// <summary>CMS text (HTML) for a web view.</summary>
-        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html ?? string.Empty };
-
         /// <summary>Asks the store to offer the user a review of the app.</summary>
         public static Task PromptInAppReview() => CrossStoreReview.Current.RequestReview(false);
     }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
+using QUALERIO.Mobile.Themes;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -75,8 +76,9 @@ namespace QUALERIO.Mobile
         public App()
         {
             InitializeComponent();
-            _ = Themes.ThemeHelper.ChangeTheme(BrandType.ToString());
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
+            // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
+            ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);
@@ -236,6 +238,9 @@ namespace QUALERIO.Mobile
             await MainPage.DisplayAlert(title, message, cancel);
             onClosed?.Invoke();
         }
+
+        /// <summary>A web view's source for a CMS text (HTML).</summary>
+        public WebViewSource WebVewSource(string html) => new HtmlWebViewSource { Html = html };
 
         /// <summary>Chooses the employer kept for this session: the one chosen before if it is still among them, else the first.</summary>
         public void UpdateEmployerSelectedOnAuthentication(List<Employer> employers)
