@@ -136,7 +136,7 @@ namespace QUALERIO.Mobile
             Grid.SetRow(accountsHeaderLabel, 2);
             Grid.SetColumn(accountsHeaderLabel, 0);
             accountsHeaderLabel.SetBinding(VisualElement.IsVisibleProperty, "IsShowBankAccounts");
-            accountsHeaderLabel.StyleId = (string)GetStaticResource("tableviewLabelTitle");
+            accountsHeaderLabel.Style = (Style)GetStaticResource("tableviewLabelTitle");
             accountsHeaderLabel.SetBinding(Label.TextProperty, "ReimbursementAccountListHeader");
             headerGrid.Children.Add(accountsHeaderLabel);
 
