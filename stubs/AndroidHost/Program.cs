@@ -3,17 +3,30 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Plugin.Fingerprint;
+using Plugin.Fingerprint.Abstractions;
 
 namespace AndroidHost
 {
-    static class Program
+    public static class Program
     {
         // The Preferences the app reads the back end's addresses from (the back-end issue names them), from --backend's
-        // base address. WPSEndpoint and MigrationUri (SecureStorage) go here too once the back end serves them.
-        static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
+        // base address: the MSS services, the wallet service (WPSEndpoint) and the B2C sign-in stand-in (its authorise/token
+        // endpoints, the app's client id).
+        public static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
         {
             baseAddress = baseAddress.TrimEnd('/');
             yield return new KeyValuePair<string, string>("QUALERIOWebServiceUri", baseAddress + "/MFEvrarex/{0}.svc/{1}");
+            yield return new KeyValuePair<string, string>("WPSEndpoint", baseAddress + "/wps_test");
+            yield return new KeyValuePair<string, string>("AzureADB2CAuthority", baseAddress + "/b2c/oauth2/v2.0");
+            yield return new KeyValuePair<string, string>("AzureADB2CClientId", "qualerio-app");
+        }
+
+        // What the app keeps in SecureStorage on a phone: the migration API's address (the back end's stand-in) and its key.
+        public static IEnumerable<KeyValuePair<string, string>> BackendSecureSettings(string baseAddress)
+        {
+            yield return new KeyValuePair<string, string>("MigrationUri", baseAddress.TrimEnd('/') + "/migration");
+            yield return new KeyValuePair<string, string>("OcpApimSubscriptionKey", "launcher-key");
         }
 
         const string AppAssembly = "QUALERIO.Mobile.Droid";
@@ -21,15 +34,18 @@ namespace AndroidHost
         const string Usage = @"usage: dotnet run --project stubs/AndroidHost -- [options]
   --data <folder>          the app's data folder (Preferences, SecureStorage, Application.Properties); default ./androidhost-data
   --pref key=value         sets a Preference before the start (repeatable)
-  --backend <url>          sets the back end's base address Preferences, e.g. http://127.0.0.1:5080
+  --backend <url>          sets the back end's addresses (Preferences, SecureStorage), e.g. http://127.0.0.1:5080
   --offline                starts with no network
   --photo <file>           puts a picture in the device's gallery, where the app's photo picker finds it (repeatable)
+  --fingerprint available|unavailable   whether the phone has a fingerprint sensor with a finger enrolled (default unavailable)
+  --scan succeeded|failed  what a fingerprint scan gives (default succeeded)
 commands: tap N | type N text | pick N item | back | show | quit";
 
         static int Main(string[] args)
         {
             string data = "androidhost-data";
             var preferences = new Dictionary<string, string>();
+            var secure = new Dictionary<string, string>();
             bool offline = false;
             var photos = new List<string>();
             for (int i = 0; i < args.Length; i++)
@@ -46,12 +62,20 @@ commands: tap N | type N text | pick N item | back | show | quit";
                     case "--backend" when i + 1 < args.Length:
                         foreach (var setting in BackendPreferences(args[++i]))
                             preferences[setting.Key] = setting.Value;
+                        foreach (var setting in BackendSecureSettings(args[i]))
+                            secure[setting.Key] = setting.Value;
                         break;
                     case "--offline":
                         offline = true;
                         break;
                     case "--photo" when i + 1 < args.Length && File.Exists(args[i + 1]):
                         photos.Add(args[++i]);
+                        break;
+                    case "--fingerprint" when i + 1 < args.Length && (args[i + 1] == "available" || args[i + 1] == "unavailable"):
+                        CrossFingerprint.IsAvailable = args[++i] == "available";
+                        break;
+                    case "--scan" when i + 1 < args.Length && (args[i + 1] == "succeeded" || args[i + 1] == "failed"):
+                        CrossFingerprint.ScanResult = args[++i] == "failed" ? FingerprintAuthenticationResultStatus.Failed : FingerprintAuthenticationResultStatus.Succeeded;
                         break;
                     default:
                         Console.Error.WriteLine(Usage);
@@ -80,6 +104,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
             {
                 foreach (var photo in photos)
                     device.AddPhoto(photo);
+                foreach (var setting in secure)
+                    Xamarin.Essentials.SecureStorage.SetAsync(setting.Key, setting.Value);
                 device.Launch(activity);
                 int shownErrors = 0;
                 for (; shownErrors < device.Errors.Count; shownErrors++)

@@ -28,6 +28,10 @@ namespace Backend
         /// <summary>Claims sent from the app (header, images, finalising), kept after they are finalised or discarded.</summary>
         public List<SubmittedClaim> SubmittedClaims { get; set; } = new();
         public List<SentClaimDeclaration> ClaimDeclarations { get; set; } = new();
+        /// <summary>The BSBs (six digits) that banks use: a bank account's BSB must be one of them.</summary>
+        public List<string> BsbNumbers { get; set; } = new();
+        /// <summary>The questions and requests the app sent (RequestService.SubmitRequest).</summary>
+        public List<SupportRequest> Requests { get; set; } = new();
     }
 
     public class User
@@ -50,6 +54,10 @@ namespace Backend
         public List<RegularBenefitBankAccount> BankAccounts { get; set; } = new();
         public List<string> PayrollNumbers { get; set; } = new();
         public JsonObject CapDetails { get; set; }
+        /// <summary>The fees charged on an employee's (a package's) unallocated funds: EmployeeId, AdministrationFee, WalletFee.</summary>
+        public List<JsonObject> SurplusFundFees { get; set; } = new();
+        /// <summary>The reportable fringe benefits of an employee (a package) by FBT year: EmployeeId, FbtYear, FbtAmount.</summary>
+        public List<JsonObject> ReportableFbt { get; set; } = new();
     }
 
     public class Device

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
+using QUALERIO.Mobile.Services.Auth;
+using QUALERIO.Mobile.Services.Contracts.Auth;
 using QUALERIO.Mobile.Themes;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Forms;
@@ -57,6 +59,9 @@ namespace QUALERIO.Mobile
 
         public Package CurrentPackage => User?.CurrentPackage;
 
+        /// <summary>The user's home holds the card wallet (pay with the card): the current package has a card account.</summary>
+        public bool IsPayWithHome => CurrentPackage?.Accounts?.Any(a => a.IsCard) == true;
+
         public string AppVersion => DeviceInfo?.AppVersion ?? typeof(App).Assembly.GetName().Version.ToString(3);
 
         public string BuildVersion => DeviceInfo?.BuildVersion ?? typeof(App).Assembly.GetName().Version.ToString();
@@ -77,6 +82,10 @@ namespace QUALERIO.Mobile
         {
             InitializeComponent();
             DeviceInfo = DependencyService.Get<IDeviceInfo>();
+            DependencyService.Register<IWebAuthRequestProvider, WebAuthRequestProvider>();
+            DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
+            DependencyService.Register<IIdentityService, IdentityService>();
+            DependencyService.Register<Services.IBsbService, Services.BsbService>();
             // The brand's styles and colours (the theme takes the place of the resources above, which its Styles hold too).
             ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex").RunForget();
 
@@ -136,6 +145,12 @@ namespace QUALERIO.Mobile
             if (CheckUpgradeRequired())
             {
                 ReplaceMainPage(Page.GetPage(AppPage.UPGRADE));
+                return;
+            }
+            // Debug builds that may choose their back end start at the environment page (once).
+            if (AppSettings.AllowUserToSelectMSS && !ViewModels.SelectEnvironmentViewModel.EnvironmentSelected)
+            {
+                ReplaceMainPage(Page.GetPage(AppPage.SELECT_ENVIRONMENT));
                 return;
             }
             var isRegistered = SecureSettings.HasPin && !string.IsNullOrEmpty(SecureSettings.UserId);
@@ -251,10 +266,35 @@ namespace QUALERIO.Mobile
                 EmployerSelected = employers[0].ID;
         }
 
-        /// <summary>Ends the session: the user's credentials and account are dropped and the state saved.</summary>
+        /// <summary>
+        /// A sign-in succeeded: its account becomes the current user and is kept among the device's saved accounts (by
+        /// user ID, with its nickname), and the session is authenticated.
+        /// </summary>
+        public void SignIn(AuthenticateResult result, string password, string nickname = null)
+        {
+            var userId = result.AuthAccount.UserID;
+            if (!SavedUsers.TryGetValue(userId, out var user))
+                SavedUsers[userId] = user = SavedUsers.Count == 0 ? User : new UserManager();
+            if (!string.IsNullOrWhiteSpace(nickname))
+                user.AccountNickname = nickname.Trim();
+            else if (string.IsNullOrEmpty(user.AccountNickname))
+                user.AccountNickname = result.Employee?.FirstName;
+            user.Set(result.AuthAccount, result.Employee, password);
+            User = user;
+            UserSelected = userId;
+            SecureSettings.UserId = userId;
+            SecureSettings.IsAuthenticated = true;
+            AppSettings.LastSuccessfulLogin = DateTime.Now;
+            UpdateEmployerSelectedOnAuthentication(result.Employee?.Packages?.Select(p => p.Employer).Where(e => e != null).ToList());
+            SaveState();
+            SavePropertiesAsync();
+        }
+
+        /// <summary>Ends the session: the user's credentials and account are dropped, the account choice is cleared and the state saved.</summary>
         public void Logout()
         {
             User.Logout();
+            UserSelected = null;
             SaveState();
         }
 

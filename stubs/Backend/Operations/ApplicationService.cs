@@ -44,14 +44,14 @@ namespace Backend
             => store.State.ErrorReports.Add($"{DateTime.UtcNow:o} {context?.DeviceID} {brand}: {exception}\n{stackTrace}");
     }
 
-    public class RequestService
+    public partial class RequestService
     {
         readonly DataStore store;
 
         public RequestService(DataStore store) => this.store = store;
     }
 
-    public class HelpersService
+    public partial class HelpersService
     {
         readonly DataStore store;
 
