@@ -10,52 +10,41 @@ using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.SecurityServiceReference;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using QUALERIO.Tests.Backend;
+using QUALERIO.Tests.Support;
 using Xamarin.Forms;
 using Xunit;
 
 namespace QUALERIO.Tests.Claims
 {
-    // A claim with receipt photos, made as a user makes it in the app started by the launcher: the user is signed in
-    // through the app's SecurityServiceClient, and "Make a claim" starts it from a home page.
-    public class ClaimTests : IClassFixture<BackendFixture>, IDisposable
+    // A claim with receipt photos, made as a user makes it in the app started by the launcher: signed in through the
+    // login pages, from the dashboard's "Make a claim".
+    public class ClaimTests : IDisposable
     {
         // A 2 x 3 pixel PNG: what the device's gallery holds.
         static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAIAAAADCAIAAAA2iEnWAAAAEklEQVR4nGP4z8DAwMDAwMAAAA4HAQBmJcqCAAAAAElFTkSuQmCC");
 
-        readonly BackendFixture _backend;
+        // A back end of its own for each test: signing in moves the seed user to B2C.
+        readonly BackendFixture _backend = new BackendFixture();
         readonly string _data = Path.Combine(Path.GetTempPath(), "qualerio-claim-" + Guid.NewGuid().ToString("N"));
         static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
 
-        public ClaimTests(BackendFixture backend) => _backend = backend;
-
         public void Dispose()
         {
+            _backend.Dispose();
             if (Directory.Exists(_data))
                 Directory.Delete(_data, true);
         }
 
+        /// <summary>The app started as the launcher starts it, with a receipt photo in the phone's gallery; the user signs in and taps "Make a claim" on the dashboard.</summary>
         AndroidDevice StartSignedIn(string userID, string password)
         {
-            var phone = AndroidDevice.Start(_data, new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = _backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" });
+            var phone = SignIn.Start(_data, _backend.Host.BaseAddress);
             var photo = Path.Combine(_data, "receipt.png");
-            Directory.CreateDirectory(_data);
             File.WriteAllBytes(photo, Png);
             phone.AddPhoto(photo);
-            phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
-            Assert.True(phone.WaitUntil(s => s.Contains("User ID or email"), Wait), phone.Render());
-            var app = (App)phone.Application;
-            var client = new SecurityServiceClient(QUALERIO.Mobile.Apis.ApiConfig.Binding("SecurityService"), QUALERIO.Mobile.Apis.ApiConfig.Endpoint("SecurityService"));
-            var done = new TaskCompletionSource<AuthenticateResult>(TaskCreationOptions.RunContinuationsAsynchronously);
-            client.AuthenticateUserCompleted += (s, e) => { if (e.Error != null) done.SetException(e.Error); else done.SetResult(e.Result); };
-            client.AuthenticateUserAsync(app.DeviceContext, app.BrandType, app.User.AccountDeviceID, userID, password, true);
-            var result = done.Task.GetAwaiter().GetResult();
-            Assert.Equal(AuthenticationOutcome.OK, result.Result);
-            phone.OnMain(() =>
-            {
-                app.User.Set(result.AuthAccount, result.Employee, password);
-                app.ReplaceMainPage(new CustomNavigationPage(new ContentPage { Title = "Home" }));
-                app.StartClaim();
-            });
+            SignIn.SignInToHome(phone, userID, password, "2468");
+            TapWhen(phone, "Make a claim");
+            Assert.True(phone.WaitUntil(s => s.Contains("== Make a claim =="), Wait), phone.Render());
             return phone;
         }
 
@@ -115,7 +104,7 @@ namespace QUALERIO.Tests.Claims
                 Assert.Equal(2, stored.Images.Count);
                 Assert.All(stored.Images.Values, image => Assert.Equal(Png, image));
                 phone.Tap("Done");
-                Assert.True(phone.WaitUntil(s => s.Contains("Home"), Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("[Make a claim]") && !s.Contains("Claim number"), Wait), phone.Render());
                 Assert.Null(app.User.CurrentSubmission);
                 Assert.Empty(phone.Errors);
             }
