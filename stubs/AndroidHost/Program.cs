@@ -36,6 +36,7 @@ namespace AndroidHost
   --pref key=value         sets a Preference before the start (repeatable)
   --backend <url>          sets the back end's addresses (Preferences, SecureStorage), e.g. http://127.0.0.1:5080
   --offline                starts with no network
+  --photo <file>           puts a picture in the device's gallery, where the app's photo picker finds it (repeatable)
   --fingerprint available|unavailable   whether the phone has a fingerprint sensor with a finger enrolled (default unavailable)
   --scan succeeded|failed  what a fingerprint scan gives (default succeeded)
 commands: tap N | type N text | pick N item | back | show | quit";
@@ -46,6 +47,7 @@ commands: tap N | type N text | pick N item | back | show | quit";
             var preferences = new Dictionary<string, string>();
             var secure = new Dictionary<string, string>();
             bool offline = false;
+            var photos = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -65,6 +67,9 @@ commands: tap N | type N text | pick N item | back | show | quit";
                         break;
                     case "--offline":
                         offline = true;
+                        break;
+                    case "--photo" when i + 1 < args.Length && File.Exists(args[i + 1]):
+                        photos.Add(args[++i]);
                         break;
                     case "--fingerprint" when i + 1 < args.Length && (args[i + 1] == "available" || args[i + 1] == "unavailable"):
                         CrossFingerprint.IsAvailable = args[++i] == "available";
@@ -97,6 +102,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
 
             using (var device = AndroidDevice.Start(data, preferences, offline))
             {
+                foreach (var photo in photos)
+                    device.AddPhoto(photo);
                 foreach (var setting in secure)
                     Xamarin.Essentials.SecureStorage.SetAsync(setting.Key, setting.Value);
                 device.Launch(activity);

@@ -1,7 +1,5 @@
 using System;
-using QUALERIO.Mobile.DataModels;
 using QUALERIO.Mobile.CustomControls;
-using QUALERIO.Mobile.TemplateSelectors;
 using QUALERIO.Mobile.Resources;
 using Plugin.Fingerprint;
 using SegmentedControl.FormsPlugin.Abstractions;
@@ -18,7 +16,7 @@ namespace QUALERIO.Mobile
         /// </summary>
         private void InitializeComponent()
         {
-            SetBinding(Page.TitleProperty, "TitleText");
+            this.SetBinding(Page.TitleProperty, "TitleText");
             Padding = new Thickness(0);
 
             var rootLayout = new StackLayout
@@ -138,7 +136,7 @@ namespace QUALERIO.Mobile
             Grid.SetRow(accountsHeaderLabel, 2);
             Grid.SetColumn(accountsHeaderLabel, 0);
             accountsHeaderLabel.SetBinding(VisualElement.IsVisibleProperty, "IsShowBankAccounts");
-            accountsHeaderLabel.StyleId = (string)GetStaticResource("tableviewLabelTitle");
+            accountsHeaderLabel.Style = (Style)GetStaticResource("tableviewLabelTitle");
             accountsHeaderLabel.SetBinding(Label.TextProperty, "ReimbursementAccountListHeader");
             headerGrid.Children.Add(accountsHeaderLabel);
 

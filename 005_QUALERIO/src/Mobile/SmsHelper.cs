@@ -121,7 +121,7 @@ namespace QUALERIO.Mobile
 
                     if (result == QUALERIO.RexxOnline.Mobile.Entities.SendSmsResultType.Sent)
                     {
-                        var page = new Mobile.Content.SmsAuthCodeContentPage();
+                        var page = new SmsAuthCodeContentPage();
                         // The code page sends what the user enters back into ValidateSms.
                         page.ViewModel.AuthCodeEntered += OnAuthCodeEntered;
 

@@ -43,7 +43,7 @@ namespace QUALERIO.Mobile.ViewModels.Dashboard
 
         public DashboardViewModel()
         {
-            MakeAClaim = new Command(() => App.PushPage(AppPage.CATEGORY_SELECT));
+            MakeAClaim = new Command(() => App.StartClaim());
             CallSupport = new Command(() => Device.OpenUri(new Uri("tel:" + new string(AppText.Support.PhoneNumberSubsidised.Where(char.IsDigit).ToArray()))));
         }
 
