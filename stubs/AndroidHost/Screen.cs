@@ -239,6 +239,9 @@ namespace AndroidHost
 
         void AddListRows(ListView list, int depth)
         {
+            // The list's header scrolls with its rows, above them.
+            if (list.Header is View header)
+                Visit(header, depth, false);
             var templated = (ITemplatedItemsList<Cell>)list.TemplatedItems;
             if (list.IsGroupingEnabled)
             {
@@ -274,7 +277,9 @@ namespace AndroidHost
                     Add("entry", $"{entryCell.Label} \"{entryCell.Text}\" ({entryCell.Placeholder})", cell, depth, type: t => entryCell.Text = t);
                     return;
                 case ViewCell viewCell:
-                    Add("row", $"- {Texts(viewCell.View)}", cell, depth, tap: tap);
+                    // A finger on the row lands on the row's view: the outermost view in it with tap recognizers takes the tap.
+                    var target = RowTapTarget(viewCell.View);
+                    Add("row", $"- {Texts(viewCell.View)}", cell, depth, tap: target != null ? Tapper(target) : tap);
                     Visit(viewCell.View, depth + 1, true);
                     return;
                 default:
@@ -393,6 +398,22 @@ namespace AndroidHost
             if (element != null)
                 Collect(element);
             return string.Join(" | ", parts);
+        }
+
+        static View RowTapTarget(View root)
+        {
+            var queue = new Queue<Element>();
+            if (root != null)
+                queue.Enqueue(root);
+            while (queue.Count > 0)
+            {
+                var e = queue.Dequeue();
+                if (e is View v && v.IsVisible && HasTap(v))
+                    return v;
+                foreach (var child in ((IElementController)e).LogicalChildren)
+                    queue.Enqueue(child);
+            }
+            return null;
         }
 
         static bool HasTap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();

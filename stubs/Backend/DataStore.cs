@@ -53,6 +53,7 @@ namespace Backend
         public List<JsonObject> SurplusFundFees { get; set; } = new();
         /// <summary>The reportable fringe benefits of an employee (a package) by FBT year: EmployeeId, FbtYear, FbtAmount.</summary>
         public List<JsonObject> ReportableFbt { get; set; } = new();
+        public List<PaymentPlan> PaymentPlans { get; set; } = new();
     }
 
     public class Device

@@ -7,14 +7,18 @@ namespace QUALERIO.Mobile
 {
     public partial class MainPage
     {
-        /// <summary>The dashboard as the detail's root; the menu's entry opens the settings.</summary>
+        /// <summary>The dashboard as the detail's root; the menu's entries open the claims, the payment status and the settings.</summary>
         partial void LoadPages()
         {
             var settings = new Button { Text = "Settings" };
             settings.Clicked += (s, e) => ShowPage(new SettingsPage());
             var home = new Button { Text = "Home" };
             home.Clicked += (s, e) => ShowPage(new DashboardPage());
-            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, settings } } };
+            var claims = new Button { Text = "Claims" };
+            claims.Clicked += (s, e) => ShowPage(App.Current.Page.GetPage(AppPage.CLAIMS_STATUS_LIST_PAGE));
+            var payments = new Button { Text = QUALERIO.Mobile.Resources.AppText.PaymentStatus.HomePaymentsTitle };
+            payments.Clicked += (s, e) => ShowPage(App.Current.Page.GetPage(AppPage.VIEW_PAYMENT_STATUS_SUMMARY_PAGE));
+            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, claims, payments, settings } } };
             Detail = new CustomNavigationPage(new DashboardPage());
         }
     }

@@ -1,7 +1,7 @@
 // ClaimService of the stand-in back end (SOAP, and REST under ClaimService.svc/REST/Claims/); the claim jobs add its operations.
 namespace Backend
 {
-    public class ClaimService
+    public partial class ClaimService
     {
         readonly DataStore store;
 

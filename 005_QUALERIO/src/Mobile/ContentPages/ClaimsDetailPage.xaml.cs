@@ -11,6 +11,8 @@ namespace QUALERIO.Mobile.ContentPages
         {
             // Loads the XAML layout; named elements are null before this call.
             InitializeComponent();
+            // Each payment's row: its date, benefit and amount paid.
+            ClaimPaymentsRepeater.ItemTemplate = LoadDataTemplate();
         }
     }
 }

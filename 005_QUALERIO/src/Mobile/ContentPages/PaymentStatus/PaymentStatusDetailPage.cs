@@ -1,9 +1,15 @@
-// PaymentStatusDetailPage: named by PageManager; its layout and view model come with job 13's issue.
+using QUALERIO.Mobile.ViewModels.PaymentStatus;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile.ContentPages.PaymentStatus
 {
-    public class PaymentStatusDetailPage : ContentPage
+    /// <summary>The payment plans of a benefit category, in the same list as the summary.</summary>
+    public class PaymentStatusDetailPage : BasePage<PaymentStatusDetailViewModel>
     {
+        public PaymentStatusDetailPage()
+        {
+            SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
+            Content = PaymentStatusPage.PaymentStatusList();
+        }
     }
 }

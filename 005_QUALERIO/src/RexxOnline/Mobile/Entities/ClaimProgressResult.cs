@@ -5,5 +5,10 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
     [DataContract]
     public partial class ClaimProgressResult
     {
+        [DataMember]
+        public int ClaimID { get; set; }
+
+        [DataMember]
+        public ClaimStatus Status { get; set; }
     }
 }

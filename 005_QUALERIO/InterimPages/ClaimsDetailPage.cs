@@ -1,9 +1,0 @@
-// ClaimsDetailPage: interim, so that PageManager builds while src/Mobile/ContentPages/ClaimsDetailPage.xaml.cs is left out of the build; delete this file when job 12's issue brings that page in.
-using Xamarin.Forms;
-
-namespace QUALERIO.Mobile.ContentPages
-{
-    public class ClaimsDetailPage : ContentPage
-    {
-    }
-}
