@@ -1,4 +1,5 @@
 using Xamarin.Essentials;
+using Xamarin.Forms;
 
 namespace QUALERIO.Mobile
 {
@@ -22,6 +23,17 @@ namespace QUALERIO.Mobile
 
         /// <summary>Corner radius of the app's cards (frames and sheets).</summary>
         public const float CardsCornerRadius = 10;
+
+        /// <summary>The older code-laid-out pages' colours.</summary>
+        public static readonly Color QUALERIOTextColor = Color.FromHex("#333333");
+        public static readonly Color QUALERIOTitleTextColor = Color.FromHex("#00263E");
+        public static readonly Color BackgroundColor = Color.White;
+        public static readonly Color QUALERIOErrorPink = Color.FromHex("#F9D6DA");
+        public static readonly Color QUALERIOInfoLightBlue = Color.FromHex("#D9ECF7");
+        public static readonly Color QUALERIOUploadCompleteColor = Color.FromHex("#2E8540");
+
+        /// <summary>Row height of the claim's category list.</summary>
+        public const int CategoryRowHeight = 60;
 
         public static class ImageOptions
         {
