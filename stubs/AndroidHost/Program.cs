@@ -126,6 +126,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
                                 device.Back();
                                 break;
                             case "show":
+                                // What the app was still doing (a page loading, a reply awaited) is let finish first.
+                                device.WaitForIdle();
                                 break;
                             case "quit":
                                 device.Quit();

@@ -59,6 +59,9 @@ namespace QUALERIO.Mobile.ViewModels.Claims
             }
         }
 
+        /// <summary>Starts a claim, as the dashboard's "Make a claim" does.</summary>
+        public ICommand MakeAClaim => new Command(() => App.PushPage(AppPage.CATEGORY_SELECT));
+
         public ICommand SelectClaimCommand => new Command<ClaimDetails>(claim =>
         {
             ClaimsDetailsViewModel.SelectedClaim = claim;
