@@ -50,6 +50,17 @@ namespace QUALERIO.Tests.History
                 Assert.Contains("11/24/2026", screen);
                 Assert.Equal(3, screen.Split('\n').Count(l => l.Contains("$1,250.00")));
                 Assert.Contains("$0.00", screen);
+
+                // Back on the list (loaded again), the benefit chosen before still filters it.
+                phone.Device.Back();
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("== Claims =="), SignedIn.Wait), phone.Device.Render());
+                phone.Device.Tap("[Filter]");
+                phone.Device.Pick("All benefits", "Living expenses");
+                phone.Device.Tap("Living expenses | Paid in full");
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("== Claim details =="), SignedIn.Wait), phone.Device.Render());
+                phone.Device.Back();
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("== Claims ==") && s.Contains("\"Living expenses\""), SignedIn.Wait), phone.Device.Render());
+                Assert.DoesNotContain("Meal entertainment |", phone.Device.Render());
             }
         }
 

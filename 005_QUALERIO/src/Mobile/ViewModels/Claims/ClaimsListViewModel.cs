@@ -85,9 +85,10 @@ namespace QUALERIO.Mobile.ViewModels.Claims
                     throw new InvalidOperationException(response.ReasonPhrase);
                 var claims = await response.GetResult<ClaimStatusDetails[]>() ?? new ClaimStatusDetails[0];
                 _claims = claims.Select(ClaimDetails.ToClaimDetails).OrderByDescending(c => c.SubmissionDate).ToList();
+                // A new list clears the picker's choice (and with it the filter): the benefit chosen before is kept if it is still there.
+                var chosen = _filteredBenefitName;
                 FilterBenefitList = new[] { AllBenefits }.Concat(_claims.Select(c => c.BenefitName).Distinct().OrderBy(n => n)).ToList();
-                if (!FilterBenefitList.Contains(_filteredBenefitName))
-                    _filteredBenefitName = AllBenefits;
+                _filteredBenefitName = FilterBenefitList.Contains(chosen) ? chosen : AllBenefits;
                 OnPropertyChanged(nameof(FilteredBenefitName));
                 ShowClaims();
             }
