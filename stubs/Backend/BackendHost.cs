@@ -63,10 +63,10 @@ namespace Backend
                 return signIn.Authorize(ctx);
             if (path.EndsWith("/token", StringComparison.OrdinalIgnoreCase))
                 return signIn.Token(ctx);
-            if (Wallet(ctx, path) is Task wallet)
-                return wallet;
             if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))
                 return migration.Handle(ctx);
+            if (Wallet(ctx, path) is Task wallet)
+                return wallet;
 
             var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             var at = Array.FindIndex(segments, s => s.EndsWith(".svc", StringComparison.OrdinalIgnoreCase));

@@ -27,6 +27,8 @@ namespace Backend
         public List<string> ErrorReports { get; set; } = new();
         /// <summary>The BSBs (six digits) that banks use: a bank account's BSB must be one of them.</summary>
         public List<string> BsbNumbers { get; set; } = new();
+        /// <summary>The questions and requests the app sent (RequestService.SubmitRequest).</summary>
+        public List<SupportRequest> Requests { get; set; } = new();
     }
 
     public class User
