@@ -30,12 +30,19 @@ namespace Backend
         public ClaimStatusDetails[] GetClaimsHistory(AuthenticatedAccount authAccount, ClaimHistoryData data)
             => store.Authorise(authAccount).Claims.OrderByDescending(c => c.SubmissionDate).ToArray();
 
-        /// <summary>Where one of the user's claims is: processing until it is paid in full or closed; null for a claim that isn't theirs.</summary>
+        /// <summary>
+        /// Where one of the user's claims is: a claim still being sent is as its submission stands (pending its images, or
+        /// failed); a sent one is processing until it is paid in full or closed. Null for a claim that isn't theirs.
+        /// </summary>
         public ClaimProgressResult GetClaimProgress(AuthenticatedAccount account, int claimID)
         {
-            var claim = store.Authorise(account).Claims.FirstOrDefault(c => c.ClaimId == claimID);
+            var user = store.Authorise(account);
+            var claim = user.Claims.FirstOrDefault(c => c.ClaimId == claimID);
             if (claim == null)
-                return null;
+            {
+                var sending = store.State.SubmittedClaims.FirstOrDefault(c => c.AccountID == user.AccountID && c.Claim.ClaimID == claimID);
+                return sending == null ? null : new ClaimProgressResult { ClaimID = claimID, Status = sending.Status };
+            }
             var done = claim.Status == "Paid in full" || claim.Status == "Closed";
             return new ClaimProgressResult { ClaimID = claimID, Status = done ? ClaimStatus.Processed : ClaimStatus.Processing };
         }

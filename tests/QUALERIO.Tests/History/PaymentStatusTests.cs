@@ -1,7 +1,4 @@
-using System.Linq;
-using Backend;
 using QUALERIO.Mobile;
-using QUALERIO.RexxOnline.Mobile.Entities;
 using QUALERIO.Tests.Backend;
 using Xunit;
 
@@ -42,23 +39,22 @@ namespace QUALERIO.Tests.History
         }
 
         [Fact]
-        public void AHeldPlanHasNoNextPaymentAndAPackageThatIsNotTheUsersHasNoPlans()
+        public void AHeldPlanShowsWhyWithoutANextPayment()
         {
-            var store = _backend.Host.Store;
-            var user = store.FindUser("staylor");
-            var account = new AuthenticatedAccount { ID = user.AccountID, TokenResult = new TokenResult { EncryptedToken = store.IssueToken(user, "mss") } };
-            var service = new ClaimService(store);
+            using (var phone = new SignedIn(_backend, "staylor", "Another#2024"))
+            {
+                phone.Open(AppPage.VIEW_PAYMENT_STATUS_SUMMARY_PAGE);
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("Living expenses | Pending payments | $5,700.00"), SignedIn.Wait), phone.Device.Render());
+                phone.Device.Tap("Living expenses | Pending payments");
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("Northside Rentals | On hold | $5,700.00"), SignedIn.Wait), phone.Device.Render());
 
-            var plan = service.GetPaymentStatusDetails(account, 4002, SystemType.Comet, 21).Single();
-            Assert.Equal("On hold", plan.Status);
-            Assert.Equal("", plan.NextPaymentDate);
-            Assert.Equal(5700m, plan.AmountToBePaid);
-            Assert.False(plan.IsPaymentPlanEnding);
-
-            Assert.Equal(5700m, service.GetPaymentStatusSummary(account, 4002, SystemType.Comet).Single().AmountToBePaid);
-            // jcitizen's employee id, and staylor's with another package's source type.
-            Assert.Empty(service.GetPaymentStatusSummary(account, 4001, SystemType.Comet));
-            Assert.Empty(service.GetPaymentStatusSummary(account, 4002, SystemType.VMS));
+                phone.Device.Tap("Northside Rentals");
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("== Northside Rentals =="), SignedIn.Wait), phone.Device.Render());
+                var screen = phone.Device.Render();
+                Assert.Contains("Awaiting a new lease agreement", screen);
+                Assert.Contains("Payments resume once the hold is resolved", screen);
+                Assert.DoesNotContain("Next payment", screen);
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 using QUALERIO.RexxOnline.Mobile.Entities;
 
-// The bodies of the REST ClaimService's other calls (no page calls them yet; their jobs fill them in): each carries
-// the signed-in account and what the call is about.
+// The bodies of the REST ClaimService's other calls (no page calls them yet): the parameters of the back end's
+// operation of the same name.
 namespace QUALERIO.Mobile.DTOs.Claims
 {
     public class GetEmployeeNonPackagedClaimableBenefitsRequest
@@ -13,7 +13,10 @@ namespace QUALERIO.Mobile.DTOs.Claims
     public class ClaimDuplicateValidateRequest
     {
         public AuthenticatedAccount AuthAccount { get; set; }
-        public ClaimItem ClaimItem { get; set; }
+        public int EmployeeId { get; set; }
+        public int BenefitGroupItemId { get; set; }
+        public decimal Amount { get; set; }
+        public System.DateTime? InvoiceDate { get; set; }
     }
 }
 
