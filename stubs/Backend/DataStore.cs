@@ -60,6 +60,7 @@ namespace Backend
         public List<JsonObject> ReportableFbt { get; set; } = new();
         /// <summary>The lines of the employee's wallet cards, for the wallet service: ExternalAccountId (the card), Id, Date, Description, Amount.</summary>
         public List<JsonObject> CardTransactions { get; set; } = new();
+        public List<PaymentPlan> PaymentPlans { get; set; } = new();
     }
 
     public class Device

@@ -33,7 +33,7 @@ namespace QUALERIO.Mobile
         public static readonly Color QUALERIOUploadCompleteColor = Color.FromHex("#2E8540");
 
         /// <summary>Row height of the claim's category list.</summary>
-        public const double CategoryRowHeight = 60;
+        public const int CategoryRowHeight = 60;
 
         public static class ImageOptions
         {
