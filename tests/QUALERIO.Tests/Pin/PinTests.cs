@@ -15,9 +15,10 @@ using Xunit;
 
 namespace QUALERIO.Tests.Pin
 {
-    // The PIN, biometrics and auth-error jobs, through the launcher activity against the stand-in back end. The user signs
-    // in on the login page with a user ID; the password step (the sign-in issue) is done here with the back end's
-    // AuthenticateUser, as the sign-in's view model calls it, and the app goes on to PIN setup as its own code does.
+    // The PIN, biometrics and auth-error jobs, through the launcher activity against the stand-in back end. The sign-in
+    // before PIN set-up (the sign-in issue's pages) is done here with the app's own calls: a user ID account with the back
+    // end's AuthenticateUser, a B2C account with the token of the sign-in service and AuthenticateWithAzure; then App.SignIn
+    // and PIN set-up, as the sign-in's view models do.
     // The fingerprint stand-in's settings are the phone's, shared by every test: no other test runs beside these.
     [CollectionDefinition(nameof(PinTests), DisableParallelization = true)]
     public class PinTestsCollection
@@ -69,18 +70,34 @@ namespace QUALERIO.Tests.Pin
         async Task SignInWithPassword(AndroidDevice phone, AuthenticationJourney journey)
         {
             var app = AppOf(phone);
-            var client = _backend.SecurityClient();
-            var done = new TaskCompletionSource<AuthenticateResult>(TaskCreationOptions.RunContinuationsAsynchronously);
-            client.AuthenticateUserCompleted += (s, e) => { if (e.Error != null) done.SetException(e.Error); else done.SetResult(e.Result); };
-            client.AuthenticateUserAsync(app.DeviceContext, app.BrandType, app.User.AccountDeviceID, "jcitizen", "Secret#2024", true);
-            var result = await done.Task;
+            var result = await phone.OnMain(() => QUALERIO.Mobile.Services.UserService.AuthenticateUser("jcitizen", "Secret#2024"));
             Assert.Equal(AuthenticationOutcome.OK, result.Result);
+            ToNewPin(phone, result, "Secret#2024", journey);
+        }
+
+        static void ToNewPin(AndroidDevice phone, AuthenticateResult result, string password, AuthenticationJourney journey)
+        {
+            var app = AppOf(phone);
             phone.OnMain(() =>
             {
-                app.User.Set(result.AuthAccount, result.Employee, "Secret#2024");
+                app.SignIn(result, password);
                 app.ReplaceMainPage(new NavigationPage(app.Page.GetPage(AppPage.NEW_PIN, journey)));
             });
             phone.WaitForIdle();
+        }
+
+        /// <summary>A new install signed in as the B2C user with the sign-in service's token, at PIN setup.</summary>
+        async Task<AndroidDevice> SignInB2CToNewPin()
+        {
+            var phone = Launch();
+            Assert.True(phone.WaitUntil(s => s.Contains("Welcome back"), Wait), phone.Render());
+            var token = _backend.Host.Store.IssueToken(_backend.Host.Store.FindUser("staylor"), "b2c");
+            SecureSettings.UserAccessToken = token;
+            SecureSettings.IsAzureADB2CUser = true;
+            var result = await phone.OnMain(() => QUALERIO.Mobile.Services.UserService.AuthenticateWithAzure(token));
+            Assert.Equal(AuthenticationOutcome.OK, result.Result);
+            ToNewPin(phone, result, null, AuthenticationJourney.Register);
+            return phone;
         }
 
         static void EnterPin(AndroidDevice phone, string pin) => phone.Type("(PIN)", pin);
@@ -99,17 +116,16 @@ namespace QUALERIO.Tests.Pin
         [Fact]
         public async Task ASignedInUserSetsAndConfirmsAPinAndSignsInWithItAfterARestart()
         {
-            using (var phone = await SignInToNewPin())
+            using (var phone = await SignInB2CToNewPin())
             {
                 EnterPin(phone, "2468");
                 EnterPin(phone, "2486");
                 Assert.Contains("The PINs don't match", phone.Render());
                 Assert.Contains("Create a 4-digit PIN", phone.Render());
-                Assert.Equal("1357", Jane.PIN);
 
                 SetPin(phone, "2468");
                 Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
-                Assert.Equal("2468", Jane.PIN);
+                Assert.Equal("2468", SecureSettings.UserPin);
                 Assert.Empty(phone.Errors);
             }
 
@@ -118,25 +134,45 @@ namespace QUALERIO.Tests.Pin
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
                 EnterPin(phone, "2468");
                 Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
-                Assert.Equal("Citizen", AppOf(phone).User.Employee.LastName);
+                Assert.Equal("Taylor", AppOf(phone).User.Employee.LastName);
                 Assert.Empty(phone.Errors);
             }
         }
 
-        /// <summary>A device whose user has signed in and set a PIN; it is left again at the home page.</summary>
-        async Task SetUpWithPin(string pin)
+        [Fact]
+        public async Task AUserIdAccountsPinIsSetWithTheBackEndAndSignsInThere()
         {
             using (var phone = await SignInToNewPin())
+            {
+                SetPin(phone, "2468");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("2468", Jane.PIN);
+            }
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "2468");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("Citizen", AppOf(phone).User.Employee.LastName);
+            }
+        }
+
+        /// <summary>A device whose user has signed in and set a PIN; it is left again at the home page.</summary>
+        async Task SetUpWithPin(string pin, bool b2c = false)
+        {
+            using (var phone = b2c ? await SignInB2CToNewPin() : await SignInToNewPin())
             {
                 SetPin(phone, pin);
                 Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
             }
         }
 
-        [Fact]
-        public async Task ThreeWrongPinsSuspendThePinAndTheSuspensionShowsAtTheNextStart()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public async Task ThreeWrongPinsSuspendThePinAndTheSuspensionShowsAtTheNextStart(bool b2c)
         {
-            await SetUpWithPin("2468");
+            await SetUpWithPin("2468", b2c);
             using (var phone = Launch())
             {
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
@@ -213,10 +249,8 @@ namespace QUALERIO.Tests.Pin
         public async Task WithAFingerprintSensorTheUserEnrolsAndSignsInWithAScanOrFallsBackToThePin()
         {
             CrossFingerprint.IsAvailable = true;
-            using (var phone = await SignInToNewPin())
+            using (var phone = await SignInB2CToNewPin())
             {
-                // A B2C sign-in keeps its token, which is what brings a later start to biometrics or the PIN.
-                SecureSettings.UserAccessToken = AppOf(phone).User.Account.TokenResult.EncryptedToken;
                 SetPin(phone, "2468");
                 Assert.True(phone.WaitUntil(s => s.Contains("Would you like to log in with your fingerprint?"), Wait), phone.Render());
                 phone.Tap("Use fingerprint");
@@ -227,7 +261,7 @@ namespace QUALERIO.Tests.Pin
             using (var phone = Launch())
             {
                 Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
-                Assert.Equal("jcitizen", AppOf(phone).User.Account.UserID);
+                Assert.Equal("staylor", AppOf(phone).User.Account.UserID);
             }
 
             CrossFingerprint.ScanResult = FingerprintAuthenticationResultStatus.Failed;

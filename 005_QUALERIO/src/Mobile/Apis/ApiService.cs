@@ -13,7 +13,7 @@ namespace QUALERIO.Mobile.Apis
     public class ApiService<T> : IApiService<T>
     {
         readonly Func<string> _baseAddress;
-        readonly Dictionary<Priority, T> _clients = new Dictionary<Priority, T>();
+        readonly Dictionary<(Priority, string), T> _clients = new Dictionary<(Priority, string), T>();
 
         public ApiService() : this(() => ApiConfig.MSSBaseAddress)
         {
@@ -28,10 +28,12 @@ namespace QUALERIO.Mobile.Apis
         {
             lock (_clients)
             {
-                if (!_clients.TryGetValue(priority, out var api))
+                // Per address too: the setting may point the app at another back end (the environment page).
+                var address = _baseAddress().TrimEnd('/');
+                if (!_clients.TryGetValue((priority, address), out var api))
                 {
-                    var client = new HttpClient { BaseAddress = new Uri(_baseAddress().TrimEnd('/')), Timeout = TimeSpan.FromSeconds(60) };
-                    _clients[priority] = api = RestService.For<T>(client);
+                    var client = new HttpClient { BaseAddress = new Uri(address), Timeout = TimeSpan.FromSeconds(60) };
+                    _clients[(priority, address)] = api = RestService.For<T>(client);
                 }
                 return api;
             }

@@ -113,10 +113,10 @@ namespace QUALERIO.Mobile.ViewModels
                     ShowError(MismatchText, PinEntryType.NewPin);
                     break;
                 case PinEntryType.NewPin:
-                    Run(SavePin(pin));
+                    Run(() => SavePin(pin));
                     break;
                 case PinEntryType.Authenticate:
-                    Run(SignInWithPin(pin));
+                    Run(() => SignInWithPin(pin));
                     break;
             }
         }
@@ -128,10 +128,10 @@ namespace QUALERIO.Mobile.ViewModels
             Show(restartAt);
         }
 
-        void Run(Task task)
+        void Run(Func<Task> task)
         {
             IsBusy = true;
-            task.RunForget();
+            task().RunForget();
         }
 
         /// <summary>
