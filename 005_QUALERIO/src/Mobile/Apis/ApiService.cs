@@ -8,12 +8,12 @@ namespace QUALERIO.Mobile.Apis
 {
     /// <summary>
     /// The Refit client of one REST interface: one client per priority, each over its own HttpClient, all at the base
-    /// address the settings give when it is first asked for (by default the MSS address, ApiConfig.MSSBaseAddress).
+    /// address the settings give (by default the MSS address, ApiConfig.MSSBaseAddress).
     /// </summary>
     public class ApiService<T> : IApiService<T>
     {
         readonly Func<string> _baseAddress;
-        readonly Dictionary<(Priority, string), T> _clients = new Dictionary<(Priority, string), T>();
+        readonly Dictionary<Priority, (string BaseAddress, T Api)> _clients = new Dictionary<Priority, (string, T)>();
 
         public ApiService() : this(() => ApiConfig.MSSBaseAddress)
         {
@@ -26,16 +26,16 @@ namespace QUALERIO.Mobile.Apis
 
         public T GetApi(Priority priority)
         {
+            var baseAddress = _baseAddress().TrimEnd('/');
             lock (_clients)
             {
-                // Per address too: the setting may point the app at another back end (the environment page).
-                var address = _baseAddress().TrimEnd('/');
-                if (!_clients.TryGetValue((priority, address), out var api))
+                // A changed setting (another environment) gets a new client.
+                if (!_clients.TryGetValue(priority, out var client) || client.BaseAddress != baseAddress)
                 {
-                    var client = new HttpClient { BaseAddress = new Uri(address), Timeout = TimeSpan.FromSeconds(60) };
-                    _clients[(priority, address)] = api = RestService.For<T>(client);
+                    var http = new HttpClient { BaseAddress = new Uri(baseAddress), Timeout = TimeSpan.FromSeconds(60) };
+                    _clients[priority] = client = (baseAddress, RestService.For<T>(http));
                 }
-                return api;
+                return client.Api;
             }
         }
     }
