@@ -116,8 +116,13 @@ namespace QUALERIO.Tests.Pin
         [Fact]
         public async Task ASignedInUserSetsAndConfirmsAPinAndSignsInWithItAfterARestart()
         {
-            using (var phone = await SignInB2CToNewPin())
+            // As a user does: the email, the tenant's sign-in, set-up.
+            SecureSettings.IsAuthenticated = false;
+            using (var phone = Support.SignIn.Start(_data, _backend.Host.BaseAddress))
             {
+                Support.SignIn.SignInB2C(phone, "sam.taylor@example.com");
+                phone.Tap("Continue");
+                Assert.True(phone.WaitUntil(s => s.Contains("Create a 4-digit PIN"), Wait), phone.Render());
                 EnterPin(phone, "2468");
                 EnterPin(phone, "2486");
                 Assert.Contains("The PINs don't match", phone.Render());
@@ -140,7 +145,7 @@ namespace QUALERIO.Tests.Pin
         }
 
         [Fact]
-        public async Task AUserIdAccountsPinIsSetWithTheBackEndAndSignsInThere()
+        public async Task AUserIdAccountsPinIsSetWithThePasswordOfItsSignIn()
         {
             using (var phone = await SignInToNewPin())
             {
@@ -158,21 +163,19 @@ namespace QUALERIO.Tests.Pin
         }
 
         /// <summary>A device whose user has signed in and set a PIN; it is left again at the home page.</summary>
-        async Task SetUpWithPin(string pin, bool b2c = false)
+        async Task SetUpWithPin(string pin)
         {
-            using (var phone = b2c ? await SignInB2CToNewPin() : await SignInToNewPin())
+            using (var phone = await SignInToNewPin())
             {
                 SetPin(phone, pin);
                 Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
             }
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public async Task ThreeWrongPinsSuspendThePinAndTheSuspensionShowsAtTheNextStart(bool b2c)
+        [Fact]
+        public async Task ThreeWrongPinsSuspendThePinAndTheSuspensionShowsAtTheNextStart()
         {
-            await SetUpWithPin("2468", b2c);
+            await SetUpWithPin("2468");
             using (var phone = Launch())
             {
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());

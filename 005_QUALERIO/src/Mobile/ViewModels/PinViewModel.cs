@@ -6,7 +6,6 @@ using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Resources.AppText;
 using QUALERIO.Mobile.Services;
-using QUALERIO.Mobile.Services.Contracts.Auth;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -15,10 +14,9 @@ namespace QUALERIO.Mobile.ViewModels
 {
     /// <summary>
     /// The PIN page (NEW_PIN, OLD_PIN, PIN_LOGIN; PageManager.PinEntryType says which): a new PIN is entered and
-    /// confirmed (UserManager.Pin/ConfirmPin); a change starts with the current PIN (UserManager.OldPin). A user ID
-    /// account's PIN is the back end's (ResetPIN with the password of the sign-in, ChangePIN, Authenticate); a B2C
-    /// account's PIN is this device's (SecureSettings.UserPin, with its attempts and suspension), and its session is the
-    /// B2C token's. A PIN is 4 digits and goes on once the fourth is typed.
+    /// confirmed (UserManager.Pin/ConfirmPin) and saved with the back end's ResetPIN or ChangePIN; a change starts with
+    /// the current PIN (UserManager.OldPin); a sign-in sends the PIN to the back end's Authenticate, whose rule suspends
+    /// it. A PIN is 4 digits and goes on once the fourth is typed.
     /// </summary>
     public partial class PinViewModel : BaseViewModel
     {
@@ -30,8 +28,6 @@ namespace QUALERIO.Mobile.ViewModels
         }
 
         const int PinLength = 4;
-        /// <summary>Wrong PINs after which a B2C account's PIN is suspended (the back end's rule for a user ID account's).</summary>
-        const int MaxPinAttempts = 3;
         const string NewPinText = "Create a 4-digit PIN";
         const string ConfirmPinText = "Confirm your PIN";
         const string OldPinText = "Enter your current PIN";
@@ -135,22 +131,23 @@ namespace QUALERIO.Mobile.ViewModels
         }
 
         /// <summary>
-        /// Saves the confirmed PIN: a change needs the current PIN; a user ID account's goes to the back end (ChangePIN
-        /// with the current PIN, else ResetPIN with the password of the sign-in that led here).
+        /// Saves the confirmed PIN with the back end: a change with the current PIN; otherwise with the password of the
+        /// sign-in that led here (ResetPIN), or, without one, with the PIN this device holds (ChangePIN).
         /// </summary>
         async Task SavePin(string pin)
         {
             var app = App;
             var user = app.User;
             var change = app.Page.CurrentJourney == AuthenticationJourney.pinChange;
-            var b2c = SecureSettings.IsAzureADB2CUser;
             bool saved;
             try
             {
                 if (change)
-                    saved = b2c ? user.OldPin == SecureSettings.UserPin : await UserService.ChangePin(user.OldPin, pin);
+                    saved = await UserService.ChangePin(user.OldPin, pin);
+                else if (!string.IsNullOrEmpty(user.Password))
+                    saved = await UserService.ResetPin(user.Password, pin);
                 else
-                    saved = b2c || await UserService.ResetPin(user.Password, pin);
+                    saved = await UserService.ChangePin(SecureSettings.UserPin, pin);
             }
             catch (Exception ex)
             {
@@ -188,7 +185,7 @@ namespace QUALERIO.Mobile.ViewModels
             MainThread.BeginInvokeOnMainThread(() =>
             {
                 SetNotBusy();
-                // A wrong PIN counts; the back end (or, for a B2C account, MaxPinAttempts) says when the count suspends it.
+                // A wrong PIN counts; the back end says when the count has suspended the account.
                 if (result == AuthenticationResult.InvalidCredentials || result == AuthenticationResult.Suspended)
                     SecureSettings.PinAttempts++;
                 if (result == AuthenticationResult.InvalidCredentials)
@@ -201,9 +198,8 @@ namespace QUALERIO.Mobile.ViewModels
         }
 
         /// <summary>
-        /// Signs in with the PIN (the one typed, or the one this device holds after a fingerprint): a user ID account with
-        /// the back end's Authenticate for this device's account; a B2C account's PIN is checked here, then its token
-        /// (renewed once when refused) signs it in. On OK the session is the account and employee the back end returns.
+        /// Signs in with the PIN (the one typed, or the one this device holds after a fingerprint): the back end's
+        /// Authenticate for this device's account. On OK the session is the account and employee it returns.
         /// Generic when the back end could not be asked.
         /// </summary>
         internal static async Task<AuthenticationResult> SignIn(string pin)
@@ -212,17 +208,7 @@ namespace QUALERIO.Mobile.ViewModels
             AuthenticateResult result;
             try
             {
-                if (SecureSettings.IsAzureADB2CUser)
-                {
-                    if (pin != SecureSettings.UserPin)
-                        return SecureSettings.PinAttempts + 1 >= MaxPinAttempts ? AuthenticationResult.Suspended : AuthenticationResult.InvalidCredentials;
-                    result = await UserService.AuthenticateWithAzure(SecureSettings.UserAccessToken);
-                    if (result.Result == AuthenticationOutcome.NotAuthorised
-                        && await DependencyService.Get<IIdentityService>().GetTokenAsync(SecureSettings.UserRefreshToken))
-                        result = await UserService.AuthenticateWithAzure(SecureSettings.UserAccessToken);
-                }
-                else
-                    result = await UserService.Authenticate(pin);
+                result = await UserService.Authenticate(pin);
             }
             catch (Exception ex)
             {
