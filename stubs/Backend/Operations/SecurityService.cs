@@ -98,10 +98,12 @@ namespace Backend
             return new TokenResult { Status = true, EncryptedToken = store.IssueToken(user, "pays"), Message = "" };
         }
 
+        /// <summary>A new PIN with the current one; a B2C account that signed in with B2C (a new phone) needs none.</summary>
         public bool ChangePIN(AuthenticatedAccount authAccount, string currentPIN, string newPIN)
         {
             var user = store.Authorise(authAccount);
-            if (!ValidPin(newPIN) || (!string.IsNullOrEmpty(user.PIN) && user.PIN != currentPIN))
+            var viaB2C = user.Migrated && authAccount.IsAzureADUser;
+            if (!ValidPin(newPIN) || (!string.IsNullOrEmpty(user.PIN) && user.PIN != currentPIN && !viaB2C))
                 return false;
             user.PIN = newPIN;
             return true;
