@@ -65,6 +65,8 @@ namespace Backend
                 return signIn.Token(ctx);
             if (path.StartsWith("/migration/", StringComparison.OrdinalIgnoreCase))
                 return migration.Handle(ctx);
+            if (WalletTransactions(ctx, path) is Task transactions)
+                return transactions;
             if (Wallet(ctx, path) is Task wallet)
                 return wallet;
 
