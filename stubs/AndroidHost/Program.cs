@@ -36,9 +36,21 @@ namespace AndroidHost
   --pref key=value         sets a Preference before the start (repeatable)
   --backend <url>          sets the back end's addresses (Preferences, SecureStorage), e.g. http://127.0.0.1:5080
   --offline                starts with no network
+  --location lat,lon       the position the phone reports (Geolocation), e.g. -33.8731,151.2065; none without it
   --fingerprint available|unavailable   whether the phone has a fingerprint sensor with a finger enrolled (default unavailable)
   --scan succeeded|failed  what a fingerprint scan gives (default succeeded)
 commands: tap N | type N text | pick N item | back | show | quit";
+
+        static bool TryParseLocation(string text, out Xamarin.Essentials.Location location)
+        {
+            var parts = text.Split(',');
+            location = null;
+            if (parts.Length != 2 || !double.TryParse(parts[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var latitude)
+                || !double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var longitude))
+                return false;
+            location = new Xamarin.Essentials.Location(latitude, longitude);
+            return true;
+        }
 
         static int Main(string[] args)
         {
@@ -62,6 +74,10 @@ commands: tap N | type N text | pick N item | back | show | quit";
                             preferences[setting.Key] = setting.Value;
                         foreach (var setting in BackendSecureSettings(args[i]))
                             secure[setting.Key] = setting.Value;
+                        break;
+                    case "--location" when i + 1 < args.Length && TryParseLocation(args[i + 1], out var location):
+                        i++;
+                        Xamarin.Essentials.Geolocation.SetLocation(location);
                         break;
                     case "--offline":
                         offline = true;

@@ -21,6 +21,8 @@ namespace QUALERIO.Mobile.ContentPages.Offers
 
         public LocalOffersPage() : base()
         {
+            vm = ViewModel;
+            vm.MapService = this;
             // This binding is created before InitializeComponent, so the XAML can use backButton
             // while it loads.
             backButton = new Binding() { Source = vm, Path = "BackCommand" };
@@ -28,7 +30,7 @@ namespace QUALERIO.Mobile.ContentPages.Offers
             InitializeComponent();
             BindingContext = vm;
             lvDeals.Animate = false;
-
+            onNavigatingTo();
 
         }
 

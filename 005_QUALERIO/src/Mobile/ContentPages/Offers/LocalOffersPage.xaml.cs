@@ -162,6 +162,7 @@ namespace QUALERIO.Mobile.ContentPages.Offers
             Grid.SetRow(refreshView, 3);
 
             var offersList = new CollectionView();
+            lvDeals = offersList;
             Grid.SetRow(offersList, 3);
             offersList.SetBinding(ItemsView.ItemsSourceProperty, new Binding("FilterdLocations"));
             offersList.SetBinding(VisualElement.IsVisibleProperty, new Binding("NoOffersFoundErrorVisible", converter: notConverter));

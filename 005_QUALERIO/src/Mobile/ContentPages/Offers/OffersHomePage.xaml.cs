@@ -80,7 +80,7 @@ namespace QUALERIO.Mobile.ContentPages.Offers
                 Setters =
                 {
                     new Setter { Property = VisualElement.BackgroundColorProperty, Value = DynamicValue("White") },
-                    new Setter { Property = Layout.PaddingProperty, Value = new Thickness(20, 20, 20, 20) },
+                    new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(20, 20, 20, 20) },
                     new Setter { Property = View.MarginProperty, Value = new Thickness(0) },
                     new Setter { Property = Frame.BorderColorProperty, Value = Color.Transparent }
                 }
