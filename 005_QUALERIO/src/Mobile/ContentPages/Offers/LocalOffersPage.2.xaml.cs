@@ -32,6 +32,7 @@ namespace QUALERIO.Mobile.ContentPages.Offers
             lvDeals.Animate = false;
             onNavigatingTo();
 
+
         }
 
         /// <summary>
