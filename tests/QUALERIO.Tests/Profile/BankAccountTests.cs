@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using QUALERIO.Mobile;
+using QUALERIO.Tests.Backend;
+using Xunit;
+
+namespace QUALERIO.Tests.Profile
+{
+    public class BankAccountTests : IClassFixture<BackendFixture>, IDisposable
+    {
+        readonly BackendFixture _backend;
+        readonly string _data = Path.Combine(Path.GetTempPath(), "qualerio-bank-" + Guid.NewGuid().ToString("N"));
+
+        public BankAccountTests(BackendFixture backend) => _backend = backend;
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void AUserChangesTheReimbursementAccountAndSeesTheNewOneAfterARestart()
+        {
+            using (var phone = SignedIn.Start(_backend, _data, "jcitizen", "Secret#2024", AppPage.PROFILE_DETAILS))
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("J CITIZEN 062-000 XXXXX678"), SignedIn.Wait), phone.Render());
+                phone.Tap("Bank account");
+                Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT"), SignedIn.Wait), phone.Render());
+                phone.Type("(Account name)", "JANE CITIZEN");
+                phone.Type("(Account number)", "55556666");
+                // A BSB of the right shape that no bank uses: the page's lookup rule refuses it.
+                phone.Type("(BSB)", "123-456");
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("The BSB is not valid."), SignedIn.Wait), phone.Render());
+                Assert.Contains("CURRENT ACCOUNT", phone.Render());
+
+                phone.Type("(BSB)", "082-001");
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("Pay my claims into this account") && s.Contains("Living expenses"), SignedIn.Wait), phone.Render());
+                phone.Tap("Living expenses");
+                phone.Tap("Save");
+                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), SignedIn.Wait), phone.Render());
+                phone.Tap("OK");
+                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666") && !s.Contains("CURRENT ACCOUNT"), SignedIn.Wait), phone.Render());
+                Assert.Empty(phone.Errors);
+            }
+            var user = _backend.Host.Store.FindUser("jcitizen");
+            Assert.Equal("082001", user.BankAccounts.Single().AccountBsb);
+
+            using (var phone = SignedIn.Start(_backend, _data, "jcitizen", "Secret#2024", AppPage.PROFILE_DETAILS))
+                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666"), SignedIn.Wait), phone.Render());
+        }
+    }
+
+    public class LinkedBankAccountTests : IClassFixture<BackendFixture>, IDisposable
+    {
+        readonly BackendFixture _backend;
+        readonly string _data = Path.Combine(Path.GetTempPath(), "qualerio-bank-" + Guid.NewGuid().ToString("N"));
+
+        public LinkedBankAccountTests(BackendFixture backend) => _backend = backend;
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void ABenefitPaidIntoTheClaimsAccountChangesWithItAndCantBeUnchosen()
+        {
+            var user = _backend.Host.Store.FindUser("jcitizen");
+            user.BankAccounts.Single().IsUseReimbursementBankDetails = true;
+            using (var phone = SignedIn.Start(_backend, _data, "jcitizen", "Secret#2024", AppPage.PROFILE_UPDATE_BANK_ACCOUNT_REIMBURSEMENT))
+            {
+                phone.Type("(Account name)", "JANE CITIZEN");
+                phone.Type("(BSB)", "733000");
+                phone.Type("(Account number)", "4444");
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("Paid into your claims account: changes with it."), SignedIn.Wait), phone.Render());
+                var row = phone.Screen().Items.First(i => i.Text.Contains("Living expenses"));
+                phone.Tap(row.Number);
+                Assert.True(((Mobile.ViewModels.BankAccountRowModel)((Xamarin.Forms.Cell)row.Element).BindingContext).IsSelected);
+                phone.Tap("Save");
+                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), SignedIn.Wait), phone.Render());
+            }
+            var account = user.BankAccounts.Single();
+            Assert.Equal(("733000", "4444"), (account.AccountBsb, account.AccountNumber));
+        }
+    }
+}
