@@ -82,8 +82,6 @@ namespace QUALERIO.Mobile
             DependencyService.Register<IWebAuthIdentityService, WebAuthIdentityService>();
             DependencyService.Register<IIdentityService, IdentityService>();
             DependencyService.Register<Services.IBsbService, Services.BsbService>();
-            // The brand's colours and styles, which the pages look up by key.
-            Themes.ThemeHelper.ChangeTheme(BrandType == BrandType.ZalroDor ? "zalrodor" : "evrarex");
 
             LoadState();
             MainPage = Page.GetPage(AppPage.STARTING);
