@@ -84,6 +84,7 @@ namespace QUALERIO.Tests.Profile
                 Assert.True(((Mobile.ViewModels.BankAccountRowModel)((Xamarin.Forms.Cell)row.Element).BindingContext).IsSelected);
                 phone.Tap("Save");
                 Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), SignedIn.Wait), phone.Render());
+                phone.Tap("OK");
             }
             var account = user.BankAccounts.Single();
             Assert.Equal(("733000", "4444"), (account.AccountBsb, account.AccountNumber));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading.Tasks;
 using AndroidHost;
 using QUALERIO.Mobile;
 using QUALERIO.Mobile.Services;
@@ -18,16 +19,25 @@ namespace QUALERIO.Tests.Profile
         public static AndroidDevice Start(BackendFixture backend, string data, string userId, string password, AppPage page)
         {
             var phone = AndroidDevice.Start(data, new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" });
-            phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
-            Assert.True(phone.WaitUntil(s => s.Contains("User ID or email"), Wait), phone.Render());
-            var app = (App)phone.Application;
-            var result = UserService.AuthenticateUser(userId, password).GetAwaiter().GetResult();
-            phone.OnMain(() =>
+            try
             {
-                app.User.Set(result.AuthAccount, result.Employee, password);
-                app.ReplaceMainPage(new NavigationPage(app.Page.GetPage(page)));
-            });
-            phone.WaitForIdle();
+                phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
+                Assert.True(phone.WaitUntil(s => s.Contains("User ID or email"), Wait), phone.Render());
+                var app = (App)phone.Application;
+                // Off the test runner's context, which a blocked wait could starve.
+                var result = Task.Run(() => UserService.AuthenticateUser(userId, password)).GetAwaiter().GetResult();
+                phone.OnMain(() =>
+                {
+                    app.User.Set(result.AuthAccount, result.Employee, password);
+                    app.ReplaceMainPage(new NavigationPage(app.Page.GetPage(page)));
+                });
+                phone.WaitForIdle();
+            }
+            catch
+            {
+                phone.Dispose();
+                throw;
+            }
             return phone;
         }
     }
