@@ -11,12 +11,13 @@ namespace AndroidHost
     public static class Program
     {
         // The Preferences the app reads the back end's addresses from (the back-end issue names them), from --backend's
-        // base address: the MSS services and the B2C sign-in stand-in (its authorise/token endpoints, the app's client id).
-        // WPSEndpoint goes here too once the back end serves it.
+        // base address: the MSS services, the wallet service (WPSEndpoint) and the B2C sign-in stand-in (its authorise/token
+        // endpoints, the app's client id).
         public static IEnumerable<KeyValuePair<string, string>> BackendPreferences(string baseAddress)
         {
             baseAddress = baseAddress.TrimEnd('/');
             yield return new KeyValuePair<string, string>("QUALERIOWebServiceUri", baseAddress + "/MFEvrarex/{0}.svc/{1}");
+            yield return new KeyValuePair<string, string>("WPSEndpoint", baseAddress + "/wps_test");
             yield return new KeyValuePair<string, string>("AzureADB2CAuthority", baseAddress + "/b2c/oauth2/v2.0");
             yield return new KeyValuePair<string, string>("AzureADB2CClientId", "qualerio-app");
         }
