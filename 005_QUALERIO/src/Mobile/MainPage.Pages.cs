@@ -7,14 +7,16 @@ namespace QUALERIO.Mobile
 {
     public partial class MainPage
     {
-        /// <summary>The dashboard as the detail's root; the menu's entry opens the settings.</summary>
+        /// <summary>The dashboard as the detail's root; the menu's entries open the profile and the settings.</summary>
         partial void LoadPages()
         {
             var settings = new Button { Text = "Settings" };
             settings.Clicked += (s, e) => ShowPage(new SettingsPage());
             var home = new Button { Text = "Home" };
             home.Clicked += (s, e) => ShowPage(new DashboardPage());
-            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, settings } } };
+            var profile = new Button { Text = "Profile" };
+            profile.Clicked += (s, e) => ShowPage(((App)Application.Current).Page.GetPage(AppPage.PROFILE_DETAILS));
+            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, profile, settings } } };
             Detail = new CustomNavigationPage(new DashboardPage());
         }
     }

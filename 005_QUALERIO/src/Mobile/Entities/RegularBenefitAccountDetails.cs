@@ -39,22 +39,5 @@ namespace QUALERIO.Mobile.Entities
 
         /// <summary>A bank account as one line, e.g. "062-000 XXXXX678".</summary>
         public static string Format(string bsb, string accountNo) => $"{FormatBsb(bsb)} {Mask(accountNo)}".Trim();
-
-        public static RegularBenefitAccountDetails From(RegularBenefitBankAccount account) => new RegularBenefitAccountDetails
-        {
-            RegularBankAccountId = account.RegularBankAccountId,
-            BenefitId = account.BenefitId,
-            EmployeeId = account.EmployeeId,
-            BenefitName = account.BenefitName,
-            AccountName = account.AccountName,
-            AccountNo = account.AccountNumber,
-            Bsb = account.AccountBsb,
-            AnnualBudget = account.AnnualBudget,
-            PayCycleAmount = account.PaymentAmount,
-            PaymentCycle = account.PaymentCycle,
-            AllowEdit = true,
-            IsUseReimbursementBankDetails = account.IsUseReimbursementBankDetails,
-            SourceType = account.SourceType
-        };
     }
 }

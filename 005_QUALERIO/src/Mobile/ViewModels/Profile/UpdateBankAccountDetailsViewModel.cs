@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using QUALERIO.Mobile.Apis;
@@ -68,8 +69,19 @@ namespace QUALERIO.Mobile.ViewModels
             CurrentAccount = $"{details.Name} {RegularBenefitAccountDetails.Format(details.Bsb, details.AccountNo)}".Trim();
         }
 
+        /// <summary>A regular benefit's account; the reimbursement account (the regular benefit accounts page lists it too) is changed as such.</summary>
         public void Load(RegularBenefitAccountDetails details)
         {
+            if (details.IsReimbursementAccount)
+            {
+                var package = App.User.Employee?.Packages?.FirstOrDefault(p => p.EmployeeID == details.EmployeeId);
+                var account = package?.ReimbursementAccounts?.FirstOrDefault(a => a.AccountNo == details.AccountNo && a.BSBNo == details.Bsb);
+                Load(new ReimbursementDetails
+                {
+                    ID = account?.ID ?? 0, EmployeeId = details.EmployeeId, Name = details.AccountName, Bsb = details.Bsb, AccountNo = details.AccountNo, SourceType = details.SourceType
+                });
+                return;
+            }
             RegularAccount = details;
             Title = details.BenefitName;
             CurrentAccount = $"{details.AccountName} {RegularBenefitAccountDetails.Format(details.Bsb, details.AccountNo)}".Trim();
