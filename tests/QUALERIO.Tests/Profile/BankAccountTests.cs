@@ -23,34 +23,34 @@ namespace QUALERIO.Tests.Profile
         [Fact]
         public void AUserChangesTheReimbursementAccountAndSeesTheNewOneAfterARestart()
         {
-            using (var phone = SignedIn.Start(_backend, _data, "jcitizen", "Secret#2024", AppPage.PROFILE_DETAILS))
+            using (var phone = SignedIn.FirstTime(_backend, _data, SignedIn.MovedToB2C(_backend, "jcitizen", "jane.citizen@example.com")))
             {
-                Assert.True(phone.WaitUntil(s => s.Contains("J CITIZEN 062-000 XXXXX678"), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("J CITIZEN 062-000 XXXXX678"), Support.SignIn.Wait), phone.Render());
                 phone.Tap("Bank account");
-                Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT"), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
                 phone.Type("(Account name)", "JANE CITIZEN");
                 phone.Type("(Account number)", "55556666");
                 // A BSB of the right shape that no bank uses: the page's lookup rule refuses it.
                 phone.Type("(BSB)", "123-456");
                 phone.Tap("Next");
-                Assert.True(phone.WaitUntil(s => s.Contains("The BSB is not valid."), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("The BSB is not valid."), Support.SignIn.Wait), phone.Render());
                 Assert.Contains("CURRENT ACCOUNT", phone.Render());
 
                 phone.Type("(BSB)", "082-001");
                 phone.Tap("Next");
-                Assert.True(phone.WaitUntil(s => s.Contains("Pay my claims into this account") && s.Contains("Living expenses"), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("Pay my claims into this account") && s.Contains("Living expenses"), Support.SignIn.Wait), phone.Render());
                 phone.Tap("Living expenses");
                 phone.Tap("Save");
-                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), Support.SignIn.Wait), phone.Render());
                 phone.Tap("OK");
-                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666") && !s.Contains("CURRENT ACCOUNT"), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666") && !s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
                 Assert.Empty(phone.Errors);
             }
             var user = _backend.Host.Store.FindUser("jcitizen");
             Assert.Equal("082001", user.BankAccounts.Single().AccountBsb);
 
-            using (var phone = SignedIn.Start(_backend, _data, "jcitizen", "Secret#2024", AppPage.PROFILE_DETAILS))
-                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666"), SignedIn.Wait), phone.Render());
+            using (var phone = SignedIn.Again(_backend, _data))
+                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666"), Support.SignIn.Wait), phone.Render());
         }
     }
 
@@ -72,18 +72,19 @@ namespace QUALERIO.Tests.Profile
         {
             var user = _backend.Host.Store.FindUser("jcitizen");
             user.BankAccounts.Single().IsUseReimbursementBankDetails = true;
-            using (var phone = SignedIn.Start(_backend, _data, "jcitizen", "Secret#2024", AppPage.PROFILE_UPDATE_BANK_ACCOUNT_REIMBURSEMENT))
+            using (var phone = SignedIn.FirstTime(_backend, _data, SignedIn.MovedToB2C(_backend, "jcitizen", "jane.citizen@example.com")))
             {
+                phone.Tap("Bank account");
                 phone.Type("(Account name)", "JANE CITIZEN");
                 phone.Type("(BSB)", "733000");
                 phone.Type("(Account number)", "4444");
                 phone.Tap("Next");
-                Assert.True(phone.WaitUntil(s => s.Contains("Paid into your claims account: changes with it."), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("Paid into your claims account: changes with it."), Support.SignIn.Wait), phone.Render());
                 var row = phone.Screen().Items.First(i => i.Text.Contains("Living expenses"));
                 phone.Tap(row.Number);
                 Assert.True(((Mobile.ViewModels.BankAccountRowModel)((Xamarin.Forms.Cell)row.Element).BindingContext).IsSelected);
                 phone.Tap("Save");
-                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), SignedIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), Support.SignIn.Wait), phone.Render());
                 phone.Tap("OK");
             }
             var account = user.BankAccounts.Single();

@@ -1,44 +1,65 @@
 using System;
-using System.Collections.Generic;
-using System.Reflection;
-using System.Threading.Tasks;
 using AndroidHost;
-using QUALERIO.Mobile;
-using QUALERIO.Mobile.Services;
 using QUALERIO.Tests.Backend;
-using Xamarin.Forms;
 using Xunit;
+using static QUALERIO.Tests.Support.SignIn;
 
 namespace QUALERIO.Tests.Profile
 {
-    /// <summary>The app launched as the launcher does, a user signed in through the app's UserService, and a page of the app shown as the menu shows it.</summary>
+    /// <summary>A seed user signed in as a user does (the sign-in pages, a PIN), at the profile the main page's menu opens.</summary>
     static class SignedIn
     {
-        public static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+        public const string Pin = "2468";
 
-        public static AndroidDevice Start(BackendFixture backend, string data, string userId, string password, AppPage page)
+        /// <summary>A new install: a B2C user (an email) or a legacy user (moving to B2C when the back end asks for it) signs in and sets the PIN.</summary>
+        public static AndroidDevice FirstTime(BackendFixture backend, string data, string user, string password = null)
+            => Open(backend, data, phone =>
+            {
+                if (password == null)
+                {
+                    SignInB2C(phone, user);
+                    SetPin(phone, Pin);
+                }
+                else
+                    SignInToHome(phone, user, password, Pin);
+            });
+
+        /// <summary>A later start of the same install: the PIN.</summary>
+        public static AndroidDevice Again(BackendFixture backend, string data)
+            => Open(backend, data, phone =>
+            {
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                phone.Type("(PIN)", Pin);
+            });
+
+        /// <summary>
+        /// The seed's legacy user as one who has moved to B2C with no PIN yet (a PIN is set once per account here, and a
+        /// moved account signs in with its email).
+        /// </summary>
+        public static string MovedToB2C(BackendFixture backend, string userId, string email)
         {
-            var phone = AndroidDevice.Start(data, new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" });
+            var user = backend.Host.Store.FindUser(userId);
+            (user.Migrated, user.AzureADUserName, user.PIN) = (true, email, null);
+            return email;
+        }
+
+        static AndroidDevice Open(BackendFixture backend, string data, Action<AndroidDevice> signIn)
+        {
+            var phone = Support.SignIn.Start(data, backend.Host.BaseAddress);
             try
             {
-                phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
-                Assert.True(phone.WaitUntil(s => s.Contains("User ID or email"), Wait), phone.Render());
-                var app = (App)phone.Application;
-                // Off the test runner's context, which a blocked wait could starve.
-                var result = Task.Run(() => UserService.AuthenticateUser(userId, password)).GetAwaiter().GetResult();
-                phone.OnMain(() =>
-                {
-                    app.User.Set(result.AuthAccount, result.Employee, password);
-                    app.ReplaceMainPage(new NavigationPage(app.Page.GetPage(page)));
-                });
-                phone.WaitForIdle();
+                signIn(phone);
+                Assert.True(phone.WaitUntil(s => s.Contains("[menu]") && !s.Contains("(busy)"), Wait), phone.Render());
+                phone.Tap("[menu]");
+                phone.Tap("[Profile]");
+                Assert.True(phone.WaitUntil(s => s.Contains("[Bank account"), Wait), phone.Render());
+                return phone;
             }
             catch
             {
                 phone.Dispose();
                 throw;
             }
-            return phone;
         }
     }
 }
