@@ -7,7 +7,7 @@ namespace QUALERIO.Mobile
 {
     public partial class MainPage
     {
-        /// <summary>The dashboard as the detail's root; the menu's entries open the profile and the settings.</summary>
+        /// <summary>The dashboard as the detail's root; the menu's entries open the profile, the settings and the support menu.</summary>
         partial void LoadPages()
         {
             var settings = new Button { Text = "Settings" };
@@ -15,8 +15,10 @@ namespace QUALERIO.Mobile
             var home = new Button { Text = "Home" };
             home.Clicked += (s, e) => ShowPage(new DashboardPage());
             var profile = new Button { Text = "Profile" };
-            profile.Clicked += (s, e) => ShowPage(((App)Application.Current).Page.GetPage(AppPage.PROFILE_DETAILS));
-            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, profile, settings } } };
+            profile.Clicked += (s, e) => ShowPage(App.Current.Page.GetPage(AppPage.PROFILE_DETAILS));
+            var support = new Button { Text = "Support" };
+            support.Clicked += (s, e) => ShowPage(App.Current.Page.GetPage(AppPage.SUPPORT));
+            Master = new ContentPage { Title = "Menu", Content = new StackLayout { Children = { home, profile, settings, support } } };
             Detail = new CustomNavigationPage(new DashboardPage());
         }
     }
