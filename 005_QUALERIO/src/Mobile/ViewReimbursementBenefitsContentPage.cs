@@ -1,9 +1,7 @@
-// ViewReimbursementBenefitsContentPage: named by PageManager; its layout and view model come with job 14's issue.
-using Xamarin.Forms;
-
 namespace QUALERIO.Mobile
 {
-    public class ViewReimbursementBenefitsContentPage : ContentPage
+    /// <summary>The benefits paid into bank accounts (the regular benefit accounts page).</summary>
+    public class ViewReimbursementBenefitsContentPage : ViewRegularBenefitAccountsContentPage
     {
     }
 }

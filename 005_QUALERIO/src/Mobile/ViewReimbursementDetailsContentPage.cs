@@ -1,9 +1,19 @@
-// ViewReimbursementDetailsContentPage: named by PageManager; its layout and view model come with job 14's issue.
-using Xamarin.Forms;
+using QUALERIO.Mobile.ContentPages;
+using QUALERIO.Mobile.ViewModels;
+using static QUALERIO.Mobile.ContentPages.ProfileLayout;
 
 namespace QUALERIO.Mobile
 {
-    public class ViewReimbursementDetailsContentPage : ContentPage
+    /// <summary>The reimbursement (claims) account, and the way to change it.</summary>
+    public class ViewReimbursementDetailsContentPage : BasePage<ProfileViewModel>
     {
+        public ViewReimbursementDetailsContentPage()
+        {
+            Title = QUALERIO.Mobile.Resources.AppText.Profile.SubTitleBankAccount;
+            Content = Page(
+                Heading("REIMBURSEMENT ACCOUNT"),
+                Value(nameof(ViewModel.BankAccount)),
+                Link("Update", null, nameof(ViewModel.NavigateCommand), AppPage.UPDATE_REIMBURSEMENT_DETAILS_PAGE));
+        }
     }
 }
