@@ -92,3 +92,43 @@ namespace QUALERIO.Tests.Profile
         }
     }
 }
+
+namespace QUALERIO.Tests.Profile
+{
+    public class RegularBenefitBankAccountTests : IClassFixture<BackendFixture>, IDisposable
+    {
+        readonly BackendFixture _backend;
+        readonly string _data = Path.Combine(Path.GetTempPath(), "qualerio-bank-" + Guid.NewGuid().ToString("N"));
+
+        public RegularBenefitBankAccountTests(BackendFixture backend) => _backend = backend;
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void ARegularBenefitsAccountIsChangedFromTheRegularBenefitAccountsPage()
+        {
+            using (var phone = SignedIn.FirstTime(_backend, _data, SignedIn.MovedToB2C(_backend, "jcitizen", "jane.citizen@example.com")))
+            {
+                phone.OnMain(() => ((App)phone.Application).PushPage(AppPage.VIEW_REGULAR_BENEFITS_PAGE));
+                Assert.True(phone.WaitUntil(s => s.Contains("[Living expenses | +]"), Support.SignIn.Wait), phone.Render());
+                phone.Tap("[Living expenses | +]");
+                Assert.True(phone.WaitUntil(s => s.Contains("Pyrmont Property Rentals"), Support.SignIn.Wait), phone.Render());
+                phone.Tap("[Edit]");
+                Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT") && s.Contains("Pyrmont Property Rentals 062-000 XXXXX000"), Support.SignIn.Wait), phone.Render());
+                phone.Type("(Account name)", "Carlton Lettings");
+                phone.Type("(BSB)", "012-003");
+                phone.Type("(Account number)", "778899");
+                phone.Tap("[Save]");
+                Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), Support.SignIn.Wait), phone.Render());
+                phone.Tap("OK");
+                Assert.True(phone.WaitUntil(s => !s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
+            }
+            var account = _backend.Host.Store.FindUser("jcitizen").BankAccounts.Single();
+            Assert.Equal(("Carlton Lettings", "012003", "778899"), (account.AccountName, account.AccountBsb, account.AccountNumber));
+        }
+    }
+}
