@@ -64,6 +64,8 @@ namespace AndroidHost
                         Preferences.Set(pair.Key, pair.Value);
                 Connectivity.SetNetworkAccess(offline ? NetworkAccess.None : NetworkAccess.Internet);
                 HttpActivity.Start();
+                // A new app process: what the last one left pending on the main thread is not its work.
+                Looper.MainLooper?.NewSynchronizationContext();
                 return new AndroidDevice(Looper.MainLooper ?? Looper.StartMainThread());
             }
             catch
@@ -179,6 +181,7 @@ namespace AndroidHost
                     quiet = 0;
                 Thread.Sleep(15);
             }
+            Console.Error.WriteLine($"The phone did not come to rest in {limit.TotalSeconds:0} s: looper {_looper}; HTTP requests out {HttpActivity.InFlight}; web views loading {_webViews.Loading}; popup {Platform?.Popup != null}");
             return false;
         }
 

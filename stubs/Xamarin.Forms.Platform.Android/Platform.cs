@@ -12,15 +12,16 @@ namespace Xamarin.Forms.Platform.Android
     public sealed class Platform
     {
         List<Page> _shown = new List<Page>();
+        readonly List<Popup> _popups = new List<Popup>();
         readonly List<Uri> _openedUris = new List<Uri>();
 
         internal Platform(FormsAppCompatActivity activity, Application application)
         {
             Activity = activity;
             Application = application;
-            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (sender, args) => Popup = new Popup(this, args));
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (sender, args) => Popup = new Popup(this, args));
-            MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (sender, args) => Popup = new Popup(this, args));
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (sender, args) => _popups.Add(new Popup(this, args)));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (sender, args) => _popups.Add(new Popup(this, args)));
+            MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (sender, args) => _popups.Add(new Popup(this, args)));
             application.PropertyChanged += OnApplicationPropertyChanged;
             Looper.MainLooper.Idle += UpdateShownPages;
         }
@@ -32,8 +33,8 @@ namespace Xamarin.Forms.Platform.Android
 
         public Application Application { get; }
 
-        /// <summary>The dialog the app shows (alert, action sheet or prompt), until the user answers it.</summary>
-        public Popup Popup { get; private set; }
+        /// <summary>The dialog the app shows (alert, action sheet or prompt), until the user answers it; a later dialog shows over an earlier one.</summary>
+        public Popup Popup => _popups.LastOrDefault();
 
         /// <summary>The pages on screen, from the root (a modal page or MainPage) down to the innermost page shown.</summary>
         public IReadOnlyList<Page> ShownPages => _shown;
@@ -50,6 +51,10 @@ namespace Xamarin.Forms.Platform.Android
             MessagingCenter.Unsubscribe<Page, PromptArguments>(this, Page.PromptSignalName);
             Application.PropertyChanged -= OnApplicationPropertyChanged;
             Looper.MainLooper.Idle -= UpdateShownPages;
+            // The activity's views leave the window: its pages disappear, as their renderers tell them when detached.
+            foreach (var page in Enumerable.Reverse(_shown))
+                page.SendDisappearing();
+            _shown = new List<Page>();
         }
 
         void OnApplicationPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -64,8 +69,7 @@ namespace Xamarin.Forms.Platform.Android
 
         internal void ClosePopup(Popup popup)
         {
-            if (Popup == popup)
-                Popup = null;
+            _popups.Remove(popup);
         }
 
         /// <summary>

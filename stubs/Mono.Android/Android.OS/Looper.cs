@@ -13,7 +13,7 @@ namespace Android.OS
         readonly Queue<Action> _queue = new Queue<Action>();
         readonly List<(DateTime due, Action action)> _delayed = new List<(DateTime, Action)>();
         int _running;
-        int _asyncOperations;
+        LooperSynchronizationContext _context;
         bool _quit;
 
         public static Looper MainLooper { get; private set; }
@@ -48,7 +48,7 @@ namespace Android.OS
         public static void Loop()
         {
             var looper = _myLooper;
-            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(looper));
+            looper.NewSynchronizationContext();
             while (true)
             {
                 Action next = null;
@@ -141,7 +141,7 @@ namespace Android.OS
         {
             lock (_gate)
             {
-                if (_queue.Count > 0 || _running != 0 || (countAsyncVoid && _asyncOperations > 0))
+                if (_queue.Count > 0 || _running != 0 || (countAsyncVoid && _context?.Pending > 0))
                     return false;
                 var limit = DateTime.UtcNow + horizon;
                 foreach (var d in _delayed)
@@ -151,9 +151,33 @@ namespace Android.OS
             }
         }
 
+        /// <summary>
+        /// Gives the looper's thread a new SynchronizationContext, as a new app process has: async void methods of the last
+        /// process on this thread (say one awaiting a dialog that was never answered) no longer keep it busy.
+        /// </summary>
+        public void NewSynchronizationContext()
+        {
+            var context = new LooperSynchronizationContext(this);
+            lock (_gate)
+                _context = context;
+            if (Thread.CurrentThread == Thread)
+                SynchronizationContext.SetSynchronizationContext(context);
+            else
+                Enqueue(() => SynchronizationContext.SetSynchronizationContext(context), 0);
+        }
+
+        /// <summary>What keeps the looper busy: queued and running work, pending async void methods, delayed work by due time.</summary>
+        public override string ToString()
+        {
+            lock (_gate)
+                return $"queued {_queue.Count}, running {_running}, async void pending {_context?.Pending}, delayed [{string.Join(", ", _delayed.ConvertAll(d => $"{(d.due - DateTime.UtcNow).TotalMilliseconds:0} ms {d.action.Method.DeclaringType}.{d.action.Method.Name}"))}]";
+        }
+
         sealed class LooperSynchronizationContext : SynchronizationContext
         {
             readonly Looper _looper;
+
+            public int Pending;
 
             public LooperSynchronizationContext(Looper looper) { _looper = looper; }
 
@@ -172,11 +196,11 @@ namespace Android.OS
                 }
             }
 
-            public override void OperationStarted() => Interlocked.Increment(ref _looper._asyncOperations);
+            public override void OperationStarted() => Interlocked.Increment(ref Pending);
 
             public override void OperationCompleted()
             {
-                Interlocked.Decrement(ref _looper._asyncOperations);
+                Interlocked.Decrement(ref Pending);
                 lock (_looper._gate) Monitor.PulseAll(_looper._gate);
             }
 

@@ -1,9 +1,7 @@
-// TransactionsHistoryFilterPage: named by PageManager; its layout and view model come with job 16's issue.
-using Xamarin.Forms;
-
 namespace QUALERIO.Mobile.ContentPages.Pays
 {
-    public class TransactionsHistoryFilterPage : ContentPage
+    /// <summary>The wallet transactions' filter (named by PageManager): the card transactions' filter page.</summary>
+    public class TransactionsHistoryFilterPage : TransactionFilterPage
     {
     }
 }
