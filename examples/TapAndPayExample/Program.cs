@@ -1,6 +1,7 @@
 // Example for 008 (TapAndPayBindings): an issuer app's calls into Google TapAndPay, printing what the library returns.
 using System;
 using System.Linq;
+using Android.Gms.Tasks;
 using AndroidX.Fragment.App;
 using Com.Google.Android.Gms.Tapandpay;
 using Com.Google.Android.Gms.Tapandpay.Issuer;
@@ -27,6 +28,19 @@ namespace TapAndPayExample
 		}
 	}
 
+	/// <summary>Hands a task's result to the caller's code, as an OnSuccessListener.</summary>
+	sealed class SuccessListener : Java.Lang.Object, IOnSuccessListener
+	{
+		readonly Action<Java.Lang.Object> onSuccess;
+
+		public SuccessListener (Action<Java.Lang.Object> onSuccess)
+		{
+			this.onSuccess = onSuccess;
+		}
+
+		public void OnSuccess (Java.Lang.Object result) => onSuccess (result);
+	}
+
 	static class Program
 	{
 		// Google's numbers for the Mastercard card network and token service provider (TapAndPay's constants are not bound).
@@ -47,13 +61,20 @@ namespace TapAndPayExample
 			Console.WriteLine ("Push provisioning (PushProvisionSessionFragment):");
 			var fragment = PushProvisionSessionFragment.NewInstance (new CreatePushProvisionSessionRequest.Builder ().Build ());
 			fragment.Show (activity.SupportFragmentManager, "push-provisioning");
+			// The app sends the session to the issuer's back end, which hands the card to the wallet for it (played by the
+			// device-wallet stand-in); then the app completes the session.
+			JavaSdks.TapAndPay.DeviceWallet.ReceiveCard (activity.Session, "QUALERIO", NetworkMastercard, TokenProviderMastercard, "1001");
 			fragment.CompletePushProvisionSession ();
 
-			Console.WriteLine ("isTokenized request (IsTokenizedRequest; 008 binds no call that answers it):");
-			var isTokenized = new IsTokenizedRequest.Builder ()
-				.SetIssuerName ("QUALERIO").SetNetwork (NetworkMastercard).SetTokenServiceProvider (TokenProviderMastercard)
-				.SetIdentifier ("5123450000001001").Build ();
-			Console.WriteLine ($"  request: {isTokenized}");
+			Console.WriteLine ("Is the card tokenised (TapAndPay.GetClient, IsTokenized):");
+			var client = TapAndPay.GetClient (activity);
+			foreach (var identifier in new [] { "1001", "2002" }) {
+				var isTokenized = new IsTokenizedRequest.Builder ()
+					.SetIssuerName ("QUALERIO").SetNetwork (NetworkMastercard).SetTokenServiceProvider (TokenProviderMastercard)
+					.SetIdentifier (identifier).Build ();
+				client.IsTokenized (isTokenized).AddOnSuccessListener (new SuccessListener (result =>
+					Console.WriteLine ($"  {isTokenized}: {((Java.Lang.Boolean) result).BooleanValue ()}")));
+			}
 
 			Console.WriteLine ("Quick-access wallet (GetQuickAccessWalletConfigRequest, QuickAccessWalletCard, CardIconMessage):");
 			var config = new GetQuickAccessWalletConfigRequest.Builder ().SetSource (1).Build ();

@@ -203,6 +203,19 @@ namespace Java.Lang
 		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 
+	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
+	public sealed class Boolean : Object
+	{
+		readonly bool value;
+
+		Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+			value = Convert.ToBoolean (Jvm.Deref (Handle));
+		}
+
+		public bool BooleanValue () => value;
+	}
+
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
 	public sealed class Class : Object
 	{

@@ -218,10 +218,10 @@ namespace JavaSdks.TapAndPay
 
 		public string SessionId { get; }
 
-		/// <summary>The token the session added to the device wallet.</summary>
+		/// <summary>The token the session added to the device wallet (null when no card came for the session).</summary>
 		public WalletToken Token { get; }
 
 		public override string ToString () =>
-			$"PushProvisionResult{{sessionId={SessionId}, tokenReferenceId={Token.TokenReferenceId}}}";
+			$"PushProvisionResult{{sessionId={SessionId}, tokenReferenceId={Token?.TokenReferenceId}}}";
 	}
 }

@@ -1,4 +1,6 @@
+using Android.Gms.Tasks;
 using AndroidX.Fragment.App;
+using Com.Google.Android.Gms.Tapandpay;
 using Com.Google.Android.Gms.Tapandpay.Issuer;
 using Com.Google.Android.Gms.Tapandpay.Quickaccesswallet;
 using StandIn;
@@ -23,21 +25,42 @@ namespace QUALERIO.Tests.TapAndPay
             public void OnComplete(PushProvisionResult p0) => Result = p0;
         }
 
+        sealed class SuccessListener : Java.Lang.Object, IOnSuccessListener
+        {
+            public Java.Lang.Object Result;
+
+            public void OnSuccess(Java.Lang.Object result) => Result = result;
+        }
+
+        static bool IsTokenized(ITapAndPayClient client, string identifier)
+        {
+            var request = new IsTokenizedRequest.Builder()
+                .SetIssuerName("QUALERIO").SetNetwork(3).SetTokenServiceProvider(3).SetIdentifier(identifier).Build();
+            var listener = new SuccessListener();
+            client.IsTokenized(request).AddOnSuccessListener(listener);
+            return ((Java.Lang.Boolean)listener.Result).BooleanValue();
+        }
+
         [Fact]
-        public void Push_provisioning_reports_the_session_then_the_result_with_the_token_it_added()
+        public void Push_provisioning_adds_the_token_that_isTokenized_then_finds()
         {
             var activity = new IssuerActivity();
+            var client = Com.Google.Android.Gms.Tapandpay.TapAndPay.GetClient(activity);
+            Assert.False(IsTokenized(client, "4011"));
             var fragment = PushProvisionSessionFragment.NewInstance(new CreatePushProvisionSessionRequest.Builder().Build());
 
             fragment.Show(activity.SupportFragmentManager, "push-provisioning");
             Assert.NotNull(activity.Session);
             Assert.Null(activity.Result);
+            JavaSide.DeviceWallet.ReceiveCard(activity.Session, "QUALERIO", 3, 3, "4011");
             fragment.CompletePushProvisionSession();
 
             var session = (JavaSide.PushProvisionSessionContext)Jvm.Deref(activity.Session.Handle);
             var result = (JavaSide.PushProvisionResult)Jvm.Deref(activity.Result.Handle);
             Assert.Equal(session.SessionId, result.SessionId);
             Assert.Contains(result.Token, JavaSide.DeviceWallet.Tokens);
+            Assert.True(IsTokenized(client, "4011"));
+            Assert.False(IsTokenized(client, "4012"));
         }
 
         [Fact]
