@@ -59,9 +59,11 @@ namespace QUALERIO.Tests.Sdk
         }
 
         [Fact]
-        public async Task The_sdk_identity_and_session_read_through_the_base_class_and_logout_ends_the_session()
+        public async Task The_sdk_identity_version_and_session_read_through_the_base_class_and_logout_ends_the_session()
         {
             Assert.Equal("com.eldevex.sdk.pays", Sdk.Identifier);
+            Assert.Equal("1.0.0", Sdk.Version);
+            Assert.Equal(1, Sdk.ApiVersion);
             Assert.True(Sdk.IsLoggedIn);
 
             await Sdk.Logout();
@@ -138,6 +140,21 @@ namespace QUALERIO.Tests.Sdk
 
             Assert.Equal(PayStatus.Added, await FirstStatus(Sdk.GetWalletStatus(Card, PayProvider.Google)));
             await Sdk.PresentCardForPayment(Card, PayProvider.Google);
+        }
+
+        [Fact]
+        public async Task Resuming_an_interrupted_add_puts_the_card_in_google_pay()
+        {
+            await Sdk.ResumeAddToWallet(Card, PayProvider.Google, "Salary packaging card");
+
+            Assert.Equal(PayStatus.Added, await FirstStatus(Sdk.GetWalletStatus(Card, PayProvider.Google)));
+        }
+
+        [Fact]
+        public async Task Resolving_a_wallet_error_reports_the_cards_wallet_status_as_it_stands()
+        {
+            Assert.Equal(PayStatus.Available, await FirstStatus(Sdk.ResolveWalletError(Card, PayProvider.Google, 0)));
+            Assert.Equal(PayStatus.Unavailable, await FirstStatus(Sdk.ResolveWalletError(Card, PayProvider.Samsung, 0)));
         }
 
         [Fact]
