@@ -37,13 +37,13 @@ namespace Com.Google.Android.Gms.Tapandpay {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.tapandpay']/class[@name='TapAndPay']/method[@name='getClient' and count(parameter)=1 and parameter[1][@type='android.app.Activity']]"
 		[Register ("getClient", "(Landroid/app/Activity;)Lcom/google/android/gms/tapandpay/TapAndPayClient;", "")]
-		public static unsafe global::Com.Google.Android.Gms.Tapandpay.ITapAndPayClient GetClient (global::Android.App.Activity activity)
+		public static unsafe global::Com.Google.Android.Gms.Tapandpay.TapAndPayClient GetClient (global::Android.App.Activity activity)
 		{
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((activity == null) ? IntPtr.Zero : ((global::Java.Lang.Object) activity).Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("getClient.(Landroid/app/Activity;)Lcom/google/android/gms/tapandpay/TapAndPayClient;", __args);
-				return global::Java.Lang.Object.GetObject<global::Com.Google.Android.Gms.Tapandpay.ITapAndPayClient> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::Com.Google.Android.Gms.Tapandpay.TapAndPayClient> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 				GC.KeepAlive (activity);
 			}

@@ -32,7 +32,7 @@ namespace QUALERIO.Tests.TapAndPay
             public void OnSuccess(Java.Lang.Object result) => Result = result;
         }
 
-        static bool IsTokenized(ITapAndPayClient client, string identifier)
+        static bool IsTokenized(TapAndPayClient client, string identifier)
         {
             var request = new IsTokenizedRequest.Builder()
                 .SetIssuerName("QUALERIO").SetNetwork(3).SetTokenServiceProvider(3).SetIdentifier(identifier).Build();
