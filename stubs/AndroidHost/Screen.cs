@@ -1,4 +1,4 @@
-// What the phone shows, as text: the current page's title, then its labels, fields, buttons, switches, pickers and list
+// What the phone shows, as text: the current page's title, then its labels, fields, buttons, switches, pickers, charts and list
 // rows, numbered, each with what a finger or the keyboard can do to it. Read from the Forms element tree on the main thread.
 using System;
 using System.Collections;
@@ -199,6 +199,11 @@ namespace AndroidHost
                     return;
                 case WebView web:
                     Add("web", $"web {_webViews.Describe(web)}", web, depth);
+                    return;
+                case Microcharts.Forms.ChartView chart:
+                    // A chart draws its entries: each one's label and value.
+                    if (chart.Chart?.Entries?.Any() == true)
+                        Add("chart", "chart " + string.Join(" | ", chart.Chart.Entries.Select(e => $"{e.Label} {e.ValueLabel}")), chart, depth);
                     return;
                 case ActivityIndicator busy:
                     if (busy.IsRunning)

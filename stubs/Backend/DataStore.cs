@@ -61,6 +61,10 @@ namespace Backend
         /// <summary>The lines of the employee's wallet cards, for the wallet service: ExternalAccountId (the card), Id, Date, Description, Amount.</summary>
         public List<JsonObject> CardTransactions { get; set; } = new();
         public List<PaymentPlan> PaymentPlans { get; set; } = new();
+        /// <summary>The employee's leased vehicles (of its packages, by EmployeeId).</summary>
+        public List<LeaseVehicle> LeaseVehicles { get; set; } = new();
+        /// <summary>The novated-lease enquiries the app sent.</summary>
+        public List<JsonObject> LeaseEnquiries { get; set; } = new();
     }
 
     public class Device

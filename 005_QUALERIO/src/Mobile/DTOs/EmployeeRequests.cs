@@ -28,16 +28,25 @@ namespace QUALERIO.Mobile.DTOs.Employee
 
     public class GetBenefitsRequest { }
     public class GetAccountDetailsRequest { }
-    public class GetFuelExpensesByMonthsRequest { }
-    public class GetVehicleLeasesRequest { }
-    public class VehicleBenefitRequest { }
-    public class GetEmployeeVMSInsuranceProductDetailsRequest { }
+    public class GetFuelExpensesByMonthsRequest : VehicleBenefitRequest { public int Months { get; set; } }
+    public class GetVehicleLeasesRequest : EmployeeRequest { }
+    /// <summary>A call about one of the employee's leased vehicles (the novated-lease calls' bodies derive from it).</summary>
+    public class VehicleBenefitRequest : EmployeeRequest { public string Registration { get; set; } }
+    public class GetEmployeeVMSInsuranceProductDetailsRequest : VehicleBenefitRequest { }
     public class AddFundReversalRequest { }
     public class DeleteFundReversalRequest { }
     public class GetEmployeeFundReversalRequestHistoryRequest { }
     public class GetEmployeePayrollNumbersRequest { }
-    public class SaveNovatedLeaseEnquiryRequest { }
-    public class GetEmployeeVehicleInsuranceDetailsRequest { }
+    public class SaveNovatedLeaseEnquiryRequest : VehicleBenefitRequest
+    {
+        public NovatedLeaseEnquiryOptions EnquiryOption { get; set; }
+        public DataType DataType { get; set; }
+        public string ContactPreference { get; set; }
+        public string PreferredTime { get; set; }
+        public string PhoneNumber { get; set; }
+        public string EmailAddress { get; set; }
+    }
+    public class GetEmployeeVehicleInsuranceDetailsRequest : VehicleBenefitRequest { }
 }
 
 namespace QUALERIO.Mobile.DTOs.Transactions
@@ -60,8 +69,12 @@ namespace QUALERIO.Mobile.DTOs.CapTracker
 
 namespace QUALERIO.Mobile.DTOs.NovatedLease
 {
-    public class GetNovatedLeaseBenefitBudgetSpentDetailsRequest { }
-    public class SaveNovatedLeaseBenefitBudgetSpentDetailsRequest { }
-    public class IsEmployeeValidForNovatedLeaseBudgetAmendmentRequest { }
-    public class GetCurrentVehicleNovatedLeaseYearRequest { }
+    public class GetNovatedLeaseBenefitBudgetSpentDetailsRequest : Employee.VehicleBenefitRequest { }
+    public class SaveNovatedLeaseBenefitBudgetSpentDetailsRequest : Employee.VehicleBenefitRequest
+    {
+        /// <summary>The budgets the employee changed, with their new amounts.</summary>
+        public NovatedLeaseBudgetItem[] Budgets { get; set; }
+    }
+    public class IsEmployeeValidForNovatedLeaseBudgetAmendmentRequest : Employee.VehicleBenefitRequest { }
+    public class GetCurrentVehicleNovatedLeaseYearRequest : Employee.VehicleBenefitRequest { }
 }

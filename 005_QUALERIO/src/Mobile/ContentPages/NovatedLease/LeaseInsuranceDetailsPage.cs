@@ -1,9 +1,15 @@
-// LeaseInsuranceDetailsPage: named by PageManager; its layout and view model come with job 24's issue.
+using QUALERIO.Mobile.ViewModels.NovatedLease;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile.ContentPages.NovatedLease
 {
-    public class LeaseInsuranceDetailsPage : ContentPage
+    /// <summary>The vehicle's insurances, in the novated-lease list.</summary>
+    public class LeaseInsuranceDetailsPage : BasePage<LeaseInsuranceDetailsViewModel>
     {
+        public LeaseInsuranceDetailsPage()
+        {
+            SetBinding(TitleProperty, new Binding("Title"));
+            Content = NovatedLeaseDetailsPage.DetailsList();
+        }
     }
 }

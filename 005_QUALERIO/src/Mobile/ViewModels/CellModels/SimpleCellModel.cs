@@ -9,5 +9,8 @@ namespace QUALERIO.Mobile.ViewModels.CellModels
 
         /// <summary>The row is an action (its text shows as a link).</summary>
         public bool IsActionCell { get; set; }
+
+        /// <summary>The row heads a group of rows (GroupHeadingCell).</summary>
+        public bool IsGroupHeader { get; set; }
     }
 }

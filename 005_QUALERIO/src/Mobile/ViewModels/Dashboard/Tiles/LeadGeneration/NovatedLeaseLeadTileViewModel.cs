@@ -16,7 +16,11 @@ namespace QUALERIO.Mobile.ViewModels.Dashboard.Tiles.LeadGeneration
             DetailText = AppText.LeadGeneration.NovatedLeaseNoCarLinkText;
             BackgroundImageSource = ImageSource.FromFile("leadgeneration_novatedlease.png");
             IconSource = ImageSource.FromFile("close.png");
-            TileHeaderTappedCommand = new Command(() => App.PushPage(AppPage.LEAD_GENERATION_NOVATED_LEASE_ENQUIRY));
+            TileHeaderTappedCommand = new Command(() =>
+            {
+                App.User.SetCurrentPackage(package);
+                App.PushPage(AppPage.LEAD_GENERATION_NOVATED_LEASE_ENQUIRY);
+            });
             CloseTappedCommand = new Command(async () =>
             {
                 await DependencyService.Get<ICacheService>().SetNovatedLeaseLeadGenDismissed(EmployeeId, EmployerId);
