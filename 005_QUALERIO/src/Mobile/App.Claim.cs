@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using Plugin.StoreReview;
@@ -32,6 +33,12 @@ namespace QUALERIO.Mobile
         public void SelectSubCategory(BenefitGroupItem item)
         {
             User.SetCurrentBenefitGroupAndItem(User.CurrentBenefitGroup, item);
+            // Rent and home-loan payments are applied for, not claimed: the content names their master benefits.
+            if (IsOneOf(item, QUALERIO.Mobile.Resources.AppText.RentalPayments.RentalPaymentsMasterBenefitIds) || IsOneOf(item, QUALERIO.Mobile.Resources.AppText.HomeMortgage.HomeMortgageMasterBenefitIds))
+            {
+                PushPage(IsOneOf(item, QUALERIO.Mobile.Resources.AppText.RentalPayments.RentalPaymentsMasterBenefitIds) ? AppPage.RENTAL_PAYMENTS_PAGE : AppPage.HOME_MORTGAGE_PAGE);
+                return;
+            }
             User.ClearClaimSubmission();
             User.CreateSubmission();
             if (User.ShowClaimHelpDisplay())
@@ -39,6 +46,10 @@ namespace QUALERIO.Mobile
             else
                 ShowPhotoHelpPage();
         }
+
+        /// <summary>Whether one of the category's master benefits is among the ids of a comma-separated list.</summary>
+        static bool IsOneOf(BenefitGroupItem item, string masterBenefitIds)
+            => (masterBenefitIds ?? "").Split(',').Any(id => int.TryParse(id.Trim(), out var n) && item.MasterBenefitIDs?.Contains(n) == true);
 
         /// <summary>The photo tips, unless the user hid them; then the claim's images.</summary>
         public void ShowPhotoHelpPage()

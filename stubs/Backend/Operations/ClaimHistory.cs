@@ -7,7 +7,7 @@ using QUALERIO.RexxOnline.Mobile.Entities;
 namespace Backend
 {
     /// <summary>A regular payment to a payee out of a benefit category (rent, a mortgage), with the payments made so far.</summary>
-    public class PaymentPlan
+    public partial class PaymentPlan
     {
         public int PaymentPlanId { get; set; }
         public int EmployeeID { get; set; }

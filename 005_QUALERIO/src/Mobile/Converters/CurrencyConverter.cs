@@ -21,6 +21,7 @@ namespace QUALERIO.Mobile.Converters
             }
         }
 
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
+        /// <summary>What was typed, without the currency sign and thousands separators.</summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => (value as string)?.Replace("$", "").Replace(",", "").Trim();
     }
 }

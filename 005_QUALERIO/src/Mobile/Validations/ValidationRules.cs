@@ -46,3 +46,43 @@ namespace QUALERIO.Mobile.Validations
         public bool Check(T value) => value is string val && val.Trim().Length > 0 && val.Trim().All(char.IsDigit);
     }
 }
+
+namespace QUALERIO.Mobile.Validations
+{
+    /// <summary>A value that has been given: not its type's default (no date chosen, nothing picked, not accepted).</summary>
+    public class IsSetRule<T> : IValidationRule<T>
+    {
+        public string ValidationMessage { get; set; }
+
+        public bool Check(T value) => !System.Collections.Generic.EqualityComparer<T>.Default.Equals(value, default(T));
+    }
+
+    /// <summary>A date the user has chosen: after the earliest a date picker takes (the date it shows when it has none).</summary>
+    public class IsDateChosenRule : IValidationRule<System.DateTime>
+    {
+        public string ValidationMessage { get; set; }
+
+        public bool Check(System.DateTime value) => value > (System.DateTime)Xamarin.Forms.DatePicker.MinimumDateProperty.DefaultValue;
+    }
+
+    /// <summary>An amount of money above zero, as typed (a "$" and thousands separators allowed).</summary>
+    public class IsPositiveAmountRule<T> : IValidationRule<T>
+    {
+        public string ValidationMessage { get; set; }
+
+        public bool Check(T value) => Amount(value as string) > 0;
+
+        public static decimal Amount(string text)
+            => decimal.TryParse((text ?? "").Replace("$", "").Replace(",", "").Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var amount) ? amount : 0;
+    }
+
+    /// <summary>A date, when there is one, that is not before the date Start gives.</summary>
+    public class IsNotBeforeRule : IValidationRule<System.DateTime?>
+    {
+        public string ValidationMessage { get; set; }
+
+        public System.Func<System.DateTime> Start { get; set; }
+
+        public bool Check(System.DateTime? value) => !value.HasValue || value.Value.Date >= Start().Date;
+    }
+}

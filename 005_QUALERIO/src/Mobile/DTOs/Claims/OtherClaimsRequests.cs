@@ -35,5 +35,9 @@ namespace QUALERIO.Mobile.DTOs.HomeLoanPayments
     {
         public AuthenticatedAccount AuthAccount { get; set; }
         public PaymentItem Payment { get; set; }
+        public int FrequencyID { get; set; }
+        public string LoanProvider { get; set; }
+        public decimal CurrentBalanceOfLoan { get; set; }
+        public System.Collections.Generic.List<SubstantiationItem> SubstantiationItems { get; set; }
     }
 }

@@ -2,6 +2,7 @@ using QUALERIO.Mobile.Behaviors;
 using QUALERIO.Mobile.Converters;
 using QUALERIO.Mobile.Effects;
 using QUALERIO.Mobile.Resources;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -10,6 +11,8 @@ namespace QUALERIO.Mobile.Views.HomeMortgage
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HomeLoanDetailsSection : BaseHomeMortgageSection<ViewModels.HomeMortgage.SectionModels.HomeLoanDetailsSectionViewModel>
     {
+        private Picker pickerLoanProvider;
+
         /// <summary>
         /// Rows 1 to 3 are fixed at 44; row 4 is Auto because the provider name word-wraps, and row
         /// 5 takes the remaining height for the error summary.
