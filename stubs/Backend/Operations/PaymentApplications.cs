@@ -18,8 +18,8 @@ namespace Backend
         /// <summary>
         /// A lease's rent paid to the landlord or agent: accepted when the package and benefit group are the user's, the
         /// lease has an address, a start, an end not before it and a rent, the payee is a valid bank account or BPAY
-        /// biller, a document is attached and the declaration confirmed. The plan pays the rent at its frequency from the
-        /// start to the lease's end (or the end of the FBT year, 31 March, when it has none).
+        /// biller, a document is attached and the declaration confirmed. The plan pays the rent at its frequency after the
+        /// start (as the payment status counts) to the lease's end (or the end of the FBT year, 31 March, when it has none).
         /// </summary>
         public bool CreateRentalPayment(AuthenticatedAccount authAccount, RentalPayment rentalPayment)
         {
@@ -33,7 +33,7 @@ namespace Backend
         }
 
         /// <summary>
-        /// Home-loan repayments paid to the lender, from today to the end of the FBT year, no more than the loan's balance;
+        /// Home-loan repayments paid to the lender, after today to the end of the FBT year, no more than the loan's balance;
         /// accepted on the same terms as a rental payment (a lender named in place of the lease).
         /// </summary>
         public bool CreateHomeLoanPayment(AuthenticatedAccount authAccount, PaymentItem payment, int frequencyID, string loanProvider, decimal currentBalanceOfLoan, List<SubstantiationItem> substantiationItems)
@@ -58,7 +58,7 @@ namespace Backend
                 || documents == null || documents.Count == 0 || documents.Any(d => string.IsNullOrEmpty(d.FileName) || string.IsNullOrEmpty(d.FileData)))
                 return false;
             var payments = 0;
-            for (var date = start; date <= end; date = Next(date, frequency))
+            for (var date = Next(start, frequency); date <= end; date = Next(date, frequency))
                 payments++;
             user.PaymentPlans.Add(new PaymentPlan
             {

@@ -52,13 +52,9 @@ namespace QUALERIO.Tests.Payments
         static int Numbered(AndroidDevice phone, string kind, string text = "")
             => phone.Screen().Items.First(i => i.Kind == kind && i.Text.Contains(text)).Number;
 
-        /// <summary>The payee's bank account, a document from the gallery, the declaration accepted, and the application sent.</summary>
-        static void PayAttachAndSubmit(AndroidDevice phone, string title)
+        /// <summary>From the payment details (entered): a document from the gallery, the declaration accepted, and the application sent.</summary>
+        static void AttachAndSubmit(AndroidDevice phone, string title)
         {
-            phone.Pick("Payment method", "Bank account");
-            phone.Type("(Account name)", "Harbourside Realty Trust");
-            phone.Type("(BSB)", "062-000");
-            phone.Type("(Account number)", "10442288");
             phone.Tap("[Continue]");
             Until(phone, "Attachments");
             phone.Tap("[Continue]");              // nothing attached yet
@@ -99,13 +95,46 @@ namespace QUALERIO.Tests.Payments
                 phone.Pick("picker Not set", "Fortnightly");
                 phone.Tap("[Continue]");
                 Until(phone, "Payment method");
-                PayAttachAndSubmit(phone, "Rental details");
+                phone.Pick("Payment method", "Bank account");
+                phone.Type("(Account name)", "Harbourside Realty Trust");
+                phone.Type("(BSB)", "062-000");
+                phone.Type("(Account number)", "10442288");
+                AttachAndSubmit(phone, "Rental details");
 
                 var plan = _backend.Host.Store.FindUser("jcitizen").PaymentPlans.Single(p => p.Payee == "Harbourside Realty Trust");
                 Assert.Equal(("Fortnightly", 1450m, 21, new DateTime(2026, 12, 1)), (plan.PaymentFrequency, plan.Instalment, plan.BenefitCategoryId, plan.StartDate));
                 Assert.Equal(Png, Convert.FromBase64String(plan.Documents.Single().FileData));
-                // Fortnightly from 1 December 2026 to 31 March 2027: nine payments.
-                PaymentStatusLists(phone, "Harbourside Realty Trust | Active | $13,050.00");
+                // Fortnightly after 1 December 2026 to 31 March 2027: eight payments.
+                PaymentStatusLists(phone, "Harbourside Realty Trust | Active | $11,600.00");
+            }
+        }
+
+        [Fact]
+        public void A_home_loan_payment_application_is_held_by_the_back_end_and_listed_in_the_payment_status()
+        {
+            using (var phone = StartApplication("Home loan payments"))
+            {
+                Until(phone, "Home loan details", "Loan Provider");
+                phone.Tap("[Continue]");
+                Until(phone, "Please enter the loan's current balance.", "Please enter the repayment amount.", "Please choose your loan provider.");
+                phone.Type(Numbered(phone, "entry"), "286000");
+                phone.Type(Numbered(phone, "entry", "\"\""), "1150");
+                phone.Pick(Numbered(phone, "picker", "<Weekly"), "Monthly");
+                phone.Pick(Numbered(phone, "picker", "<Coastal"), "Coastal Home Loans");
+                phone.Tap("[Continue]");
+                Until(phone, "Payment method");
+                phone.Pick("Payment method", "BPAY");
+                phone.Type("(Biller code)", "40155");
+                phone.Type("(Biller name)", "Coastal Home Loans");
+                phone.Type("(Reference number)", "7788123401");
+                AttachAndSubmit(phone, "Home loan details");
+
+                var plan = _backend.Host.Store.FindUser("jcitizen").PaymentPlans.Single(p => p.Instalment == 1150m);
+                Assert.Equal(("Coastal Home Loans", "Monthly", 21), (plan.Payee, plan.PaymentFrequency, plan.BenefitCategoryId));
+                Assert.Single(plan.Documents);
+                // Monthly after today to the end of the FBT year.
+                var payments = Enumerable.Range(1, 12).Count(m => DateTime.Today.AddMonths(m) <= new DateTime(DateTime.Today.Month > 3 ? DateTime.Today.Year + 1 : DateTime.Today.Year, 3, 31));
+                PaymentStatusLists(phone, "Coastal Home Loans | Active | $" + (payments * 1150m).ToString("#,0.00", System.Globalization.CultureInfo.InvariantCulture));
             }
         }
     }
