@@ -1,6 +1,7 @@
 // The host's part of a phone, for the launcher and the tests: the main thread, the app's data folder and settings, the
 // activity's lifecycle, and the user's taps and typing on what the current page shows.
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -63,6 +64,8 @@ namespace AndroidHost
                     foreach (var pair in preferences)
                         Preferences.Set(pair.Key, pair.Value);
                 Connectivity.SetNetworkAccess(offline ? NetworkAccess.None : NetworkAccess.Internet);
+                // The phone's locale: an Australian phone (the app's currency is the Australian dollar).
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.GetCultureInfo("en-AU");
                 HttpActivity.Start();
                 // A new app process: what the last one left pending on the main thread is not its work.
                 Looper.MainLooper?.NewSynchronizationContext();

@@ -47,7 +47,7 @@ namespace QUALERIO.Tests.History
                 Assert.Contains("880001", screen);
                 Assert.Contains("CLAIM PAYMENTS", screen);
                 // The one payment: its date, benefit and amount.
-                Assert.Contains("11/24/2026", screen);
+                Assert.Contains("24/11/2026", screen);
                 Assert.Equal(3, screen.Split('\n').Count(l => l.Contains("$1,250.00")));
                 Assert.Contains("$0.00", screen);
 

@@ -37,7 +37,7 @@ namespace QUALERIO.Tests.Lease
 
                 // December's fuel against a month's share of the $120 fortnightly fuel budget; the last six months' fuel.
                 WaitFor(phone, "ABC123 | 2024 Toyota RAV4 GX Hybrid", $"Spent {123.10m:C2} | {260m:C2}",
-                    "chart Jul $210.40 | Aug $245.10 | Sep $198.75 | Oct $260.30 | Nov $231.85 | Dec $123.10", "Average spend $211.58");
+                    "chart Jul $210.40 | Aug $245.10 | Sept $198.75 | Oct $260.30 | Nov $231.85 | Dec $123.10", "Average spend $211.58");
 
                 phone.Tap("[DETAILS]");
                 WaitFor(phone, "Start date | 01/03/2024", "Novated lease - fuel | $310.55", "View renewal options");
