@@ -61,6 +61,8 @@ namespace Backend
         /// <summary>The lines of the employee's wallet cards, for the wallet service: ExternalAccountId (the card), Id, Date, Description, Amount.</summary>
         public List<JsonObject> CardTransactions { get; set; } = new();
         public List<PaymentPlan> PaymentPlans { get; set; } = new();
+        /// <summary>The requests to return funds of the user's employees (AddFundReversal), kept after they are reported.</summary>
+        public List<QUALERIO.Mobile.DTOs.Employee.FundReversalRequestHistoryItem> FundReversals { get; set; } = new();
     }
 
     public class Device

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 namespace QUALERIO.Mobile.Converters
 {
-    /// <summary>An amount shown as currency (StringExtensions.ToCurrencyDisplay); empty for no amount.</summary>
+    /// <summary>An amount shown as currency (StringExtensions.ToCurrencyDisplay); empty for no amount. Typed text goes back as an amount.</summary>
     public class CurrencyConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
@@ -21,6 +21,8 @@ namespace QUALERIO.Mobile.Converters
             }
         }
 
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
+        /// <summary>Typed text back to an amount ("$1,200.50" or "1200.5"); null, which leaves the value as it was, when it is no amount.</summary>
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+            => decimal.TryParse((value as string)?.Replace("$", "").Replace(",", "").Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out var amount) ? amount : (object)null;
     }
 }

@@ -32,10 +32,29 @@ namespace QUALERIO.Mobile.DTOs.Employee
     public class GetVehicleLeasesRequest { }
     public class VehicleBenefitRequest { }
     public class GetEmployeeVMSInsuranceProductDetailsRequest { }
-    public class AddFundReversalRequest { }
-    public class DeleteFundReversalRequest { }
-    public class GetEmployeeFundReversalRequestHistoryRequest { }
-    public class GetEmployeePayrollNumbersRequest { }
+    /// <summary>A lump sum returned from the package to payroll (taxed as wages) or to superannuation.</summary>
+    public class AddFundReversalRequest : EmployeeRequest
+    {
+        public decimal Amount { get; set; }
+        public string PayrollNumber { get; set; }
+        public FundReversalType FundReversalType { get; set; }
+        public FundReversalPaymentType PaymentType { get; set; } = FundReversalPaymentType.LumpSum;
+        public FundReversalActionType ActionType { get; set; } = FundReversalActionType.Add;
+    }
+
+    public class DeleteFundReversalRequest : EmployeeRequest
+    {
+        public int FundReversalId { get; set; }
+        public FundReversalActionType ActionType { get; set; } = FundReversalActionType.Delete;
+    }
+
+    public class GetEmployeeFundReversalRequestHistoryRequest : EmployeeRequest
+    {
+    }
+
+    public class GetEmployeePayrollNumbersRequest : EmployeeRequest
+    {
+    }
     public class SaveNovatedLeaseEnquiryRequest { }
     public class GetEmployeeVehicleInsuranceDetailsRequest { }
 }
@@ -52,10 +71,23 @@ namespace QUALERIO.Mobile.DTOs.Profile
 
 namespace QUALERIO.Mobile.DTOs.CapTracker
 {
-    public class GetEmployeeCapDetailsRequest { }
-    public class GetEmployeeAtCapDetailsRequest { }
-    public class SaveEmployeeAtCapDetailsRequest { }
-    public class GetEmployeeCapRequest { }
+    public class GetEmployeeCapDetailsRequest : Employee.EmployeeRequest
+    {
+    }
+
+    public class GetEmployeeAtCapDetailsRequest : Employee.EmployeeRequest
+    {
+    }
+
+    /// <summary>Puts the package's deductions on hold (IsTempSuspended) until the next FBT year.</summary>
+    public class SaveEmployeeAtCapDetailsRequest : Employee.EmployeeRequest
+    {
+        public bool IsTempSuspended { get; set; }
+    }
+
+    public class GetEmployeeCapRequest : Employee.EmployeeRequest
+    {
+    }
 }
 
 namespace QUALERIO.Mobile.DTOs.NovatedLease

@@ -2,6 +2,7 @@ using FFImageLoading.Svg.Forms;
 using QUALERIO.Mobile.Converters;
 using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.Resources;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 using QUALERIO.Mobile.ViewModels.CapTracker;
 using Xamarin.Forms;
 
@@ -21,7 +22,7 @@ namespace QUALERIO.Mobile.ContentPages.CapTracker
                 { "HtmlLinkLabelConverter", htmlLinkLabelConverter },
                 { "NotConverter", new NotConverter() }
             };
-            SetBinding(TitleProperty, "Title");
+            this.SetBinding(TitleProperty, "Title");
             Padding = new Thickness(0);
 
             var cardGrid = new Grid

@@ -3,6 +3,7 @@ using QUALERIO.Mobile.Converters;
 using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.Effects;
 using QUALERIO.Mobile.Resources;
+using AppText = QUALERIO.Mobile.Resources.AppText;
 using QUALERIO.Mobile.ViewModels.FundsReversal;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
@@ -362,7 +363,7 @@ namespace QUALERIO.Mobile.ContentPages.FundsReversal
         /// </summary>
         public void SendToPicker_Focused(object sender, FocusEventArgs e)
         {
-            if (SendToPicker.On<iOS>().GetUpdateMode() == UpdateMode.WhenFinished)
+            if (SendToPicker.On<iOS>().UpdateMode() == UpdateMode.WhenFinished)
             {
                 return;
             }
@@ -376,7 +377,7 @@ namespace QUALERIO.Mobile.ContentPages.FundsReversal
         /// </summary>
         public void PayrollNumberPicker_Focused(object sender, FocusEventArgs e)
         {
-            if (PayrollNumberPicker.On<iOS>().GetUpdateMode() == UpdateMode.WhenFinished)
+            if (PayrollNumberPicker.On<iOS>().UpdateMode() == UpdateMode.WhenFinished)
             {
                 return;
             }

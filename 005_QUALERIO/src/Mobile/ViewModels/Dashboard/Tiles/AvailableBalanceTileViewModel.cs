@@ -15,6 +15,8 @@ namespace QUALERIO.Mobile.ViewModels.Dashboard.Tiles
         {
             Title = AppText.AvailableBalanceTile.TileHeader;
             AvailableBalanceText = AppText.AvailableBalanceTile.AvailableBalanceText;
+            if (package.Employer?.isEFTFundReversalsAllowed == true)
+                TileHeaderTappedCommand = new Command(() => App.PushPage(AppPage.BALANCES_AND_TRANSACTIONS_PAGE));
         }
 
         public bool HasLoaded { get; set; }

@@ -1,9 +1,0 @@
-// CapTrackerPage: interim, so that PageManager builds while src/Mobile/ContentPages/CapTrackerPage.xaml.cs is left out of the build; delete this file when job 20's issue brings that page in.
-using Xamarin.Forms;
-
-namespace QUALERIO.Mobile.ContentPages
-{
-    public class CapTrackerPage : ContentPage
-    {
-    }
-}
