@@ -1,6 +1,7 @@
 // The host's part of a phone, for the launcher and the tests: the main thread, the app's data folder and settings, the
 // activity's lifecycle, and the user's taps and typing on what the current page shows.
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -63,7 +64,11 @@ namespace AndroidHost
                     foreach (var pair in preferences)
                         Preferences.Set(pair.Key, pair.Value);
                 Connectivity.SetNetworkAccess(offline ? NetworkAccess.None : NetworkAccess.Internet);
+                // The phone's locale: an Australian phone (the app's currency is the Australian dollar).
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.GetCultureInfo("en-AU");
                 HttpActivity.Start();
+                // A new app process: what the last one left pending on the main thread is not its work.
+                Looper.MainLooper?.NewSynchronizationContext();
                 return new AndroidDevice(Looper.MainLooper ?? Looper.StartMainThread());
             }
             catch
@@ -179,6 +184,7 @@ namespace AndroidHost
                     quiet = 0;
                 Thread.Sleep(15);
             }
+            Console.Error.WriteLine($"The phone did not come to rest in {limit.TotalSeconds:0} s: looper {_looper}; HTTP requests out {HttpActivity.InFlight}; web views loading {_webViews.Loading}; popup {Platform?.Popup != null}");
             return false;
         }
 

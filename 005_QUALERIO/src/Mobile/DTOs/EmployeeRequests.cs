@@ -28,10 +28,11 @@ namespace QUALERIO.Mobile.DTOs.Employee
 
     public class GetBenefitsRequest { }
     public class GetAccountDetailsRequest { }
-    public class GetFuelExpensesByMonthsRequest { }
-    public class GetVehicleLeasesRequest { }
-    public class VehicleBenefitRequest { }
-    public class GetEmployeeVMSInsuranceProductDetailsRequest { }
+    public class GetFuelExpensesByMonthsRequest : VehicleBenefitRequest { public int Months { get; set; } }
+    public class GetVehicleLeasesRequest : EmployeeRequest { }
+    /// <summary>A call about one of the employee's leased vehicles (the novated-lease calls' bodies derive from it).</summary>
+    public class VehicleBenefitRequest : EmployeeRequest { public string Registration { get; set; } }
+    public class GetEmployeeVMSInsuranceProductDetailsRequest : VehicleBenefitRequest { }
     /// <summary>A lump sum returned from the package to payroll (taxed as wages) or to superannuation.</summary>
     public class AddFundReversalRequest : EmployeeRequest
     {
@@ -55,8 +56,16 @@ namespace QUALERIO.Mobile.DTOs.Employee
     public class GetEmployeePayrollNumbersRequest : EmployeeRequest
     {
     }
-    public class SaveNovatedLeaseEnquiryRequest { }
-    public class GetEmployeeVehicleInsuranceDetailsRequest { }
+    public class SaveNovatedLeaseEnquiryRequest : VehicleBenefitRequest
+    {
+        public NovatedLeaseEnquiryOptions EnquiryOption { get; set; }
+        public DataType DataType { get; set; }
+        public string ContactPreference { get; set; }
+        public string PreferredTime { get; set; }
+        public string PhoneNumber { get; set; }
+        public string EmailAddress { get; set; }
+    }
+    public class GetEmployeeVehicleInsuranceDetailsRequest : VehicleBenefitRequest { }
 }
 
 namespace QUALERIO.Mobile.DTOs.Transactions
@@ -92,8 +101,12 @@ namespace QUALERIO.Mobile.DTOs.CapTracker
 
 namespace QUALERIO.Mobile.DTOs.NovatedLease
 {
-    public class GetNovatedLeaseBenefitBudgetSpentDetailsRequest { }
-    public class SaveNovatedLeaseBenefitBudgetSpentDetailsRequest { }
-    public class IsEmployeeValidForNovatedLeaseBudgetAmendmentRequest { }
-    public class GetCurrentVehicleNovatedLeaseYearRequest { }
+    public class GetNovatedLeaseBenefitBudgetSpentDetailsRequest : Employee.VehicleBenefitRequest { }
+    public class SaveNovatedLeaseBenefitBudgetSpentDetailsRequest : Employee.VehicleBenefitRequest
+    {
+        /// <summary>The budgets the employee changed, with their new amounts.</summary>
+        public NovatedLeaseBudgetItem[] Budgets { get; set; }
+    }
+    public class IsEmployeeValidForNovatedLeaseBudgetAmendmentRequest : Employee.VehicleBenefitRequest { }
+    public class GetCurrentVehicleNovatedLeaseYearRequest : Employee.VehicleBenefitRequest { }
 }
