@@ -21,9 +21,6 @@ namespace QUALERIO.Mobile.ViewModels.CapTracker
     /// </summary>
     public class AtCapPutOnHoldViewModel : BaseViewModel
     {
-        public const string LoadError = "Your deduction details could not be loaded. Please try again later.";
-        public const string SubmitError = "Your request could not be submitted. Please try again later.";
-
         public string NewDeductionAmount { get; set; }
 
         public string DeductionAmountWhenResumed { get; set; }
@@ -71,7 +68,7 @@ namespace QUALERIO.Mobile.ViewModels.CapTracker
             catch (Exception ex)
             {
                 App.LogError(ex, "GetEmployeePreTaxContributions");
-                await App.DisplayAlert(CapTrackerText.PutDeductionsOnHold, LoadError, Resources.AppText.CommonText.OKText);
+                await App.DisplayAlert(CapTrackerText.PutDeductionsOnHold, Resources.AppText.CommonText.GeneralErrorMessageText, Resources.AppText.CommonText.OKText);
             }
             finally
             {
@@ -95,7 +92,7 @@ namespace QUALERIO.Mobile.ViewModels.CapTracker
             catch (Exception ex)
             {
                 App.LogError(ex, "SaveEmployeeCapDetail");
-                await App.DisplayAlert(CapTrackerText.PutDeductionsOnHold, SubmitError, Resources.AppText.CommonText.OKText);
+                await App.DisplayAlert(CapTrackerText.PutDeductionsOnHold, Resources.AppText.CommonText.GeneralErrorMessageText, Resources.AppText.CommonText.OKText);
             }
             finally
             {

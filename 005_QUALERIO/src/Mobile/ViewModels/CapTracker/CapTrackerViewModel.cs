@@ -22,9 +22,6 @@ namespace QUALERIO.Mobile.ViewModels.CapTracker
     /// </summary>
     public class CapTrackerViewModel : BaseViewModel
     {
-        /// <summary>Shown when the caps can't be had from the back end.</summary>
-        public const string LoadError = "Your cap details could not be loaded. Please try again later.";
-
         public class Cap
         {
             public string Title { get; set; }
@@ -71,7 +68,7 @@ namespace QUALERIO.Mobile.ViewModels.CapTracker
             catch (Exception ex)
             {
                 App.LogError(ex, "GetEmployeeCapDetails");
-                ShowError(LoadError, null);
+                ShowError(Resources.AppText.CommonText.GeneralErrorMessageText, null);
             }
             finally
             {

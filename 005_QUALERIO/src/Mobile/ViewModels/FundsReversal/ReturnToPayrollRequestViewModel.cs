@@ -24,8 +24,6 @@ namespace QUALERIO.Mobile.ViewModels.FundsReversal
     /// </summary>
     public class ReturnToPayrollRequestViewModel : BaseViewModel
     {
-        public const string SubmitError = "Your request could not be submitted. Please try again later.";
-
         /// <summary>Refuses an amount of nothing or above the available balance.</summary>
         class AmountRule : IValidationRule<decimal>
         {
@@ -130,7 +128,7 @@ namespace QUALERIO.Mobile.ViewModels.FundsReversal
             catch (Exception ex)
             {
                 App.LogError(ex, "AddFundReversal");
-                await App.DisplayAlert(FundsReversalText.ReturnFunds, SubmitError, Resources.AppText.CommonText.OKText);
+                await App.DisplayAlert(FundsReversalText.ReturnFunds, Resources.AppText.CommonText.GeneralErrorMessageText, Resources.AppText.CommonText.OKText);
                 return;
             }
             finally

@@ -89,7 +89,7 @@ namespace QUALERIO.Mobile.ViewModels.FundsReversal
             catch (Exception ex)
             {
                 App.LogError(ex, "DeleteFundReversal");
-                await App.DisplayAlert(FundsReversalText.ReturnToPayrollTitle, ReturnToPayrollRequestViewModel.SubmitError, Resources.AppText.CommonText.OKText);
+                await App.DisplayAlert(FundsReversalText.ReturnToPayrollTitle, Resources.AppText.CommonText.GeneralErrorMessageText, Resources.AppText.CommonText.OKText);
             }
             OnAppearing();
         }
