@@ -65,6 +65,8 @@ namespace Backend
         public List<LeaseVehicle> LeaseVehicles { get; set; } = new();
         /// <summary>The novated-lease enquiries the app sent.</summary>
         public List<JsonObject> LeaseEnquiries { get; set; } = new();
+        /// <summary>The requests to return funds of the user's employees (AddFundReversal), kept after they are reported.</summary>
+        public List<QUALERIO.Mobile.DTOs.Employee.FundReversalRequestHistoryItem> FundReversals { get; set; } = new();
     }
 
     public class Device
