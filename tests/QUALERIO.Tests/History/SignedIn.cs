@@ -22,7 +22,11 @@ namespace QUALERIO.Tests.History
 
         public SignedIn(BackendFixture backend, string userId, string password)
         {
-            Device = AndroidDevice.Start(_data, new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" });
+            Device = AndroidDevice.Start(_data, new Dictionary<string, string>
+            {
+                ["QUALERIOWebServiceUri"] = backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}",
+                ["WPSEndpoint"] = backend.Host.BaseAddress + "/wps_test"
+            });
             Device.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
             Assert.True(Device.WaitUntil(s => s.Contains("Welcome back"), Wait), Device.Render());
             var result = UserService.AuthenticateUser(userId, password).GetAwaiter().GetResult();
