@@ -73,6 +73,9 @@ namespace AndroidHost
                 Add("toolbar", "[menu]", drawer, 0, tap: () => drawer.IsPresented = true);
             foreach (var item in page.ToolbarItems)
                 Add("toolbar", $"[{item.Text}]", item, 0, tap: ((IMenuItemController)item).Activate);
+            // A view the page puts in the navigation bar in place of its title.
+            if (navigation != null && NavigationPage.GetTitleView(page) is View titleView)
+                Visit(titleView, 0, false);
             if (page is ContentPage content)
                 Visit(content.Content, 0, false);
             else
