@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -45,24 +48,21 @@ namespace QUALERIO.Mobile.Validations
 
         public bool Check(T value) => value is string val && val.Trim().Length > 0 && val.Trim().All(char.IsDigit);
     }
-}
 
-namespace QUALERIO.Mobile.Validations
-{
     /// <summary>A value that has been given: not its type's default (no date chosen, nothing picked, not accepted).</summary>
     public class IsSetRule<T> : IValidationRule<T>
     {
         public string ValidationMessage { get; set; }
 
-        public bool Check(T value) => !System.Collections.Generic.EqualityComparer<T>.Default.Equals(value, default(T));
+        public bool Check(T value) => !EqualityComparer<T>.Default.Equals(value, default(T));
     }
 
     /// <summary>A date the user has chosen: after the earliest a date picker takes (the date it shows when it has none).</summary>
-    public class IsDateChosenRule : IValidationRule<System.DateTime>
+    public class IsDateChosenRule : IValidationRule<DateTime>
     {
         public string ValidationMessage { get; set; }
 
-        public bool Check(System.DateTime value) => value > (System.DateTime)Xamarin.Forms.DatePicker.MinimumDateProperty.DefaultValue;
+        public bool Check(DateTime value) => value > (DateTime)Xamarin.Forms.DatePicker.MinimumDateProperty.DefaultValue;
     }
 
     /// <summary>An amount of money above zero, as typed (a "$" and thousands separators allowed).</summary>
@@ -73,16 +73,16 @@ namespace QUALERIO.Mobile.Validations
         public bool Check(T value) => Amount(value as string) > 0;
 
         public static decimal Amount(string text)
-            => decimal.TryParse((text ?? "").Replace("$", "").Replace(",", "").Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var amount) ? amount : 0;
+            => decimal.TryParse((text ?? "").Replace("$", "").Replace(",", "").Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out var amount) ? amount : 0;
     }
 
     /// <summary>A date, when there is one, that is not before the date Start gives.</summary>
-    public class IsNotBeforeRule : IValidationRule<System.DateTime?>
+    public class IsNotBeforeRule : IValidationRule<DateTime?>
     {
         public string ValidationMessage { get; set; }
 
-        public System.Func<System.DateTime> Start { get; set; }
+        public Func<DateTime> Start { get; set; }
 
-        public bool Check(System.DateTime? value) => !value.HasValue || value.Value.Date >= Start().Date;
+        public bool Check(DateTime? value) => !value.HasValue || value.Value.Date >= Start().Date;
     }
 }
