@@ -28,6 +28,7 @@ namespace QUALERIO.Tests.History
                 ["WPSEndpoint"] = backend.Host.BaseAddress + "/wps_test"
             });
             Device.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
+            Support.SignIn.PastStartupMessage(Device);
             Assert.True(Device.WaitUntil(s => s.Contains("Welcome back"), Wait), Device.Render());
             var result = UserService.AuthenticateUser(userId, password).GetAwaiter().GetResult();
             Device.OnMain(() => App.User.Set(result.AuthAccount, result.Employee, password));

@@ -51,6 +51,7 @@ namespace QUALERIO.Tests.Pin
             SecureSettings.IsAuthenticated = false;
             var phone = AndroidDevice.Start(_data, preferences);
             phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
+            Support.SignIn.PastStartupMessage(phone);
             return phone;
         }
 

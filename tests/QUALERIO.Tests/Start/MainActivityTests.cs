@@ -32,6 +32,7 @@ namespace QUALERIO.Tests.Start
                 var activity = AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid"));
                 Assert.Equal("QUALERIO.Mobile.Droid.MainActivity", activity?.FullName);
                 phone.Launch(activity);
+                Support.SignIn.PastStartupMessage(phone);
 
                 Assert.True(phone.WaitUntil(s => s.Contains("Welcome back") && s.Contains("User ID or email"), TimeSpan.FromSeconds(20)), phone.Render());
                 var app = (QUALERIO.Mobile.App)phone.Application;

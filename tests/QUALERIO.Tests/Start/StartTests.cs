@@ -40,6 +40,7 @@ namespace QUALERIO.Tests.Start
             using (var device = AndroidDevice.Start(_data, BackendAddress()))
             {
                 device.Launch(StartActivity);
+                Support.SignIn.PastStartupMessage(device);
                 Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
                 deviceId = ((QUALERIO.Mobile.App)device.Application).User.AccountDeviceID;
             }
@@ -69,6 +70,23 @@ namespace QUALERIO.Tests.Start
         }
 
         [Fact]
+        public void TheContentsStartupMessageShowsAtTheFirstStartUntilContinueAndNotAtTheNext()
+        {
+            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            {
+                device.Launch(StartActivity);
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome to the new app") && s.Contains("Claims, balances and your card") && s.Contains("[Continue]"), Wait), device.Render());
+                device.Tap("Continue");
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
+            }
+            using (var device = AndroidDevice.Start(_data, BackendAddress()))
+            {
+                device.Launch(StartActivity);
+                Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
+            }
+        }
+
+        [Fact]
         public void AVersionBelowTheContentsMinimumGoesToTheUpgradePage()
         {
             var upgrade = _backend.Host.Store.State.Content["AppUpgrade"];
@@ -79,6 +97,7 @@ namespace QUALERIO.Tests.Start
                 using (var device = AndroidDevice.Start(_data, BackendAddress()))
                 {
                     device.Launch(StartActivity);
+                    Support.SignIn.PastStartupMessage(device);
                     Assert.True(device.WaitUntil(s => s.Contains("Update available") && s.Contains("[Update now]"), Wait), device.Render());
                     Assert.Equal(QUALERIO.Mobile.AppPage.UPGRADE, ((QUALERIO.Mobile.App)device.Application).Page.CurrentPage);
                 }
@@ -104,6 +123,7 @@ namespace QUALERIO.Tests.Start
 
                 Connectivity.SetNetworkAccess(NetworkAccess.Internet);
                 device.Tap("Try again");
+                Support.SignIn.PastStartupMessage(device);
                 Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
             }
         }
@@ -119,6 +139,7 @@ namespace QUALERIO.Tests.Start
 
                 Preferences.Set("QUALERIOWebServiceUri", BackendAddress()["QUALERIOWebServiceUri"]);
                 device.Tap("Try again");
+                Support.SignIn.PastStartupMessage(device);
                 Assert.True(device.WaitUntil(s => s.Contains("Welcome back"), Wait), device.Render());
             }
         }

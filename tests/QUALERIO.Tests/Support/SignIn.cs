@@ -24,9 +24,17 @@ namespace QUALERIO.Tests.Support
             foreach (var setting in Program.BackendSecureSettings(backendAddress))
                 SecureStorage.SetAsync(setting.Key, setting.Value);
             phone.Launch(AndroidDevice.FindLauncherActivity(Assembly.Load("QUALERIO.Mobile.Droid")));
+            PastStartupMessage(phone);
+            return phone;
+        }
+
+        /// <summary>Waits until the start is done, and taps Continue on the content's startup message when it shows (a device's first start).</summary>
+        public static void PastStartupMessage(AndroidDevice phone)
+        {
             if (!phone.WaitUntil(s => !s.Contains("Initialising"), Wait))
                 throw new TimeoutException("The app did not get past its start: " + phone.Render());
-            return phone;
+            if (phone.OnMain(() => phone.Application.MainPage is QUALERIO.Mobile.ContentPages.InitialisePage) && phone.Screen().Find("[Continue]") != null)
+                phone.Tap("[Continue]");
         }
 
         /// <summary>

@@ -126,6 +126,8 @@ namespace QUALERIO.Mobile.ViewModels.UserMessages
 		{
 			try
 			{
+				await InitialiseDevice();
+
 				// Ensure that the CMS is up to date BEFORE we check to see if any messages should display
 				await CMS.UpdateCMSContentsSynchronously();
 
@@ -175,6 +177,11 @@ namespace QUALERIO.Mobile.ViewModels.UserMessages
 				SetNotBusy();
 			}
 		}
+
+		/// <summary>
+		/// What the start does before the content update; the initialise page's view model registers the device here.
+		/// </summary>
+		protected virtual Task InitialiseDevice() => Task.CompletedTask;
 
 		/// <summary>
 		/// Create object from the serialised string stored in the CMS
