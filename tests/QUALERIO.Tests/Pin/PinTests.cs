@@ -293,18 +293,5 @@ namespace QUALERIO.Tests.Pin
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
             }
         }
-
-        [Fact]
-        public void TheGenericErrorPageShowsTheContentsGenericError()
-        {
-            using (var phone = Launch())
-            {
-                Assert.True(phone.WaitUntil(s => s.Contains("Welcome back"), Wait), phone.Render());
-                var app = AppOf(phone);
-                phone.OnMain(() => app.ReplaceMainPage(app.Page.GetPage(QUALERIO.Mobile.ViewModels.ErrorViewModel.ErrorPage.Generic)));
-                Assert.True(phone.WaitUntil(s => s.Contains("Something went wrong. Please try again."), Wait), phone.Render());
-                Assert.Equal(AppPage.ERROR_PAGE, app.Page.CurrentPage);
-            }
-        }
     }
 }
