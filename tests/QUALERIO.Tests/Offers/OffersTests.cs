@@ -78,7 +78,7 @@ namespace QUALERIO.Tests.Offers
             using (var phone = OffersHome())
             {
                 phone.Device.Tap("Go to Show & Save");
-                Until(phone, "== WebContentPage ==");
+                Until(phone, "== Show & Save ==");
 
                 var sdk = new MoSdk(MoXamarinSdk.Environment.Prod, null, 201);
                 sdk.SetAuthenticationToken(phone.Device.OnMain(() => phone.App.User.Account.TokenResult.EncryptedToken));

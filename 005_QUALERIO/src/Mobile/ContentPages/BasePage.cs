@@ -7,8 +7,8 @@ using QUALERIO.Mobile.ViewModels;
 namespace QUALERIO.Mobile.ContentPages
 {
     /// <summary>
-    /// Base of the pages bound to a view model: creates it, makes it the binding context, calls its Init once and its
-    /// OnAppearing each time the page appears.
+    /// Base of the pages bound to a view model: creates it, makes it the binding context, takes its Title as the page's,
+    /// calls its Init once and its OnAppearing each time the page appears.
     /// </summary>
     public class BasePage<TViewModel> : ContentPage, IBasePage where TViewModel : BaseViewModel, new()
     {
@@ -22,6 +22,7 @@ namespace QUALERIO.Mobile.ContentPages
         {
             ViewModel = new TViewModel();
             BindingContext = ViewModel;
+            this.SetBinding(TitleProperty, nameof(BaseViewModel.Title));
             ViewModel.Init();
         }
 
