@@ -76,6 +76,8 @@ commands: tap N | type N text | pick N item | back | show | quit";
                             preferences[setting.Key] = setting.Value;
                         foreach (var setting in BackendSecureSettings(args[i]))
                             secure[setting.Key] = setting.Value;
+                        // The merchant-offers stand-in's server (its offer providers' pages) is the back end too.
+                        JavaSdks.MerchantOffers.OffersData.Server = new Uri(args[i]);
                         break;
                     case "--location" when i + 1 < args.Length && TryParseLocation(args[i + 1], out var location):
                         i++;

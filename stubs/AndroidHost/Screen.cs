@@ -103,6 +103,8 @@ namespace AndroidHost
                     _text.AppendLine("    " + popup.Message);
                 if (popup.Kind == PopupKind.Prompt)
                     Add("dialog", $"entry \"{popup.Text}\" ({popup.Placeholder})", null, 0, type: t => popup.Text = t);
+                if (popup.Kind == PopupKind.Date)
+                    Add("dialog", $"date {popup.Text}", null, 0, type: t => popup.Text = DateTime.Parse(t, CultureInfo.CurrentCulture).ToString("d", CultureInfo.CurrentCulture));
                 foreach (var button in popup.Buttons)
                     Add("dialog", $"[{button}]", null, 0, tap: () => popup.Choose(button));
             }

@@ -116,7 +116,9 @@ namespace AndroidHost
                     continue;
                 }
                 var title = Regex.Match(body, "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline).Groups[1].Value.Trim();
-                Finish(web, state, url, $"{status} {WebUtility.HtmlDecode(title)}".Trim(),
+                // The page's words as the user reads them: the body's text, without its markup.
+                var text = Regex.Replace(Regex.Replace(Regex.Match(body, "<body[^>]*>(.*)</body>", RegexOptions.IgnoreCase | RegexOptions.Singleline).Groups[1].Value, "<[^>]*>", " "), @"\s+", " ").Trim();
+                Finish(web, state, url, $"{status} {WebUtility.HtmlDecode(title)}".Trim() + (text.Length > 0 ? ": " + WebUtility.HtmlDecode(text) : ""),
                     response.IsSuccessStatusCode ? WebNavigationResult.Success : WebNavigationResult.Failure);
                 return;
             }

@@ -36,7 +36,7 @@ namespace Backend
         {
             Store = new DataStore(seedFile, dataFolder);
             foreach (var service in new object[] {
-                new ApplicationService(Store), new SecurityService(Store), new ClaimService(Store),
+                new ApplicationService(Store, () => BaseAddress), new SecurityService(Store), new ClaimService(Store),
                 new RequestService(Store), new EmployeeService(Store), new HelpersService(Store) })
             {
                 var ops = service.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
@@ -69,6 +69,8 @@ namespace Backend
                 return transactions;
             if (Wallet(ctx, path) is Task wallet)
                 return wallet;
+            if (WebPage(ctx, path) is Task page)
+                return page;
 
             var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);
             var at = Array.FindIndex(segments, s => s.EndsWith(".svc", StringComparison.OrdinalIgnoreCase));

@@ -19,12 +19,13 @@ namespace Backend
         public DateTime ContentTimeStamp { get; set; }
         /// <summary>CMS text: section, then key.</summary>
         public Dictionary<string, Dictionary<string, string>> Content { get; set; } = new();
+        /// <summary>The pages this back end serves at /pages/{name} (the content links to them).</summary>
+        public Dictionary<string, PageText> Pages { get; set; } = new();
         public List<User> Users { get; set; } = new();
         public List<Device> Devices { get; set; } = new();
         public Dictionary<string, Token> Tokens { get; set; } = new();
         public Dictionary<string, SmsCode> SmsCodes { get; set; } = new();
         public Dictionary<string, SignInCode> SignInCodes { get; set; } = new();
-        public List<string> ErrorReports { get; set; } = new();
         /// <summary>Claims sent from the app (header, images, finalising), kept after they are finalised or discarded.</summary>
         public List<SubmittedClaim> SubmittedClaims { get; set; } = new();
         public List<SentClaimDeclaration> ClaimDeclarations { get; set; } = new();

@@ -3,7 +3,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Android.OS;
 using Xamarin.Forms.Internals;
 
@@ -14,6 +16,7 @@ namespace Xamarin.Forms.Platform.Android
         List<Page> _shown = new List<Page>();
         readonly List<Popup> _popups = new List<Popup>();
         readonly List<Uri> _openedUris = new List<Uri>();
+        readonly ConditionalWeakTable<DatePicker, object> _datePickers = new ConditionalWeakTable<DatePicker, object>();
 
         internal Platform(FormsAppCompatActivity activity, Application application)
         {
@@ -83,6 +86,7 @@ namespace Xamarin.Forms.Platform.Android
             AddShown(root, now);
             var gone = _shown.Where(p => !now.Contains(p)).Reverse().ToList();
             _shown = now;
+            ListenForDateFocus(root);
             foreach (var page in gone)
                 page.SendDisappearing();
             foreach (var page in now)
@@ -90,6 +94,27 @@ namespace Xamarin.Forms.Platform.Android
                 page.IsPlatformEnabled = true;
                 page.SendAppearing();
             }
+        }
+
+        // The date pickers on screen have renderers: focusing one, shown or hidden, opens its date dialog, as Android's does.
+        void ListenForDateFocus(Element element)
+        {
+            if (element == null)
+                return;
+            if (element is DatePicker date && !_datePickers.TryGetValue(date, out _))
+            {
+                _datePickers.Add(date, null);
+                ((IVisualElementController)date).FocusChangeRequested += (sender, e) =>
+                {
+                    if (!e.Focus)
+                        return;
+                    ((IElementController)date).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+                    _popups.Add(new Popup(this, date));
+                    e.Result = true;
+                };
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                ListenForDateFocus(child);
         }
 
         static void AddShown(Page page, List<Page> shown)
@@ -142,7 +167,8 @@ namespace Xamarin.Forms.Platform.Android
     {
         Alert,
         ActionSheet,
-        Prompt
+        Prompt,
+        Date
     }
 
     /// <summary>A dialog the app asked for; the user answers it by choosing one of its buttons.</summary>
@@ -180,6 +206,22 @@ namespace Xamarin.Forms.Platform.Android
             Text = args.InitialValue;
             Buttons = new[] { args.Accept, args.Cancel }.Where(b => b != null).ToList();
             _answer = (button, text) => args.SetResult(button != null && button == args.Accept ? text : null);
+        }
+
+        /// <summary>A date picker's dialog: its text is the date chosen (OK sets it on the picker), and either button unfocuses the picker.</summary>
+        internal Popup(Platform platform, DatePicker date)
+        {
+            _platform = platform;
+            Kind = PopupKind.Date;
+            Title = date.Date.ToString("D", CultureInfo.CurrentCulture);
+            Text = date.Date.ToString("d", CultureInfo.CurrentCulture);
+            Buttons = new[] { "OK", "Cancel" };
+            _answer = (button, text) =>
+            {
+                if (button == "OK")
+                    ((IElementController)date).SetValueFromRenderer(DatePicker.DateProperty, DateTime.Parse(text, CultureInfo.CurrentCulture));
+                ((IElementController)date).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            };
         }
 
         public PopupKind Kind { get; }

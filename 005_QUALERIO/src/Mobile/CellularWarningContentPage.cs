@@ -15,7 +15,7 @@ namespace QUALERIO.Mobile
             message.SetBinding(Label.TextProperty, "Message");
             var hide = new CustomCheckBox { Text = "Don't show this again" };
             hide.SetBinding(CustomCheckBox.IsCheckedProperty, "DontShowAgain");
-            var proceed = new Button { Text = "Continue" };
+            var proceed = new Button { Text = QUALERIO.Mobile.Resources.AppText.Claim.ProceedButtonText };
             proceed.SetBinding(Button.CommandProperty, "ContinueCommand");
             Content = new StackLayout { Padding = 20, Children = { message, hide, proceed } };
         }

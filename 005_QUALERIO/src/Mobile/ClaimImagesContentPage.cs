@@ -20,13 +20,13 @@ namespace QUALERIO.Mobile
             var error = new Label { TextColor = Color.Red };
             error.SetBinding(Label.TextProperty, "ErrorMessage");
             error.SetBinding(IsVisibleProperty, "HasError");
-            var camera = Button("Take a photo", "CameraCommand");
+            var camera = Button(QUALERIO.Mobile.Resources.AppText.RentalPayments.TakePhotoText, "CameraCommand");
             camera.SetBinding(IsVisibleProperty, "IsCameraAvailable");
             Content = new StackLayout
             {
                 Padding = 20,
-                Children = { receipt, images, error, camera, Button("Choose from gallery", "GalleryCommand"), Button("Photo tips", "PhotoHelpCommand"),
-                    Button("Add another receipt", "AddReceiptCommand"), Button("Next", "NextCommand") }
+                Children = { receipt, images, error, camera, Button(QUALERIO.Mobile.Resources.AppText.RentalPayments.ChooseFromLibraryText, "GalleryCommand"), Button("Photo tips", "PhotoHelpCommand"),
+                    Button("Add another receipt", "AddReceiptCommand"), Button(QUALERIO.Mobile.Resources.AppText.Claim.ProceedButtonText, "NextCommand") }
             };
         }
 

@@ -26,7 +26,7 @@ namespace QUALERIO.Mobile
             var progressText = new Label();
             progressText.SetBinding(Label.TextProperty, "ProgressText");
             progressText.SetBinding(Label.TextColorProperty, "ProgressColor");
-            var cancelButton = new Button { Text = "Cancel", Command = cancel };
+            var cancelButton = new Button { Text = QUALERIO.Mobile.Resources.AppText.CommonText.CancelText, Command = cancel };
             cancelButton.SetBinding(IsVisibleProperty, "CancelButtonVisible");
             Content = new StackLayout { Padding = 20, Children = { message, progress, progressText, cancelButton } };
         }

@@ -13,7 +13,7 @@ namespace QUALERIO.Mobile
             ViewModel.Message = CMS.GetValue("Claim", "NoReimbursementsMessage");
             var message = new Label();
             message.SetBinding(Label.TextProperty, "Message");
-            var done = new Button { Text = "OK" };
+            var done = new Button { Text = QUALERIO.Mobile.Resources.AppText.CommonText.OKText };
             done.SetBinding(Button.CommandProperty, "DoneCommand");
             Content = new StackLayout { Padding = 20, Children = { message, done } };
         }

@@ -27,7 +27,7 @@ namespace QUALERIO.Mobile
         protected View GetHelpButton(string helpText, string title)
         {
             var button = new Button { Text = "?", WidthRequest = 32, HeightRequest = 32, CornerRadius = 16, Padding = 0 };
-            button.Clicked += async (s, e) => await DisplayAlert(title ?? string.Empty, helpText, "OK");
+            button.Clicked += async (s, e) => await DisplayAlert(title ?? string.Empty, helpText, QUALERIO.Mobile.Resources.AppText.CommonText.OKText);
             return button;
         }
 

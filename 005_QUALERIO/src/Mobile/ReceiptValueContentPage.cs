@@ -23,7 +23,7 @@ namespace QUALERIO.Mobile
             var previous = new Button { Text = "Previous receipt" };
             previous.SetBinding(Button.CommandProperty, "PreviousCommand");
             previous.SetBinding(IsVisibleProperty, "HasPrevious");
-            var next = new Button { Text = "Next" };
+            var next = new Button { Text = QUALERIO.Mobile.Resources.AppText.Claim.ProceedButtonText };
             next.SetBinding(Button.CommandProperty, "NextCommand");
             Content = new StackLayout { Padding = 20, Children = { receipt, new Label { Text = "Amount ($)" }, amount, new Label { Text = "Date on the receipt" }, date, error, previous, next } };
         }

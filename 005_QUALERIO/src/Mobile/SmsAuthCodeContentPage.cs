@@ -14,7 +14,7 @@ namespace QUALERIO.Mobile
             message.SetBinding(Label.TextProperty, "Message");
             var code = new Entry { Placeholder = "Code", Keyboard = Keyboard.Numeric };
             code.SetBinding(Entry.TextProperty, "AuthCode");
-            var submit = new Button { Text = "Submit" };
+            var submit = new Button { Text = QUALERIO.Mobile.Resources.AppText.CommonText.SubmitText };
             submit.SetBinding(Button.CommandProperty, "SubmitCommand");
             Content = new StackLayout { Padding = 20, Children = { message, code, submit } };
         }

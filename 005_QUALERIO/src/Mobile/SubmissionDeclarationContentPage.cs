@@ -18,7 +18,7 @@ namespace QUALERIO.Mobile
             var error = new Label { TextColor = Color.Red };
             error.SetBinding(Label.TextProperty, "ErrorMessage");
             error.SetBinding(IsVisibleProperty, "HasError");
-            var proceed = new Button { Text = "Continue" };
+            var proceed = new Button { Text = QUALERIO.Mobile.Resources.AppText.Claim.ProceedButtonText };
             proceed.SetBinding(Button.CommandProperty, "AcceptCommand");
             Content = new ScrollView { Content = new StackLayout { Padding = 20, Children = { text, accept, error, proceed } } };
         }

@@ -11,7 +11,7 @@ namespace QUALERIO.Mobile
         {
             Title = QUALERIO.Mobile.Resources.AppText.Profile.SubTitleBankAccount;
             Content = Page(
-                Link("Reimbursement account", nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.VIEW_REIMBURSEMENT_DETAILS_PAGE),
+                Link(CMS.GetValue("RegularBenefitAccounts", "ReimbursementAccountName"), nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.VIEW_REIMBURSEMENT_DETAILS_PAGE),
                 Link("Benefit accounts", null, nameof(ViewModel.NavigateCommand), AppPage.VIEW_REIMBURSEMENT_BENEFITS_PAGE));
         }
     }

@@ -8,13 +8,13 @@ namespace Backend
     public class ApplicationService
     {
         readonly DataStore store;
+        readonly Func<string> baseAddress;
 
-        public ApplicationService(DataStore store) => this.store = store;
-
-        public string Ping(string data) => data;
-
-        /// <summary>Goes through the data as well: answers with the data and the number of accounts served.</summary>
-        public string DeepPing(string data) => $"{data} ({store.State.Users.Count} accounts)";
+        public ApplicationService(DataStore store, Func<string> baseAddress)
+        {
+            this.store = store;
+            this.baseAddress = baseAddress;
+        }
 
         /// <summary>A known device keeps its id (its version and context are updated); any other gets a new id.</summary>
         public DeviceInitialisationResult InitialiseDevice(int accountDeviceID, string appVersionNo, BrandType brandID, DeviceContext deviceContext)
@@ -31,17 +31,17 @@ namespace Backend
             return new DeviceInitialisationResult { AccountDeviceID = device.AccountDeviceID };
         }
 
-        /// <summary>All CMS text when the app's copy is older than the content, none when it is current.</summary>
+        /// <summary>
+        /// All CMS text when the app's copy is older than the content, none when it is current. An address in the content
+        /// that starts with "/" is a page of this back end (its own address goes before it).
+        /// </summary>
         public UpdateContentResult UpdateContent(DeviceContext deviceContext, BrandType brandID, DateTime currentTimeStamp)
         {
             var items = currentTimeStamp >= store.State.ContentTimeStamp
                 ? new ContentItem[0]
-                : store.State.Content.SelectMany(s => s.Value.Select(k => new ContentItem { Section = s.Key, Key = k.Key, Value = k.Value })).ToArray();
+                : store.State.Content.SelectMany(s => s.Value.Select(k => new ContentItem { Section = s.Key, Key = k.Key, Value = k.Value.StartsWith('/') ? baseAddress() + k.Value : k.Value })).ToArray();
             return new UpdateContentResult { TimeStamp = store.State.ContentTimeStamp, Content = items };
         }
-
-        public void ReportError(DeviceContext context, BrandType brand, string exception, string stackTrace)
-            => store.State.ErrorReports.Add($"{DateTime.UtcNow:o} {context?.DeviceID} {brand}: {exception}\n{stackTrace}");
     }
 
     public partial class RequestService

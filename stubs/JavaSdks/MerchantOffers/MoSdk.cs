@@ -20,7 +20,7 @@ namespace JavaSdks.MerchantOffers
 	{
 		[JavaMethod ("create", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Lcom/eldevex/merchantoffers/sdk/Environment;Z)Lcom/eldevex/merchantoffers/sdk/MoSdk;")]
 		public MoSdkImpl Create (object context, string subscriptionKey, string clientId, Environment environment, bool debug) =>
-			new MoSdkImpl (context, subscriptionKey, clientId, environment, debug);
+			new MoSdkImpl (clientId);
 	}
 
 	/// <summary>The SDK instance: a session (the authentication token) for one client, and the calls made in it.</summary>
@@ -32,21 +32,12 @@ namespace JavaSdks.MerchantOffers
 		public const string NoToken = "No authentication token: call setAuthenticationToken first.";
 		const double EarthRadiusInMeters = 6371008.8;
 
-		/// <summary>The settings this instance was created with (context, subscription key, environment, debug).</summary>
-		readonly object context;
-		readonly string subscriptionKey;
 		readonly string clientId;
-		readonly Environment environment;
-		readonly bool debug;
 		string token;
 
-		internal MoSdkImpl (object context, string subscriptionKey, string clientId, Environment environment, bool debug)
+		internal MoSdkImpl (string clientId)
 		{
-			this.context = context;
-			this.subscriptionKey = subscriptionKey;
 			this.clientId = clientId;
-			this.environment = environment;
-			this.debug = debug;
 		}
 
 		[JavaMethod ("setAuthenticationToken", "(Ljava/lang/String;)V")]
@@ -71,7 +62,8 @@ namespace JavaSdks.MerchantOffers
 			RequireSession ();
 			if (!OffersData.Current.ExternalOfferProviders.TryGetValue (provider.Name, out var link))
 				throw new MoSdkError (NotFound, $"No link for the offer provider {provider.Name}.");
-			return $"{link}?client_id={Uri.EscapeDataString (clientId)}&token={Uri.EscapeDataString (token)}";
+			var server = OffersData.Server ?? throw new MoSdkError (NotFound, "No offers server: the host names it (OffersData.Server).");
+			return $"{new Uri (server, link)}?client_id={Uri.EscapeDataString (clientId)}&token={Uri.EscapeDataString (token)}";
 		});
 
 		/// <summary>The card's transactions in the date range (either end open when null), newest first, one page of them.</summary>

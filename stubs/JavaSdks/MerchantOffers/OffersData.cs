@@ -16,7 +16,10 @@ namespace JavaSdks.MerchantOffers
 
 		public static OffersData Current => current.Value;
 
-		/// <summary>The link of each external offer provider (by its ExternalOfferProvider name), before the session's parameters.</summary>
+		/// <summary>The offers' server, which the data's provider links are on: the back-end stand-in, as the host names it (the launcher's --backend).</summary>
+		public static Uri Server { get; set; }
+
+		/// <summary>The link of each external offer provider (by its ExternalOfferProvider name) on <see cref="Server"/>, before the session's parameters.</summary>
 		public Dictionary<string, string> ExternalOfferProviders { get; set; } = new Dictionary<string, string> ();
 
 		public List<StoreRecord> Stores { get; set; } = new List<StoreRecord> ();

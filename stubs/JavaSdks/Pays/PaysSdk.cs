@@ -10,58 +10,28 @@ namespace JavaSdks.Pays
 	[JavaClass ("com/eldevex/sdk/pays/PaysSdk$Builder")]
 	public sealed class PaysSdkBuilder
 	{
-		readonly object context;
-		int environment;
-		string subscriptionKey;
-		string keyId;
-		string keySecret;
-		string samsungServiceId;
-		bool debug;
-
 		[JavaMethod ("<init>", "(Landroid/content/Context;)V")]
 		public PaysSdkBuilder (object context)
 		{
-			this.context = context;
 		}
 
 		[JavaMethod ("environment", "(I)Lcom/eldevex/sdk/pays/PaysSdk$Builder;")]
-		public PaysSdkBuilder Environment (int environment)
-		{
-			this.environment = environment;
-			return this;
-		}
+		public PaysSdkBuilder Environment (int environment) => this;
 
 		[JavaMethod ("subscriptionKey", "(Ljava/lang/String;)Lcom/eldevex/sdk/pays/PaysSdk$Builder;")]
-		public PaysSdkBuilder SubscriptionKey (string key)
-		{
-			subscriptionKey = key;
-			return this;
-		}
+		public PaysSdkBuilder SubscriptionKey (string key) => this;
 
 		[JavaMethod ("applicationKey", "(Ljava/lang/String;Ljava/lang/String;)Lcom/eldevex/sdk/pays/PaysSdk$Builder;")]
-		public PaysSdkBuilder ApplicationKey (string keyId, string keySecret)
-		{
-			this.keyId = keyId;
-			this.keySecret = keySecret;
-			return this;
-		}
+		public PaysSdkBuilder ApplicationKey (string keyId, string keySecret) => this;
 
 		[JavaMethod ("samsungServiceId", "(Ljava/lang/String;)Lcom/eldevex/sdk/pays/PaysSdk$Builder;")]
-		public PaysSdkBuilder SamsungServiceId (string samsungServiceId)
-		{
-			this.samsungServiceId = samsungServiceId;
-			return this;
-		}
+		public PaysSdkBuilder SamsungServiceId (string samsungServiceId) => this;
 
 		[JavaMethod ("debug", "(Z)Lcom/eldevex/sdk/pays/PaysSdk$Builder;")]
-		public PaysSdkBuilder Debug (bool debug)
-		{
-			this.debug = debug;
-			return this;
-		}
+		public PaysSdkBuilder Debug (bool debug) => this;
 
 		[JavaMethod ("build", "()Lcom/eldevex/sdk/pays/PaysSdk;")]
-		public PaysSdk Build () => new PaysSdk (this);
+		public PaysSdk Build () => new PaysSdk ();
 	}
 
 	/// <summary>
@@ -81,14 +51,7 @@ namespace JavaSdks.Pays
 		const int PreActive = 1, Active = 2, Inactive = 3, Closed = 5, LostOrStolen = 31;
 		const int WalletUnavailable = 0, WalletAvailable = 1, WalletAdded = 3;
 
-		/// <summary>The builder's settings (context, environment, keys) that this instance was built with.</summary>
-		readonly PaysSdkBuilder configuration;
 		string token;
-
-		internal PaysSdk (PaysSdkBuilder configuration)
-		{
-			this.configuration = configuration;
-		}
 
 		[JavaMethod ("getIdentifier", "()Ljava/lang/String;")]
 		public string GetIdentifier () => "com.eldevex.sdk.pays";

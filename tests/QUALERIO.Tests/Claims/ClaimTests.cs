@@ -67,24 +67,24 @@ namespace QUALERIO.Tests.Claims
                 TapWhen(phone, "Rent");
                 TapWhen(phone, "Continue");          // what you can claim
                 TapWhen(phone, "Continue");          // photo tips
-                TapWhen(phone, "Choose from gallery");
+                TapWhen(phone, "Choose from library");
                 Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
                 phone.Tap("Add another receipt");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 2 of 2"), Wait), phone.Render());
-                phone.Tap("Choose from gallery");
+                phone.Tap("Choose from library");
                 Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
-                phone.Tap("Next");
+                phone.Tap("Continue");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 2"), Wait), phone.Render());
-                phone.Tap("Next");                   // no amount yet
+                phone.Tap("Continue");               // no amount yet
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter the receipt's amount"), Wait), phone.Render());
                 TypeInto(phone, "entry", "120.50");
-                phone.Tap("Next");
+                phone.Tap("Continue");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 2 of 2"), Wait), phone.Render());
                 TypeInto(phone, "entry", "120.5");   // the first receipt again, same date
-                phone.Tap("Next");
+                phone.Tap("Continue");
                 Assert.True(phone.WaitUntil(s => s.Contains("already added a receipt with this amount"), Wait), phone.Render());
                 TypeInto(phone, "entry", "80");
-                phone.Tap("Next");
+                phone.Tap("Continue");
                 TapWhen(phone, "Continue");          // funding source
                 TapWhen(phone, "check [ ]");
                 phone.Tap("Continue");
@@ -117,12 +117,12 @@ namespace QUALERIO.Tests.Claims
             TapWhen(phone, "Bills and utilities");
             TapWhen(phone, "Continue");
             TapWhen(phone, "Continue");
-            TapWhen(phone, "Choose from gallery");
+            TapWhen(phone, "Choose from library");
             Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
-            phone.Tap("Next");
+            phone.Tap("Continue");
             Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 1"), Wait), phone.Render());
             TypeInto(phone, "entry", amount);
-            phone.Tap("Next");
+            phone.Tap("Continue");
             TapWhen(phone, "Continue");
             TapWhen(phone, "check [ ]");
             phone.Tap("Continue");

@@ -21,6 +21,7 @@ namespace QUALERIO.Tests.Offers
         {
             _backend = backend;
             Geolocation.SetLocation(new Location(-33.8731, 151.2065));
+            JavaSdks.MerchantOffers.OffersData.Server = new Uri(backend.Host.BaseAddress);
         }
 
         public void Dispose()
@@ -83,7 +84,8 @@ namespace QUALERIO.Tests.Offers
                 var sdk = new MoSdk(MoXamarinSdk.Environment.Prod, null, 201);
                 sdk.SetAuthenticationToken(phone.Device.OnMain(() => phone.App.User.Account.TokenResult.EncryptedToken));
                 var link = await sdk.ExternalOfferProviderUri(MoXamarinSdk.Models.ExternalOfferProvider.EonX);
-                Assert.Contains("web " + link.AbsoluteUri, phone.Screen());
+                // The provider's page (on the back end) was opened with the employer's client id and the session's token.
+                Until(phone, $"web {link.AbsoluteUri} (200 EonX offers: Client id: 201 Token: {phone.Device.OnMain(() => phone.App.User.Account.TokenResult.EncryptedToken)})");
 
                 phone.Device.Tap("Close");
                 Until(phone, "[Go to Show & Save]");

@@ -89,8 +89,12 @@ namespace QUALERIO.Tests.Payments
             {
                 Until(phone, "Rental details", "12 Wharf Street, Pyrmont NSW 2009");
                 phone.Tap("[Continue]");
-                Until(phone, "Please choose the lease's start date.", "Please enter the rent amount.");
+                Until(phone, "Please choose the lease's start date.", "Please enter the rent amount.", "Please choose how often the rent is paid.");
                 phone.Pick(Numbered(phone, "picker", "date"), "2026-12-01");
+                // The lease's end: its label focuses the hidden end-date picker, whose date dialog opens.
+                phone.Tap(phone.Screen().Items.Last(i => i.Text == "End date").Number);
+                phone.Type(Numbered(phone, "dialog", "date"), "2027-02-28");
+                phone.Tap("[OK]");
                 phone.Type(Numbered(phone, "entry"), "1450");
                 phone.Pick("picker Not set", "Fortnightly");
                 phone.Tap("[Continue]");
@@ -104,8 +108,8 @@ namespace QUALERIO.Tests.Payments
                 var plan = _backend.Host.Store.FindUser("jcitizen").PaymentPlans.Single(p => p.Payee == "Harbourside Realty Trust");
                 Assert.Equal(("Fortnightly", 1450m, 21, new DateTime(2026, 12, 1)), (plan.PaymentFrequency, plan.Instalment, plan.BenefitCategoryId, plan.StartDate));
                 Assert.Equal(Png, Convert.FromBase64String(plan.Documents.Single().FileData));
-                // Fortnightly after 1 December 2026 to 31 March 2027: eight payments.
-                PaymentStatusLists(phone, "Harbourside Realty Trust | Active | $11,600.00");
+                // Fortnightly after 1 December 2026 to the lease's end, 28 February 2027: six payments.
+                PaymentStatusLists(phone, "Harbourside Realty Trust | Active | $8,700.00");
             }
         }
 

@@ -53,9 +53,11 @@ namespace QUALERIO.Tests.Sdk
         [Fact]
         public async Task The_external_offer_provider_link_carries_the_client_and_the_session_token()
         {
+            JavaSdks.MerchantOffers.OffersData.Server = new Uri("http://backend.test/");
+
             var uri = await SignedIn().ExternalOfferProviderUri(MoXamarinSdk.Models.ExternalOfferProvider.FrequentValues);
 
-            Assert.Equal("https://frequentvalues.offers.example/member/login?client_id=201&token=b2c-token", uri.AbsoluteUri);
+            Assert.Equal("http://backend.test/offers/FrequentValues?client_id=201&token=b2c-token", uri.AbsoluteUri);
         }
 
         [Fact]

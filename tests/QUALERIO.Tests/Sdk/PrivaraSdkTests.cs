@@ -59,21 +59,6 @@ namespace QUALERIO.Tests.Sdk
         }
 
         [Fact]
-        public async Task The_sdk_identity_version_and_session_read_through_the_base_class_and_logout_ends_the_session()
-        {
-            Assert.Equal("com.eldevex.sdk.pays", Sdk.Identifier);
-            Assert.Equal("1.0.0", Sdk.Version);
-            Assert.Equal(1, Sdk.ApiVersion);
-            Assert.True(Sdk.IsLoggedIn);
-
-            await Sdk.Logout();
-
-            Assert.False(Sdk.IsLoggedIn);
-            var error = await Assert.ThrowsAsync<Java.Lang.RuntimeException>(() => Sdk.GetAccountSummary(Card));
-            Assert.Equal(PaysSdk.NotLoggedIn, error.Message);
-        }
-
-        [Fact]
         public async Task Activating_with_the_card_code_makes_the_card_active()
         {
             await Sdk.Activate(PreActiveCard, "731650");

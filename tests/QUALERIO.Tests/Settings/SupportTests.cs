@@ -104,8 +104,9 @@ namespace QUALERIO.Tests.Settings
                 Assert.Contains("3. Choose PIN change", screen);
                 phone.Device.Back();
 
+                // The content's address is a page of the back end, which the web view shows.
                 phone.Device.Tap("Card FAQs and PIN reveal");
-                Assert.Contains("web https://www.example.com/card-faqs", phone.Screen());
+                Assert.True(phone.Device.WaitUntil(s => s.Contains($"web {_backend.Host.BaseAddress}/pages/card-faqs (200 Card FAQs and PIN reveal: Where can I use my card?"), SignedInPhone.Wait), phone.Screen());
             }
         }
 

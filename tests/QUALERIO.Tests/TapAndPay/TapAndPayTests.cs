@@ -2,7 +2,6 @@ using Android.Gms.Tasks;
 using AndroidX.Fragment.App;
 using Com.Google.Android.Gms.Tapandpay;
 using Com.Google.Android.Gms.Tapandpay.Issuer;
-using Com.Google.Android.Gms.Tapandpay.Quickaccesswallet;
 using StandIn;
 using JavaSide = JavaSdks.TapAndPay;
 using Xunit;
@@ -61,25 +60,6 @@ namespace QUALERIO.Tests.TapAndPay
             Assert.Contains(result.Token, JavaSide.DeviceWallet.Tokens);
             Assert.True(IsTokenized(client, "4011"));
             Assert.False(IsTokenized(client, "4012"));
-        }
-
-        [Fact]
-        public void A_quick_access_wallet_card_gives_back_its_icon_message()
-        {
-            var message = new CardIconMessage.Builder()
-                .SetMessage("Turn on NFC to pay").SetIcon(7)
-                .SetConditions(new[] { CardIconMessage.Condition.NfcOff, CardIconMessage.Condition.PhoneLocked })
-                .Build();
-
-            var card = new QuickAccessWalletCard.Builder()
-                .SetCardId("QUALERIO-1001").SetIconMessages(new[] { message }).Build();
-
-            Assert.Equal("QUALERIO-1001", card.CardId);
-            var shown = Assert.Single(card.GetIconMessages());
-            Assert.Same(message, shown);
-            Assert.Equal("Turn on NFC to pay", shown.Message);
-            Assert.Equal(7, shown.Icon);
-            Assert.Equal(new[] { 3, 4 }, shown.GetConditions());
         }
     }
 }

@@ -61,6 +61,19 @@ namespace QUALERIO.Tests.Wallet
         }
 
         [Fact]
+        public void ACardReportedLostOrStolenShowsItsStatusAndAsksForNoActivationCode()
+        {
+            using (var phone = SignIn())
+            {
+                CardAccounts.Change("EVX-4001-01", card => card.Status = 31);
+                phone.Device.Tap("Manage card");
+                Until(phone, "Lost or stolen card");
+                Assert.DoesNotContain("Activation code", phone.Screen());
+                Assert.DoesNotContain("Your card is active", phone.Screen());
+            }
+        }
+
+        [Fact]
         public void AddingTheCardToGooglePayChangesItsWalletStatus()
         {
             using (var phone = SignIn())

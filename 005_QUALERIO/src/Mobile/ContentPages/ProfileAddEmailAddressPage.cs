@@ -11,7 +11,7 @@ namespace QUALERIO.Mobile.ContentPages
             SetBinding(TitleProperty, new Binding(nameof(ViewModel.Title)));
             Content = Page(
                 Heading("NEW EMAIL ADDRESS"),
-                Field("Email address", nameof(ViewModel.Email), Keyboard.Email),
+                Field(QUALERIO.Mobile.Resources.AppText.Profile.SubTitleEmailAddress, nameof(ViewModel.Email), Keyboard.Email),
                 Error(),
                 Button("Save", nameof(ViewModel.SaveCommand)));
         }

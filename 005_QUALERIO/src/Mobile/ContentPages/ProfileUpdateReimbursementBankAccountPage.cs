@@ -33,9 +33,9 @@ namespace QUALERIO.Mobile.ContentPages
                     Heading("CURRENT ACCOUNT"),
                     Value(nameof(ViewModel.CurrentAccount)),
                     Heading("NEW ACCOUNT"),
-                    Field("Account name", nameof(ViewModel.AccountName)),
-                    Field("BSB", nameof(ViewModel.Bsb), Keyboard.Numeric),
-                    Field("Account number", nameof(ViewModel.AccountNumber), Keyboard.Numeric),
+                    Field(CMS.GetValue("RegularBenefitAccounts", "RegularBankAccountNameText"), nameof(ViewModel.AccountName)),
+                    Field(CMS.GetValue("RegularBenefitAccounts", "RegularBankAccountBsbText"), nameof(ViewModel.Bsb), Keyboard.Numeric),
+                    Field(CMS.GetValue("RegularBenefitAccounts", "RegularBankAccountNoText"), nameof(ViewModel.AccountNumber), Keyboard.Numeric),
                     Error(),
                     Button(ViewModel.SaveText, nameof(ViewModel.SaveCommand)))
             };

@@ -42,7 +42,7 @@ namespace QUALERIO.Mobile.ViewModels
 
         public string CommentsLabel => "Comments";
 
-        public string SubmitButtonText => "Submit";
+        public string SubmitButtonText => Resources.AppText.CommonText.SubmitText;
 
         public string Name { get; set; }
 

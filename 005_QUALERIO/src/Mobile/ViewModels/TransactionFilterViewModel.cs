@@ -126,7 +126,7 @@ namespace QUALERIO.Mobile.ViewModels
         {
             if (FromDateFilter > ToDateFilter)
             {
-                App.DisplayAlert(WalletTransactions.DateFilterErrorTitle, WalletTransactions.StartDateValidationError, "OK");
+                App.DisplayAlert(WalletTransactions.DateFilterErrorTitle, WalletTransactions.StartDateValidationError, Resources.AppText.CommonText.OKText);
                 return;
             }
             Applied = new TransactionFilter

@@ -30,7 +30,7 @@ namespace QUALERIO.Mobile.ContentPages.LeadGeneration
                     new Label { Text = AppText.LeadGeneration.NovatedLeaseEnquiryMainHeaderText },
                     renewal,
                     new Label { Text = AppText.LeadGeneration.YourDetails, FontAttributes = FontAttributes.Bold },
-                    Field("Name"), Field("PhoneNumber"), Field("EmailAddress"),
+                    Field("Name"), Field("PhoneNumber", AppText.LeadGeneration.ContactPreferencePhone), Field("EmailAddress", AppText.LeadGeneration.ContactPreferenceEmail),
                     preference,
                     new Label { Text = AppText.LeadGeneration.ContactPreferencePreferredTimeText },
                     Field("PreferredTime", AppText.LeadGeneration.ContactPreferencePreferredTimePlaceholderText),
@@ -43,7 +43,7 @@ namespace QUALERIO.Mobile.ContentPages.LeadGeneration
 
         static Entry Field(string path, string placeholder = null)
         {
-            var entry = new Entry { Placeholder = placeholder ?? path };
+            var entry = new Entry { Placeholder = placeholder };
             entry.SetBinding(Entry.TextProperty, path);
             return entry;
         }

@@ -26,6 +26,7 @@ namespace QUALERIO.Mobile.ContentPages.Pays
                     Text(nameof(ManageWalletCardViewModel.Expiry)),
                     Text(nameof(ManageWalletCardViewModel.BalanceText)),
                     Text(nameof(ManageWalletCardViewModel.CardIsActiveText), nameof(ManageWalletCardViewModel.IsActive)),
+                    Text(nameof(ManageWalletCardViewModel.StatusText)),
                 }
             };
             details.SetBinding(IsVisibleProperty, nameof(ManageWalletCardViewModel.HasDetails));

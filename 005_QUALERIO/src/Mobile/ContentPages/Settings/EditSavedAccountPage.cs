@@ -10,7 +10,7 @@ namespace QUALERIO.Mobile.ContentPages.Settings
         public EditSavedAccountPage()
         {
             this.SetBinding(TitleProperty, nameof(ViewModel.Title));
-            var nickname = new Entry { Placeholder = "Account nickname" };
+            var nickname = new Entry { Placeholder = QUALERIO.Mobile.Resources.AppText.SettingsText.EditAccountName };
             nickname.SetBinding(Entry.TextProperty, "AccountNickname.Value");
             var error = new Label { TextColor = Color.Red };
             error.SetBinding(Label.TextProperty, "AccountNickname.Errors", converter: new FirstValidationErrorConverter());

@@ -61,9 +61,10 @@ namespace QUALERIO.Mobile.ViewModels.FundsReversal
 
         public ValidatableObject<FundReversalPaymentType> SelectedPaymentType { get; } = new ValidatableObject<FundReversalPaymentType> { Value = FundReversalPaymentType.LumpSum };
 
-        public List<FundReversalSendTo> SendToItems { get; set; }
+        /// <summary>Where the funds may go, as the content words it (taxed as wages; superannuation where the package allows).</summary>
+        public List<string> SendToItems { get; set; }
 
-        public ValidatableObject<FundReversalSendTo> SelectedSendTo { get; } = new ValidatableObject<FundReversalSendTo> { Value = FundReversalSendTo.TaxedAsWages };
+        public ValidatableObject<string> SelectedSendTo { get; } = new ValidatableObject<string>();
 
         public string DisclaimerText => FundsReversalText.DisclaimerText;
 
@@ -80,8 +81,9 @@ namespace QUALERIO.Mobile.ViewModels.FundsReversal
                 (_employeeId, _employerId) = EmployeeExtensions.GetSelectedEmployeeIdAndEmployerId();
                 var package = App.User.Employee.Packages.First(p => p.EmployeeID == _employeeId && p.Employer?.ID == _employerId);
                 SendToItems = package.IsSuperConfigured && package.Employer.isSuperEligibleForEmployer
-                    ? new List<FundReversalSendTo> { FundReversalSendTo.TaxedAsWages, FundReversalSendTo.Superannuation }
-                    : new List<FundReversalSendTo> { FundReversalSendTo.TaxedAsWages };
+                    ? new List<string> { FundsReversalText.SendToTaxedAsWages, FundsReversalText.SendToSuperannuation }
+                    : new List<string> { FundsReversalText.SendToTaxedAsWages };
+                SelectedSendTo.Value = SendToItems[0];
                 PayrollNumbers = (await Api.GetEmployeePayrollNumbers(new GetEmployeePayrollNumbersRequest { AuthAccount = App.User.Account, EmployeeId = _employeeId, EmployerId = _employerId }).GetResult<string[]>()).ToList();
                 if (PayrollNumbers.Count == 1)
                     SelectedPayrollNumber.Value = PayrollNumbers[0];
@@ -110,7 +112,7 @@ namespace QUALERIO.Mobile.ViewModels.FundsReversal
                 await App.DisplayAlert(FundsReversalText.ReturnFunds, SelectedPayrollNumber.Errors.First(), Resources.AppText.CommonText.OKText);
                 return;
             }
-            var toSuper = SelectedSendTo.Value == FundReversalSendTo.Superannuation;
+            var toSuper = SelectedSendTo.Value == FundsReversalText.SendToSuperannuation;
             if (!await App.MainPage.DisplayAlert(FundsReversalText.ConfirmAmountReversalMessageTitleText,
                 toSuper ? FundsReversalText.ConfirmAmountReversalSuperannuationMessageText : FundsReversalText.ConfirmAmountReversalTaxedAsWagesMessageText,
                 FundsReversalText.ConfirmAmountReversalMessagePositiveText, FundsReversalText.ConfirmAmountReversalMessageNegativeText))

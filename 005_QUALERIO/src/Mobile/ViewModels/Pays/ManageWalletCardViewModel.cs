@@ -8,6 +8,7 @@ using QUALERIO.Mobile.Apis;
 using QUALERIO.Mobile.Apis.Security;
 using QUALERIO.Mobile.ContentPages.Pays;
 using QUALERIO.Mobile.DTOs.Employee;
+using QUALERIO.Mobile.Enums;
 using QUALERIO.Mobile.Extensions;
 using QUALERIO.Mobile.Helpers;
 using QUALERIO.Mobile.Services.Contracts;
@@ -37,8 +38,6 @@ namespace QUALERIO.Mobile.ViewModels.Pays
     /// </summary>
     public class ManageWalletCardViewModel : BaseViewModel
     {
-        const int Active = 2;
-
         IPrivaraSdkService Sdk => DependencyService.Get<IPrivaraSdkService>();
 
         public string BackButtonText { get; set; }
@@ -62,6 +61,9 @@ namespace QUALERIO.Mobile.ViewModels.Pays
         public bool IsActive { get; set; }
 
         public bool CanActivate { get; set; }
+
+        /// <summary>A card that is neither active nor waiting for activation: its status as the content words it.</summary>
+        public string StatusText { get; set; }
 
         public string CardIsActiveText => PaysWallet.CardIsActive;
 
@@ -140,8 +142,10 @@ namespace QUALERIO.Mobile.ViewModels.Pays
                 CardNumber = "•••• " + account.CardNumber?.Substring(Math.Max(0, account.CardNumber.Length - 4));
                 Expiry = account.PlasticExpirationDate;
                 BalanceText = ((decimal)account.Balance.Amount).ToString("$#,##0.00");
-                IsActive = account.Status == Active;
-                CanActivate = !IsActive;
+                var status = (PRIVARAAccountStatus)account.Status;
+                IsActive = status == PRIVARAAccountStatus.Active;
+                CanActivate = status == PRIVARAAccountStatus.PreActive;
+                StatusText = status == PRIVARAAccountStatus.LostStolen ? Resources.AppText.Support.ReportLostStolenReason : null;
                 HasDetails = true;
                 WalletStatus = null;
                 if (IsActive)

@@ -140,7 +140,7 @@ namespace QUALERIO.Mobile.ViewModels
                 }
                 IsDataStale = false;
                 Device.BeginInvokeOnMainThread(() => App.DisplayAlert(Resources.AppText.Profile.BankAccountDetailsUpdatedSuccessfully,
-                    Resources.AppText.Profile.BankAccountDetailsUpdateDelayInfo, "OK", () => App.PopPage()).RunForget());
+                    Resources.AppText.Profile.BankAccountDetailsUpdateDelayInfo, Resources.AppText.CommonText.OKText, () => App.PopPage()).RunForget());
             }
             catch (Exception ex)
             {

@@ -140,7 +140,7 @@ namespace QUALERIO.Mobile.ViewModels
             var added = NewAccount.ID == 0;
             Device.BeginInvokeOnMainThread(() => App.DisplayAlert(
                 added ? Profile.BankAccountDetailsAddedSuccessfully : Profile.BankAccountDetailsUpdatedSuccessfully,
-                added ? Profile.BankAccountDetailsNewDelayInfo : Profile.BankAccountDetailsUpdateDelayInfo, "OK", () =>
+                added ? Profile.BankAccountDetailsNewDelayInfo : Profile.BankAccountDetailsUpdateDelayInfo, Resources.AppText.CommonText.OKText, () =>
                 {
                     // Back past the details page to where the change started.
                     App.PopPage(false);

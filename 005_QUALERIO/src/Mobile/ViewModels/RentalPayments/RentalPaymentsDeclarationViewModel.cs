@@ -123,7 +123,7 @@ namespace QUALERIO.Mobile.ViewModels.RentalPayments
             IsBusy = false;
             await App.DisplayAlert(
                 CMS.GetValue(Section, sent ? nameof(RentalText.BenefitSubmittedConfirmationMessageTitle) : nameof(RentalText.BenefitSubmittedFailureConfirmationMessageTitle)),
-                CMS.GetValue(Section, sent ? nameof(RentalText.BenefitSubmittedConfirmationMessage) : nameof(RentalText.BenefitSubmittedFailureConfirmationMessage)), "OK");
+                CMS.GetValue(Section, sent ? nameof(RentalText.BenefitSubmittedConfirmationMessage) : nameof(RentalText.BenefitSubmittedFailureConfirmationMessage)), Resources.AppText.CommonText.OKText);
             if (sent)
                 App.PopPage();
         }

@@ -195,6 +195,7 @@ namespace QUALERIO.Mobile.Views.HomeMortgage
             errorLayout.Children.Add(CreateErrorLabel("RegularRepaymentAmount"));
             errorLayout.Children.Add(CreateErrorLabel("CurrentBalanceOfLoan"));
             errorLayout.Children.Add(CreateErrorLabel("SelectedLoanProvider"));
+            errorLayout.Children.Add(CreateErrorLabel("SelectedPaymentFrequency"));
             grid.Children.Add(errorLayout);
 
             rootLayout.Children.Add(grid);

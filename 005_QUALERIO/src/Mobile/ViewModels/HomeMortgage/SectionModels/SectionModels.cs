@@ -39,9 +39,9 @@ namespace QUALERIO.Mobile.ViewModels.HomeMortgage.SectionModels
 
         public ICommand EditAddressCommand => new Command(() => App.PushPage(AppPage.PROFILE_ADD_NEW_RESIDENTIAL_ADDRESS));
 
-        public ICommand RepaymentAmountInfoCommand => new Command(() => App.DisplayAlert("", HomeText.RepaymentAmountInfo, "OK"));
+        public ICommand RepaymentAmountInfoCommand => new Command(() => App.DisplayAlert("", HomeText.RepaymentAmountInfo, Resources.AppText.CommonText.OKText));
 
-        public ICommand FrequencyInfoCommand => new Command(() => App.DisplayAlert("", HomeText.FrequencyInfoText, "OK"));
+        public ICommand FrequencyInfoCommand => new Command(() => App.DisplayAlert("", HomeText.FrequencyInfoText, Resources.AppText.CommonText.OKText));
 
         public HomeLoanDetailsSectionViewModel()
         {
@@ -71,7 +71,7 @@ namespace QUALERIO.Mobile.ViewModels.HomeMortgage.SectionModels
 
         public string DocumentationRequirementInfoText2 => CMS.GetValue(Section, nameof(DocumentationRequirementInfoText2));
 
-        public ICommand DocumentationMoreInfoCommand => new Command(() => App.DisplayAlert(HomeText.DocumentationRequirementInfoPopupText1, HomeText.DocumentationRequirementInfoPopupText2, "OK"));
+        public ICommand DocumentationMoreInfoCommand => new Command(() => App.DisplayAlert(HomeText.DocumentationRequirementInfoPopupText1, HomeText.DocumentationRequirementInfoPopupText2, Resources.AppText.CommonText.OKText));
     }
 
     public class SubmitSectionViewModel : RentalPayments.SectionModels.SubmitSectionViewModel

@@ -106,7 +106,7 @@ namespace QUALERIO.Mobile.ViewModels.RentalPayments.SectionModels
 
         public ICommand EditAddressCommand => new Command(() => App.PushPage(AppPage.PROFILE_ADD_NEW_RESIDENTIAL_ADDRESS));
 
-        public ICommand EndDateInfoCommand => new Command(() => App.DisplayAlert(RentalText.EndDateDescriptionTextTitle, CMS.GetValue(Section, RentalText.EndDateDescriptionTextFieldName), "OK"));
+        public ICommand EndDateInfoCommand => new Command(() => App.DisplayAlert(RentalText.EndDateDescriptionTextTitle, CMS.GetValue(Section, RentalText.EndDateDescriptionTextFieldName), Resources.AppText.CommonText.OKText));
 
         public RentalDetailsSectionViewModel()
         {
@@ -232,13 +232,13 @@ namespace QUALERIO.Mobile.ViewModels.RentalPayments.SectionModels
         {
             var valid = SupportingMediaImages.Validate();
             if (!valid)
-                App.DisplayAlert(StepName, SupportingMediaImages.Errors.First(), "OK");
+                App.DisplayAlert(StepName, SupportingMediaImages.Errors.First(), Resources.AppText.CommonText.OKText);
             return valid;
         }
 
         async Task AddAttachment()
         {
-            var choice = await App.MainPage.DisplayActionSheet(null, "Cancel", null, CMS.GetValue(Section, nameof(RentalText.TakePhotoText)), CMS.GetValue(Section, nameof(RentalText.ChooseFromLibraryText)));
+            var choice = await App.MainPage.DisplayActionSheet(null, Resources.AppText.CommonText.CancelText, null, CMS.GetValue(Section, nameof(RentalText.TakePhotoText)), CMS.GetValue(Section, nameof(RentalText.ChooseFromLibraryText)));
             var camera = choice == CMS.GetValue(Section, nameof(RentalText.TakePhotoText));
             if (!camera && choice != CMS.GetValue(Section, nameof(RentalText.ChooseFromLibraryText)))
                 return;
