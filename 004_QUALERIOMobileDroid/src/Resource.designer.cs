@@ -29,12 +29,39 @@ namespace QUALERIO.Mobile.Droid {
             
             // aapt resource id: 0x7f080002
             public const int ic_app = 2131230722;
+            
+            // aapt resource id: 0x7f080003
+            public const int buttonshapedefaultcolor = 2131230723;
+            
+            // aapt resource id: 0x7f080004
+            public const int cancelshapedefaultcolor = 2131230724;
+            
+            // aapt resource id: 0x7f080005
+            public const int circlebutton = 2131230725;
+            
+            // aapt resource id: 0x7f080006
+            public const int gallery01 = 2131230726;
+            
+            // aapt resource id: 0x7f080007
+            public const int iconflash = 2131230727;
+            
+            // aapt resource id: 0x7f080008
+            public const int Lolly = 2131230728;
+            
+            // aapt resource id: 0x7f080009
+            public const int navicon_back = 2131230729;
         }
         
         public partial class Id {
             
             // aapt resource id: 0x7f0a0000
             public const int toolbar = 2131361792;
+            
+            // aapt resource id: 0x7f0a0001
+            public const int mainAbsoluteLayout = 2131361793;
+            
+            // aapt resource id: 0x7f0a0002
+            public const int surface_camera = 2131361794;
         }
         
         public partial class Layout {
@@ -44,6 +71,9 @@ namespace QUALERIO.Mobile.Droid {
             
             // aapt resource id: 0x7f0c0001
             public const int Toolbar = 2131492865;
+            
+            // aapt resource id: 0x7f0c0002
+            public const int customcamera = 2131492866;
         }
     }
 }

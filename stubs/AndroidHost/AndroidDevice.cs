@@ -67,6 +67,9 @@ namespace AndroidHost
                 // The phone's locale: an Australian phone (the app's currency is the Australian dollar).
                 CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.GetCultureInfo("en-AU");
                 HttpActivity.Start();
+                // A new phone: no camera until it is given a picture; the gallery answers requests for a picture.
+                Android.Hardware.Camera.PictureFile = null;
+                ActivityThread.Handlers[Android.Content.Intent.ActionPick] = typeof(GalleryActivity);
                 // A new app process: what the last one left pending on the main thread is not its work.
                 Looper.MainLooper?.NewSynchronizationContext();
                 return new AndroidDevice(Looper.MainLooper ?? Looper.StartMainThread());
@@ -78,7 +81,11 @@ namespace AndroidHost
             }
         }
 
+        /// <summary>The launcher's activity (the app's Forms activity).</summary>
         public Activity Activity { get; private set; }
+
+        /// <summary>The activity on screen: the launcher's, or one started over it.</summary>
+        public Activity Top => ActivityThread.Top ?? Activity;
 
         public FormsPlatform Platform => (Activity as FormsAppCompatActivity)?.Platform;
 
@@ -109,10 +116,7 @@ namespace AndroidHost
             {
                 if (Android.App.Application.Context == null)
                     Android.App.Application.Context = new Android.App.Application();
-                Activity = (Activity)Activator.CreateInstance(activityType);
-                Activity.PerformCreate(null);
-                Activity.PerformStart();
-                Activity.PerformResume();
+                Activity = ActivityThread.Launch(activityType);
             });
             WaitForIdle();
             return Activity;
@@ -123,12 +127,7 @@ namespace AndroidHost
         {
             if (Activity == null || Finished)
                 return;
-            OnMain(() =>
-            {
-                Activity.PerformPause();
-                Activity.PerformStop();
-                Activity.PerformDestroy();
-            });
+            OnMain(ActivityThread.EndTask);
             WaitForIdle();
             Finished = true;
         }
@@ -173,7 +172,7 @@ namespace AndroidHost
             int quiet = 0;
             while (watch.Elapsed < limit)
             {
-                bool waitingForUser = Platform?.Popup != null;
+                bool waitingForUser = Platform?.Popup != null || Top != Activity;
                 // Work the app has timed to run within two seconds (a progress pause before the next page) is waited for.
                 if (_looper.IsIdle(TimeSpan.FromSeconds(2), countAsyncVoid: !waitingForUser) && HttpActivity.InFlight == 0 && _webViews.Loading == 0)
                 {
@@ -204,11 +203,16 @@ namespace AndroidHost
         }
 
         /// <summary>What the phone shows now, read on the main thread.</summary>
-        public Screen Screen() => OnMain(() =>
+        public Screen Screen() => OnMain(Shown);
+
+        // On the main thread: an activity started over the app's shows its views, else the app's page.
+        Screen Shown()
         {
+            if (Top != Activity)
+                return new Screen(Top);
             Platform?.UpdateShownPages();
             return new Screen(Platform, _webViews);
-        });
+        }
 
         public string Render() => Screen().Text;
 
@@ -227,10 +231,17 @@ namespace AndroidHost
 
         public void Pick(string field, string item) => Act(s => (s.Find(field) ?? throw new InvalidOperationException($"No picker shows \"{field}\".")).Pick(item));
 
-        /// <summary>Android's back key; when nothing handles it the activity finishes and the app is left.</summary>
+        /// <summary>Android's back key: a dialog of the activity on screen is cancelled, else the activity handles it; when nothing handles it the activity finishes (the app's: the app is left).</summary>
         public void Back()
         {
-            OnMain(() => Activity.OnBackPressed());
+            OnMain(() =>
+            {
+                var top = Top;
+                if (top.Dialogs.Count > 0)
+                    top.Dialogs[top.Dialogs.Count - 1].Cancel();
+                else
+                    top.OnBackPressed();
+            });
             WaitForIdle();
             if (Activity.IsFinishing)
                 Quit();
@@ -238,11 +249,7 @@ namespace AndroidHost
 
         void Act(Action<Screen> action)
         {
-            OnMain(() =>
-            {
-                Platform?.UpdateShownPages();
-                action(new Screen(Platform, _webViews));
-            });
+            OnMain(() => action(Shown()));
             WaitForIdle();
         }
 
@@ -254,6 +261,9 @@ namespace AndroidHost
             File.Copy(file, target, true);
             File.SetLastWriteTimeUtc(target, DateTime.UtcNow);
         }
+
+        /// <summary>Gives the phone a camera whose picture is the file; null: no camera.</summary>
+        public void SetCameraPicture(string file) => Android.Hardware.Camera.PictureFile = file == null ? null : Path.GetFullPath(file);
 
         public void Dispose()
         {

@@ -37,6 +37,7 @@ namespace AndroidHost
   --backend <url>          sets the back end's addresses (Preferences, SecureStorage), e.g. http://127.0.0.1:5080
   --offline                starts with no network
   --photo <file>           puts a picture in the device's gallery, where the app's photo picker finds it (repeatable)
+  --camera <file>          gives the phone a camera whose picture is the file (a JPEG); without it the phone has none
   --location lat,lon       the position the phone reports (Geolocation), e.g. -33.8731,151.2065; none without it
   --fingerprint available|unavailable   whether the phone has a fingerprint sensor with a finger enrolled (default unavailable)
   --scan succeeded|failed  what a fingerprint scan gives (default succeeded)
@@ -60,6 +61,7 @@ commands: tap N | type N text | pick N item | back | show | quit";
             var secure = new Dictionary<string, string>();
             bool offline = false;
             var photos = new List<string>();
+            string camera = null;
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -86,6 +88,9 @@ commands: tap N | type N text | pick N item | back | show | quit";
                         break;
                     case "--photo" when i + 1 < args.Length && File.Exists(args[i + 1]):
                         photos.Add(args[++i]);
+                        break;
+                    case "--camera" when i + 1 < args.Length && File.Exists(args[i + 1]):
+                        camera = args[++i];
                         break;
                     case "--fingerprint" when i + 1 < args.Length && (args[i + 1] == "available" || args[i + 1] == "unavailable"):
                         CrossFingerprint.IsAvailable = args[++i] == "available";
@@ -120,6 +125,7 @@ commands: tap N | type N text | pick N item | back | show | quit";
             {
                 foreach (var photo in photos)
                     device.AddPhoto(photo);
+                device.SetCameraPicture(camera);
                 foreach (var setting in secure)
                     Xamarin.Essentials.SecureStorage.SetAsync(setting.Key, setting.Value);
                 device.Launch(activity);

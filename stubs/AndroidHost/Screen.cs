@@ -39,7 +39,7 @@ namespace AndroidHost
         public override string ToString() => $"{Number,3} {new string(' ', Depth * 2)}{Text}";
     }
 
-    public sealed class Screen
+    public sealed partial class Screen
     {
         // Views made from an ItemsView's template, kept per item so typing into a row survives the next look.
         static readonly ConditionalWeakTable<ItemsView, Dictionary<object, View>> RowViews = new ConditionalWeakTable<ItemsView, Dictionary<object, View>>();

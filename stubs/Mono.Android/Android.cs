@@ -66,7 +66,7 @@ namespace Android.Util
 namespace Android.Graphics
 {
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
-	public sealed class Bitmap : Java.Lang.Object
+	public sealed partial class Bitmap : Java.Lang.Object
 	{
 	}
 }
@@ -74,7 +74,7 @@ namespace Android.Graphics
 namespace Android.Graphics.Drawables
 {
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
-	public abstract class Drawable : Java.Lang.Object
+	public abstract partial class Drawable : Java.Lang.Object
 	{
 	}
 }

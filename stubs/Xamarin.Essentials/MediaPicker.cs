@@ -1,8 +1,12 @@
-// Stand-in for Xamarin.Essentials.MediaPicker: the device's camera and gallery. This device has no camera; its gallery is a folder (the launcher's --photo puts pictures there), and picking returns its newest picture.
+// Stand-in for Xamarin.Essentials.MediaPicker: the device's gallery. Its pictures are in a folder (the launcher's
+// --photo puts pictures there); picking starts the phone's gallery (an ACTION_PICK activity) from an intermediate
+// activity, as Essentials does, and returns the picture the user chose there.
 using System;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
 
 namespace Xamarin.Essentials
 {
@@ -17,19 +21,33 @@ namespace Xamarin.Essentials
             set => _galleryDirectory = value;
         }
 
-        public static bool IsCaptureSupported => false;
-
-        /// <summary>The newest picture in the gallery; null (the user cancelled) when the gallery is empty.</summary>
+        /// <summary>The picture the user chose in the gallery; null when they went back without one.</summary>
         public static Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null)
         {
-            var newest = Directory.Exists(GalleryDirectory)
-                ? new DirectoryInfo(GalleryDirectory).GetFiles().OrderByDescending(f => f.LastWriteTimeUtc).ThenBy(f => f.Name).FirstOrDefault()
-                : null;
-            return Task.FromResult(newest == null ? null : new FileResult(newest.FullName));
+            var picked = new TaskCompletionSource<FileResult>();
+            PickActivity.Picked = picked;
+            var context = Android.App.Application.Context;
+            context.StartActivity(new Intent(context, typeof(PickActivity)));
+            return picked.Task;
         }
 
-        public static Task<FileResult> CapturePhotoAsync(MediaPickerOptions options = null)
-            => throw new FeatureNotSupportedException("This device has no camera.");
+        /// <summary>Asks the gallery for a picture and hands on what it answered.</summary>
+        class PickActivity : Activity
+        {
+            internal static TaskCompletionSource<FileResult> Picked;
+
+            protected override void OnCreate(Bundle savedInstanceState)
+            {
+                base.OnCreate(savedInstanceState);
+                StartActivityForResult(new Intent(Intent.ActionPick).SetType("image/*"), 1);
+            }
+
+            protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+            {
+                Picked.TrySetResult(resultCode == Result.Ok && data?.Data != null ? new FileResult(data.Data.Path) : null);
+                Finish();
+            }
+        }
     }
 
     public class MediaPickerOptions
@@ -49,12 +67,5 @@ namespace Xamarin.Essentials
         public string FileName => Path.GetFileName(FullPath);
 
         public Task<Stream> OpenReadAsync() => Task.FromResult<Stream>(File.OpenRead(FullPath));
-    }
-
-    public class FeatureNotSupportedException : NotSupportedException
-    {
-        public FeatureNotSupportedException(string message) : base(message)
-        {
-        }
     }
 }

@@ -84,6 +84,27 @@ namespace QUALERIO.Mobile
             });
         }
 
+        /// <summary>Back to the claim's details (its receipts and total) from a page opened on the way from it: the pages above it are popped.</summary>
+        public void ReturnToClaimDetails()
+        {
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                try
+                {
+                    while (Navigation.NavigationStack.Count > 1 && !(Navigation.NavigationStack.Last() is ClaimDetailsContentPage))
+                    {
+                        Page.PopState();
+                        await Navigation.PopAsync(false);
+                    }
+                    PageIsRoot = Navigation.NavigationStack.Count <= 1;
+                }
+                catch (Exception ex)
+                {
+                    LogError(ex, "ReturnToClaimDetails");
+                }
+            });
+        }
+
         /// <summary>Asks the store to offer the user a review of the app.</summary>
         public static Task PromptInAppReview() => CrossStoreReview.Current.RequestReview(false);
     }

@@ -23,7 +23,9 @@ namespace QUALERIO.Mobile
             CLAIM_LIST, 
             UPLOAD,
             SMS ,
-            CLAIM_FUNDING_SOURCE
+            CLAIM_FUNDING_SOURCE,
+            Draft,
+            Revision
         }
 
         /// <summary>

@@ -149,5 +149,23 @@ namespace Android.Net
     [Register("android/net/Uri", DoNotGenerateAcw = true)]
     public abstract class Uri : Java.Lang.Object
     {
+        /// <summary>The decoded path (a file: URI's file).</summary>
+        public abstract string Path { get; }
+
+        public static Uri Parse(string uriString) => new StringUri(uriString);
+
+        sealed class StringUri : Uri
+        {
+            readonly string _text;
+
+            public StringUri(string text)
+            {
+                _text = text;
+            }
+
+            public override string Path => new System.Uri(_text).LocalPath;
+
+            public override string ToString() => _text;
+        }
     }
 }

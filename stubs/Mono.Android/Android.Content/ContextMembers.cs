@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.Content
@@ -18,14 +19,34 @@ namespace Android.Content
 
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
 
-        public virtual Resources Resources { get; } = new Resources();
+        Resources _resources;
+
+        /// <summary>The resources of the package the context's class is in.</summary>
+        public virtual Resources Resources => _resources ??= new Resources(GetType().Assembly);
+
+        public virtual void StartActivity(Intent intent) => Android.App.ActivityThread.Start(intent, null, -1);
+
+        /// <summary>This phone grants every permission the app asks for.</summary>
+        public Android.Content.PM.Permission CheckSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
 
         public virtual Java.Lang.Object GetSystemService(string name) => name == ActivityService ? new ActivityManager() : null;
     }
 
     public partial class Intent
     {
-        readonly Dictionary<string, string> _extras = new Dictionary<string, string>();
+        public const string ActionPick = "android.intent.action.PICK";
+
+        readonly Bundle _extras = new Bundle();
+
+        public Intent()
+        {
+        }
+
+        /// <summary>An implicit intent: the activity that answers the action is found when it is started.</summary>
+        public Intent(string action)
+        {
+            Action = action;
+        }
 
         /// <summary>An explicit intent for the given component class of this app.</summary>
         public Intent(Context packageContext, Type type)
@@ -35,11 +56,32 @@ namespace Android.Content
 
         public Type ComponentType { get; }
 
-        public IReadOnlyDictionary<string, string> StringExtras => _extras;
+        public string Action { get; }
 
-        public Intent PutExtra(string name, string value)
+        /// <summary>The MIME type asked for (SetType).</summary>
+        public string Type { get; private set; }
+
+        public Android.Net.Uri Data { get; set; }
+
+        public Bundle Extras => _extras;
+
+        public Intent SetType(string type)
         {
-            _extras[name] = value;
+            Type = type;
+            return this;
+        }
+
+        public Intent PutExtra(string name, string value) => Put(name, value);
+
+        public Intent PutExtra(string name, int value) => Put(name, value);
+
+        public Intent PutExtra(string name, double value) => Put(name, value);
+
+        public Intent PutExtra(string name, bool value) => Put(name, value);
+
+        Intent Put(string name, object value)
+        {
+            _extras.Put(name, value);
             return this;
         }
     }
@@ -57,9 +99,9 @@ namespace Android.Content.Res
     {
     }
 
-    /// <summary>The app's resources. The compiled resource table (colours, drawables) is not on this host: looking a value up by id fails as it does on Android for an id the package lacks.</summary>
+    /// <summary>The app's resources. No colour or drawable values are compiled on this host: looking one up by id fails as it does on Android for an id the package lacks.</summary>
     [Register("android/content/res/Resources", DoNotGenerateAcw = true)]
-    public class Resources : Java.Lang.Object
+    public partial class Resources : Java.Lang.Object
     {
         // A normal-size phone screen, as the launcher plays one.
         public Configuration Configuration { get; } = new Configuration { ScreenLayout = ScreenLayout.SizeNormal };

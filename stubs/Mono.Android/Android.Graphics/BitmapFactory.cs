@@ -3,7 +3,7 @@ using System.IO;
 
 namespace Android.Graphics
 {
-    public class BitmapFactory
+    public partial class BitmapFactory
     {
         public class Options
         {

@@ -142,7 +142,7 @@ namespace Android.Views
 
     /// <summary>An activity's window: its decor view holds what the activity shows and carries the window token.</summary>
     [Register("android/view/Window", DoNotGenerateAcw = true)]
-    public class Window : Java.Lang.Object
+    public partial class Window : Java.Lang.Object
     {
         internal Window(Context context)
         {

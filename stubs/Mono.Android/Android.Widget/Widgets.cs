@@ -20,7 +20,7 @@ namespace Android.Widget
     }
 
     [Register("android/widget/ImageView", DoNotGenerateAcw = true)]
-    public class ImageView : Android.Views.View
+    public partial class ImageView : Android.Views.View
     {
         public ImageView(Context context) : base(context)
         {

@@ -11,6 +11,7 @@ using QUALERIO.Mobile.SecurityServiceReference;
 using QUALERIO.RexxOnline.Mobile.Entities;
 using QUALERIO.Tests.Backend;
 using QUALERIO.Tests.Support;
+using SkiaSharp;
 using Xamarin.Forms;
 using Xunit;
 
@@ -68,10 +69,12 @@ namespace QUALERIO.Tests.Claims
                 TapWhen(phone, "Continue");          // what you can claim
                 TapWhen(phone, "Continue");          // photo tips
                 TapWhen(phone, "Choose from gallery");
+                TapWhen(phone, "receipt.png");       // in the phone's gallery
                 Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
                 phone.Tap("Add another receipt");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 2 of 2"), Wait), phone.Render());
                 phone.Tap("Choose from gallery");
+                TapWhen(phone, "receipt.png");
                 Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
                 phone.Tap("Next");
                 Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 2"), Wait), phone.Render());
@@ -109,7 +112,60 @@ namespace QUALERIO.Tests.Claims
                 Assert.Empty(phone.Errors);
             }
         }
-    
+
+        [Fact]
+        public void A_receipt_taken_with_the_camera_is_saved_upright_as_a_JPEG_and_sent_with_the_claim()
+        {
+            using (var phone = StartSignedIn("jcitizen", "Secret#2024"))
+            {
+                // What the phone's camera sees: a landscape receipt, red on its left half and blue on its right.
+                var seen = new SKBitmap(40, 30);
+                using (var canvas = new SKCanvas(seen))
+                using (var blue = new SKPaint { Color = SKColors.Blue })
+                {
+                    canvas.Clear(SKColors.Red);
+                    canvas.DrawRect(20, 0, 20, 30, blue);
+                }
+                var picture = Path.Combine(_data, "camera.jpg");
+                File.WriteAllBytes(picture, SKImage.FromBitmap(seen).Encode(SKEncodedImageFormat.Jpeg, 90).ToArray());
+                phone.SetCameraPicture(picture);
+                TapWhen(phone, "Living expenses");
+                TapWhen(phone, "Bills and utilities");
+                TapWhen(phone, "Continue");
+                TapWhen(phone, "Continue");
+                TapWhen(phone, "Take a photo");
+                TapWhen(phone, "[Cancel]");          // the first photo: cancelling would discard the claim
+                TapWhen(phone, "Keep claim");
+                TapWhen(phone, "[image Lolly]");     // the shutter
+                Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
+                var app = (App)phone.Application;
+                var saved = File.ReadAllBytes(app.DeviceInfo.GetFullPath(Constants.ImageOptions.Directory, app.User.CurrentSubmission.ActiveReceipt.Images.Single().FileName));
+                using (var codec = SKCodec.Create(new SKMemoryStream(saved)))
+                using (var photo = SKBitmap.Decode(saved))
+                {
+                    Assert.Equal(SKEncodedImageFormat.Jpeg, codec.EncodedFormat);
+                    Assert.Equal((30, 40), (photo.Width, photo.Height));
+                    // Turned a quarter clockwise: the left half is on top.
+                    Assert.True(photo.GetPixel(15, 5).Red > photo.GetPixel(15, 5).Blue && photo.GetPixel(15, 35).Blue > photo.GetPixel(15, 35).Red);
+                }
+                phone.Tap("Next");
+                Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 1"), Wait), phone.Render());
+                TypeInto(phone, "entry", "33.40");
+                phone.Tap("Next");
+                TapWhen(phone, "Continue");
+                TapWhen(phone, "check [ ]");
+                phone.Tap("Continue");
+                TapWhen(phone, "Submit claim");
+                Assert.True(phone.WaitUntil(s => s.Contains("Code"), Wait), phone.Render());
+                TypeInto(phone, "entry", _backend.Host.Store.SentSms.Last().Code);
+                phone.Tap("Submit");
+                Assert.True(phone.WaitUntil(s => s.Contains("Claim number"), Wait), phone.Render());
+                var stored = _backend.Host.Store.State.SubmittedClaims.Single(c => c.Claim.ClaimID == app.User.Claim.ClaimID);
+                Assert.Equal(saved, stored.Images.Values.Single());
+                Assert.Empty(phone.Errors);
+            }
+        }
+
         /// <summary>A one-receipt claim of the given amount, as far as its review page.</summary>
         static void ReachClaimDetails(AndroidDevice phone, string amount)
         {
@@ -118,6 +174,7 @@ namespace QUALERIO.Tests.Claims
             TapWhen(phone, "Continue");
             TapWhen(phone, "Continue");
             TapWhen(phone, "Choose from gallery");
+            TapWhen(phone, "receipt.png");
             Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
             phone.Tap("Next");
             Assert.True(phone.WaitUntil(s => s.Contains("Receipt 1 of 1"), Wait), phone.Render());

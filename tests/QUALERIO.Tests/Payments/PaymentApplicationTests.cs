@@ -62,6 +62,7 @@ namespace QUALERIO.Tests.Payments
             phone.Tap("[OK]");
             TapWhen(phone, "[image addphoto.png]");
             TapWhen(phone, "Choose from library");
+            TapWhen(phone, "lease.png");          // in the phone's gallery
             Until(phone, "Receipts/document");
             phone.Tap("[Continue]");
             Until(phone, "[Submit] (disabled)");
