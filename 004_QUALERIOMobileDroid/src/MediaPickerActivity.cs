@@ -118,7 +118,7 @@ namespace QUALERIO.Mobile.Droid
 
 			_shortEdgeLength = b.GetDouble(Extra_ShortEdgeLength, 0);
 			_longEdgeLength = b.GetDouble(Extra_LongEdgeLength, 0);
-			_jPEGQuality = b.GetDouble(Extra_JPEGQuality, 1.0);
+			_jPEGQuality = b.GetDouble(Extra_JPEGQuality, 100.0);
 			// 0 is cast straight to CameraDevice when the extra is absent.
 			_DefaultCamera = (CameraDevice)b.GetInt(Extra_DefaultCamera, 0);
 			_CameraTitle = b.GetString(Extra_CameraTitle, "");
@@ -741,8 +741,6 @@ namespace QUALERIO.Mobile.Droid
 			var path = GetOutputPath();
 			using (var stream = new FileStream(path, FileMode.Create))
 			{
-				// The quality extra is read as 0–100 here but defaults to 1.0 when absent, which
-				// gives the lowest JPEG quality.
 				image.Compress(Bitmap.CompressFormat.Jpeg, (int)_jPEGQuality, stream);
 				stream.Flush();
 				stream.Close();
