@@ -54,6 +54,8 @@ namespace QUALERIO.Mobile.ViewModels
                 var status = await UserService.GetMigrationStatus(userId);
                 if (status == MigrationStatus.Migrated)
                 {
+                    // The email sign-in that follows is for this user.
+                    SecureSettings.LoginHint = userId;
                     Done();
                     App.PushPage(AppPage.EMAIL_LOGIN_NOTIFICATION);
                     return;
