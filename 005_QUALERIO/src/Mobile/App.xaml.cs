@@ -290,6 +290,14 @@ namespace QUALERIO.Mobile
             SavePropertiesAsync();
         }
 
+        /// <summary>A saved account is chosen on this device: it becomes the user that signs in next.</summary>
+        public void SelectUser(string userId)
+        {
+            User = SavedUsers[userId];
+            UserSelected = SecureSettings.UserId = userId;
+            SaveState();
+        }
+
         /// <summary>Ends the session: the user's credentials and account are dropped, the account choice is cleared and the state saved.</summary>
         public void Logout()
         {

@@ -27,6 +27,8 @@ namespace QUALERIO.Mobile.ContentPages
 
         void AddAccount_Clicked(object sender, EventArgs e) => ViewModel.AddAccount();
 
+        void Account_Tapped(object sender, EventArgs e) => ViewModel.SelectAccount((RegisterAccountViewModel.RegisteredAccount)((BindableObject)sender).BindingContext);
+
         void Nickname_Focused(object sender, FocusEventArgs e) => Underline(NicknameUnderline);
 
         void UserId_Focused(object sender, FocusEventArgs e) => Underline(UserIdUnderline);

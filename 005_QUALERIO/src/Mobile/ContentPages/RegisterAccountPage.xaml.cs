@@ -422,6 +422,10 @@ namespace QUALERIO.Mobile.ContentPages
                 Grid.SetColumn(accountMessageLabel, 1);
                 accountGrid.Children.Add(accountMessageLabel);
 
+                var accountTap = new TapGestureRecognizer();
+                accountTap.Tapped += Account_Tapped;
+                accountGrid.GestureRecognizers.Add(accountTap);
+
                 return accountGrid;
             }));
             selectAccountLayout.Children.Add(accountsRepeater);

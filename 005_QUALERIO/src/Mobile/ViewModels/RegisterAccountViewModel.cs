@@ -96,6 +96,13 @@ namespace QUALERIO.Mobile.ViewModels
             SelectAccountEnabled = false;
         }
 
+        /// <summary>A saved account is chosen: it signs in with the PIN when this device has one, else with its password.</summary>
+        public void SelectAccount(RegisteredAccount account)
+        {
+            App.SelectUser(account.UserId);
+            App.PushPage(SecureSettings.HasPin ? AppPage.PIN_LOGIN : AppPage.PASSWORD);
+        }
+
         public void BackToSelectAccount()
         {
             if (App.SavedUsers.Count == 0)
@@ -116,6 +123,7 @@ namespace QUALERIO.Mobile.ViewModels
                 var status = IsResetPin ? MigrationStatus.Migrated : await UserService.GetMigrationStatus(userId);
                 if (!IsResetPin && status == MigrationStatus.Migrated)
                 {
+                    SecureSettings.LoginHint = userId;
                     IsLoggingIn = IsBusy = false;
                     App.PushPage(AppPage.EMAIL_LOGIN_NOTIFICATION);
                     return;
