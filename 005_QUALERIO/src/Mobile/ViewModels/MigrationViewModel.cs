@@ -59,7 +59,7 @@ namespace QUALERIO.Mobile.ViewModels
                 var state = response.IsSuccessStatusCode ? (await response.GetResult<UserMigrationStatus>())?.MigrationState : null;
                 if (state != Wire(MigrationState.Ready) && state != Wire(MigrationState.Complete))
                 {
-                    ShowError(Resources.AppText.ErrorPage.ErrorNoADB2C, "error.json");
+                    Fail(Resources.AppText.ErrorPage.ErrorNoADB2C);
                     return;
                 }
 
@@ -69,7 +69,7 @@ namespace QUALERIO.Mobile.ViewModels
                 var token = code == null ? null : await webAuth.GetTokenAsync(code);
                 if (token?.IsValid != true)
                 {
-                    ShowError(Resources.AppText.SecureLogin.ErrorText, "error.json");
+                    Fail(Resources.AppText.SecureLogin.ErrorText);
                     return;
                 }
                 IdentityService.Keep(token, true);
@@ -81,7 +81,7 @@ namespace QUALERIO.Mobile.ViewModels
                 var result = await UserService.AuthenticateWithAzure(token.AccessToken);
                 if (result.Result != AuthenticationOutcome.OK)
                 {
-                    ShowError(AccountSignIn.ErrorText(result.Result), "error.json");
+                    Fail(AccountSignIn.ErrorText(result.Result));
                     return;
                 }
                 // The password this session signed in with still confirms the account (the PIN is set with it).
@@ -93,8 +93,15 @@ namespace QUALERIO.Mobile.ViewModels
             catch (Exception ex)
             {
                 App.LogError(ex, "Migration");
-                ShowError(Resources.AppText.ErrorPage.Error53Generic, "error.json");
+                Fail(Resources.AppText.ErrorPage.Error53Generic);
             }
+        }
+
+        /// <summary>The page shows no status text, so the failure is told in an alert.</summary>
+        void Fail(string message)
+        {
+            ShowError(message, "error.json");
+            App.DisplayAlert("", message, Resources.AppText.CommonText.OKText).RunForget();
         }
 
         async Task Logout()
