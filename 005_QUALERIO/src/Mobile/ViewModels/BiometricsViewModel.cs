@@ -59,6 +59,8 @@ namespace QUALERIO.Mobile.ViewModels
                 App.PopPage();
             else
                 App.ReplaceMainPage(App.Page.GetPage(AppPage.HOME_PAGE));
+            // The choice ends the journey (a ToggleBiometrics kept for the next start would ask to enrol again).
+            App.Page.CurrentJourney = AuthenticationJourney.notSet;
         }
 
         async void SignInWithScan()
