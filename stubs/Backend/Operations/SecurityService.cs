@@ -98,21 +98,21 @@ namespace Backend
             return new TokenResult { Status = true, EncryptedToken = store.IssueToken(user, "pays"), Message = "" };
         }
 
-        /// <summary>A new PIN with the current one; a B2C account that signed in with B2C (a new phone) needs none.</summary>
+        /// <summary>A new PIN with the current one.</summary>
         public bool ChangePIN(AuthenticatedAccount authAccount, string currentPIN, string newPIN)
         {
             var user = store.Authorise(authAccount);
-            var viaB2C = user.Migrated && authAccount.IsAzureADUser;
-            if (!ValidPin(newPIN) || (!string.IsNullOrEmpty(user.PIN) && user.PIN != currentPIN && !viaB2C))
+            if (!ValidPin(newPIN) || (!string.IsNullOrEmpty(user.PIN) && user.PIN != currentPIN))
                 return false;
             user.PIN = newPIN;
             return true;
         }
 
+        /// <summary>A new PIN without the current one: with the password, or none for a B2C account that signed in with B2C (a new phone).</summary>
         public bool ResetPIN(AuthenticatedAccount authAccount, string password, string newPIN)
         {
             var user = store.Authorise(authAccount);
-            if (!ValidPin(newPIN) || user.Password != password)
+            if (!ValidPin(newPIN) || (user.Password != password && !(user.Migrated && authAccount.IsAzureADUser)))
                 return false;
             user.PIN = newPIN;
             user.FailedLoginAttempts = 0;
@@ -178,11 +178,11 @@ namespace Backend
             return AuthenticationOutcome.OK;
         }
 
-        /// <summary>The device given, when it is known, else a new one, now registered to the user.</summary>
+        /// <summary>The device given, when it is the user's, else a new one registered to the user (another account on the phone keeps its own).</summary>
         Device DeviceFor(User user, int accountDeviceID, DeviceContext context, BrandType brandID)
         {
             var device = store.FindDevice(accountDeviceID);
-            if (device == null)
+            if (device == null || device.AccountID != user.AccountID)
             {
                 device = new Device { AccountDeviceID = store.NewId(), BrandID = brandID };
                 store.State.Devices.Add(device);

@@ -131,8 +131,8 @@ namespace QUALERIO.Mobile.ViewModels
         }
 
         /// <summary>
-        /// Saves the confirmed PIN with the back end: a change with the current PIN; otherwise with the password of the
-        /// sign-in that led here (ResetPIN), or, without one, with the PIN this device holds (ChangePIN).
+        /// Saves the confirmed PIN with the back end: a change with the current PIN (ChangePIN); otherwise with the
+        /// password of the sign-in that led here (ResetPIN), which a B2C sign-in needs none of.
         /// </summary>
         async Task SavePin(string pin)
         {
@@ -142,12 +142,7 @@ namespace QUALERIO.Mobile.ViewModels
             bool saved;
             try
             {
-                if (change)
-                    saved = await UserService.ChangePin(user.OldPin, pin);
-                else if (!string.IsNullOrEmpty(user.Password))
-                    saved = await UserService.ResetPin(user.Password, pin);
-                else
-                    saved = await UserService.ChangePin(SecureSettings.UserPin, pin);
+                saved = change ? await UserService.ChangePin(user.OldPin, pin) : await UserService.ResetPin(user.Password, pin);
             }
             catch (Exception ex)
             {
