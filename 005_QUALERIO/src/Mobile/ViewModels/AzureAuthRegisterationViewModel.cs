@@ -60,6 +60,8 @@ namespace QUALERIO.Mobile.ViewModels
                 var result = await UserService.AuthenticateWithAzure(SecureSettings.UserAccessToken);
                 if (result.Result != AuthenticationOutcome.OK)
                 {
+                    // A refused account keeps no token (a stored one would lead the start to set-up).
+                    await identity.Logout();
                     SignInFailed(result.Result);
                     return;
                 }
