@@ -44,6 +44,8 @@ namespace QUALERIO.Tests.Pin
 
         global::Backend.User Jane => _backend.Host.Store.FindUser("jcitizen");
 
+        global::Backend.User Sam => _backend.Host.Store.FindUser("staylor");
+
         AndroidDevice Launch()
         {
             var preferences = new Dictionary<string, string> { ["QUALERIOWebServiceUri"] = _backend.Host.BaseAddress + "/MFEvrarex/{0}.svc/{1}" };
@@ -194,33 +196,34 @@ namespace QUALERIO.Tests.Pin
                 Assert.True(phone.WaitUntil(s => s.Contains("Your account is suspended") && !s.Contains("Enter your PIN"), Wait), phone.Render());
         }
 
+        /// <summary>From the home page: the menu's Settings.</summary>
+        static void OpenSettings(AndroidDevice phone)
+        {
+            Assert.True(phone.WaitUntil(s => s.Contains("[menu]") && !s.Contains("(busy)"), Wait), phone.Render());
+            phone.Tap("[menu]");
+            phone.Tap("[Settings]");
+            Assert.True(phone.WaitUntil(s => s.Contains("[Change PIN]"), Wait), phone.Render());
+        }
+
         [Fact]
         public async Task APinChangeNeedsTheCurrentPinAndSavesTheNewOne()
         {
-            await SetUpWithPin("2468");
-            using (var phone = Launch())
+            // A B2C account: the back end once let it change the PIN with any current one.
+            using (var phone = await SignInB2CToNewPin())
             {
-                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
-                EnterPin(phone, "2468");
-                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
-
-                // The pinChange journey as PageManager routes it: the login page for a registered user is OLD_PIN.
-                var app = AppOf(phone);
-                phone.OnMain(() =>
-                {
-                    app.Page.ResumeJourney = AuthenticationJourney.pinChange;
-                    app.ReplaceMainPage(app.Page.GetLoginPage(true));
-                });
+                SetPin(phone, "2468");
+                OpenSettings(phone);
+                phone.Tap("[Change PIN]");
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter your current PIN"), Wait), phone.Render());
-                EnterPin(phone, "1111");
+                EnterPin(phone, "9999");
                 SetPin(phone, "8642");
                 Assert.True(phone.WaitUntil(s => s.Contains("could not be saved") && s.Contains("Enter your current PIN"), Wait), phone.Render());
-                Assert.Equal("2468", Jane.PIN);
+                Assert.Equal("2468", Sam.PIN);
 
                 EnterPin(phone, "2468");
                 SetPin(phone, "8642");
-                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
-                Assert.Equal("8642", Jane.PIN);
+                Assert.True(phone.WaitUntil(s => s.Contains("[Change PIN]") && !s.Contains("(busy)"), Wait), phone.Render());
+                Assert.Equal("8642", Sam.PIN);
                 Assert.Equal("8642", SecureSettings.UserPin);
             }
         }
@@ -273,6 +276,31 @@ namespace QUALERIO.Tests.Pin
                 Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
                 EnterPin(phone, "2468");
                 Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+            }
+        }
+
+        [Fact]
+        public async Task FingerprintTurnedOnInTheSettingsSignsInWithAScanAtTheNextStart()
+        {
+            CrossFingerprint.IsAvailable = true;
+            using (var phone = await SignInB2CToNewPin())
+            {
+                SetPin(phone, "2468");
+                Assert.True(phone.WaitUntil(s => s.Contains("[Maybe later]"), Wait), phone.Render());
+                phone.Tap("[Maybe later]");
+                OpenSettings(phone);
+                phone.Tap(phone.Find("switch off").Number + 1);
+                Assert.True(phone.WaitUntil(s => s.Contains("Enter your PIN"), Wait), phone.Render());
+                EnterPin(phone, "2468");
+                Assert.True(phone.WaitUntil(s => s.Contains("[Use fingerprint]"), Wait), phone.Render());
+                phone.Tap("[Use fingerprint]");
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+            }
+
+            using (var phone = Launch())
+            {
+                Assert.True(phone.WaitUntil(_ => AtHome(phone), Wait), phone.Render());
+                Assert.Equal("staylor", AppOf(phone).User.Account?.UserID);
             }
         }
 

@@ -101,9 +101,30 @@ namespace QUALERIO.Tests.SignInPages
                 Assert.Contains("Sam", text);
                 Assert.Null(App.UserSelected);
 
+                // A saved account without a PIN on this phone signs in with its password.
+                phone.Tap("[Sam | staylor]");
+                Assert.True(phone.WaitUntil(s => s.Contains("entry \"staylor\" (Enter your user ID)"), Wait), phone.Render());
+                phone.Back();
                 phone.Tap("[Add an account]");
                 Assert.Equal(Constants.AddUser, App.UserSelected);
                 Assert.Contains("(User Id)", phone.Render());
+            }
+        }
+
+        [Fact]
+        public void TheEmailLoginNoticeSignsInTheUserWhosePasswordLedToIt()
+        {
+            // Jane has moved to B2C too: she comes first among the tenant's users.
+            (Jane.Migrated, Jane.AzureADUserName) = (true, "jane.citizen@example.com");
+            using (var phone = Launch())
+            {
+                Assert.Contains("Log in with your email", SignInLegacy(phone, "staylor", "Another#2024").Text);
+                phone.Tap("[Log in]");
+                Assert.True(phone.WaitUntil(s => s.Contains("[Sign In]"), Wait), phone.Render());
+                phone.Tap("[Sign In]");
+
+                Assert.True(phone.WaitUntil(s => s.Contains("Set up your account"), Wait), phone.Render());
+                Assert.Equal("staylor", AppOf(phone).User.Account.UserID);
             }
         }
 
