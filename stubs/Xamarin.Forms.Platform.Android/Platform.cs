@@ -1,5 +1,5 @@
 // Stand-in for Forms' Android Platform: the part of the renderers that the app feels without a device. It shows pages
-// (Appearing/Disappearing, IsPlatformEnabled), holds the dialog the app asked for, handles the back key and opened links.
+// (Appearing/Disappearing, IsPlatformEnabled, their size), holds the dialog the app asked for, handles the back key and opened links.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -88,6 +88,9 @@ namespace Xamarin.Forms.Platform.Android
             foreach (var page in now)
             {
                 page.IsPlatformEnabled = true;
+                // Its renderer gives a page the screen's size when it is first laid out (OnSizeAllocated).
+                if (page.Width <= 0)
+                    page.Layout(new Rectangle(Point.Zero, Device.Info.ScaledScreenSize));
                 page.SendAppearing();
             }
         }

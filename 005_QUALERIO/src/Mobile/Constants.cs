@@ -35,6 +35,9 @@ namespace QUALERIO.Mobile
         /// <summary>Row height of the claim's category list.</summary>
         public const int CategoryRowHeight = 60;
 
+        /// <summary>Height of the online link along the foot of the older code-laid-out pages (their bottom navigation).</summary>
+        public const double OnlineLinkHeight = 50;
+
         public static class ImageOptions
         {
             /// <summary>The folder, under the app's files, that receipt images are kept in.</summary>

@@ -14,6 +14,7 @@ namespace QUALERIO.Mobile
             Area = new Rectangle(left, top, width, height);
             WidthRequest = width;
             HeightRequest = height;
+            Layout(Area);
         }
 
         public Rectangle Area { get; }

@@ -40,7 +40,7 @@ namespace QUALERIO.Mobile
         public ContentLayout BeginLayout(bool includeBottomNav = true)
         {
             var height = Height - (includeBottomNav && HasBottomNav ? BottomNavHeight : 0);
-            return new ContentLayout(0, 0, Width, height);
+            return PageLayout = new ContentLayout(0, 0, Width, height);
         }
 
         public void EndLayout(ContentLayout layout)
