@@ -9,16 +9,12 @@ using Xamarin.Forms.Xaml;
 
 namespace QUALERIO.Mobile.Views.ControlTemplates
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ControlTemplates : ResourceDictionary
 	{
-		public ControlTemplates ()
-		{
-			InitializeComponent ();
-		}
-
 		private sealed partial class ma
 		{
+			internal object[] parentValues;
+
 			/// <summary>
 			/// Each call builds a new element tree, so every templated tile gets its own controls
 			/// and its own name scope.
@@ -71,8 +67,7 @@ namespace QUALERIO.Mobile.Views.ControlTemplates
 				var contentGrid = new Grid
 				{
 					Padding = new Thickness(0),
-					Margin = new Thickness(-5, 0, 0, 0),
-					IsVisible = false
+					Margin = new Thickness(-5, 0, 0, 0)
 				};
 				Grid.SetColumn(contentGrid, 1);
 				contentGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });

@@ -11,6 +11,11 @@ namespace QUALERIO.Mobile.Views.ControlTemplates
 			// Loads the XAML resources, DashboardTileStyle included; without it the dictionary is
 			// empty.
 			InitializeComponent();
+			// The templates built in code (.2, .4, .5), under the keys the tiles and the application steps look up.
+			Add("DashboardTileTemplate", new ControlTemplate(new ma { parentValues = new object[] { this } }.LoadDataTemplate));
+			Add("DashboardLeadGenerationTileTemplate", new ControlTemplate(new LeadGenerationTileTemplate().LoadDataTemplate));
+			Add("RentalPaymentSectionTemplate", new ControlTemplate(LoadStepTemplate));
+			Add("HomeMortgageSectionTemplate", new ControlTemplate(LoadStepTemplate));
 		}
 	}
 }
