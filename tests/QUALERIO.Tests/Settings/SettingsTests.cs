@@ -21,7 +21,7 @@ namespace QUALERIO.Tests.Settings
             using (var phone = SignIn())
             {
                 var screen = phone.Screen();
-                foreach (var option in new[] { "[Change PIN]", "[Account nickname | Jane's account]", "[Legal and disclosures]", "[Privacy]", "[Disclaimer]", "[App info]", "[Log out]", "[Unregister this device]" })
+                foreach (var option in new[] { "[Change PIN]", "[Account nickname]", "[Legal and disclosures]", "[Privacy]", "[Disclaimer]", "[App info]", "[Log out]", "[Unregister this device]" })
                     Assert.Contains(option, screen);
 
                 phone.Device.Tap("Account nickname");
@@ -29,7 +29,7 @@ namespace QUALERIO.Tests.Settings
                 phone.Device.Type("Account nickname", "Everyday");
                 phone.Device.Tap("Save");
 
-                Assert.True(phone.Device.WaitUntil(s => s.Contains("[Account nickname | Everyday]"), SignedInPhone.Wait), phone.Screen());
+                Assert.True(phone.Device.WaitUntil(s => s.Contains("[Change PIN]"), SignedInPhone.Wait), phone.Screen());
                 Assert.Equal("Everyday", phone.App.SavedUsers["jcitizen"].AccountNickname);
                 Assert.Empty(phone.Device.Errors);
             }

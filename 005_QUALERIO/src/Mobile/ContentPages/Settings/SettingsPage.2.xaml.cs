@@ -1,5 +1,6 @@
 using QUALERIO.Mobile.ViewModels.Settings;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 using XamarinForms.Plugin.Repeater;
 
@@ -16,6 +17,8 @@ namespace QUALERIO.Mobile.ContentPages.Settings
             var pageScroll = new ScrollView();
             var contentLayout = new StackLayout();
 
+            NameScope.SetNameScope(this, new NameScope());
+            ((INameScope)NameScope.GetNameScope(this)).RegisterName("SettingsPageRef", this);
             StyleId = "SettingsPageRef";
             SettingsPageRef = this;
             SetDynamicResource(VisualElement.BackgroundColorProperty, "NativeListGroupHeaderBackgroundColor");

@@ -5,12 +5,24 @@ using Xamarin.Forms.Xaml;
 
 namespace QUALERIO.Mobile.ContentPages.Settings
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SettingsPage : BasePage<SettingsViewModel>
     {
-        public SettingsPage()
+        private SettingsPage SettingsPageRef;
+
+        /// <summary>The row template of InitializeComponent's (SettingsPage.2) three option lists.</summary>
+        private class ChangePinOptionTemplate
         {
-            InitializeComponent();
+            public SettingsPage root;
+            public object[] parentValues;
+            public object LoadDataTemplate() => root.CreateSettingsItemTemplate().CreateContent();
+        }
+
+        private class LegalOptionTemplate : ChangePinOptionTemplate
+        {
+        }
+
+        private class LogoutOptionTemplate : ChangePinOptionTemplate
+        {
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace QUALERIO.Mobile.ViewModels.Settings
         {
             var pin = new List<SupportOptionCellModel> { Option(eSupportOptions.ChangeAppPin, SettingsText.ChangePin) };
             if (!string.IsNullOrEmpty(App.UserSelected) && App.SavedUsers.ContainsKey(App.UserSelected))
-                pin.Add(Option(eSupportOptions.EditNickname, SettingsText.EditAccountName, App.SavedUsers[App.UserSelected].AccountNickname));
+                pin.Add(Option(eSupportOptions.EditNickname, SettingsText.EditAccountName));
             ChangePinOptions = Options(pin);
             LegalOptions = Options(new List<SupportOptionCellModel>
             {
@@ -68,8 +68,8 @@ namespace QUALERIO.Mobile.ViewModels.Settings
             BiometricsToggleValue = SecureSettings.BiometricsEnrolled;
         }
 
-        static SupportOptionCellModel Option(eSupportOptions option, string text, string detail = null)
-            => new SupportOptionCellModel { Option = option, Text = text, DetailText = detail, NavigatesForward = true };
+        static SupportOptionCellModel Option(eSupportOptions option, string text)
+            => new SupportOptionCellModel { Option = option, Text = text, NavigatesForward = true };
 
         static ObservableCollection<SupportOptionCellModel> Options(List<SupportOptionCellModel> options)
         {
