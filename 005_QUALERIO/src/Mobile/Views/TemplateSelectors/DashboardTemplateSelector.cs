@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QUALERIO.Mobile.DTOs.Dashboard;
 using QUALERIO.Mobile.ViewModels.Dashboard.Tiles;
 using QUALERIO.Mobile.ViewModels.Dashboard.Tiles.LeadGeneration;
 using QUALERIO.Mobile.Views.DashboardTiles;
@@ -9,10 +8,11 @@ using Xamarin.Forms;
 
 namespace QUALERIO.Mobile.Views.TemplateSelectors
 {
-    /// <summary>The dashboard's tile view for each tile's view model; a wallet tile's view follows its wallet's kind.</summary>
+    /// <summary>The dashboard's tile view for each tile's view model; a wallet tile's view is WalletTemplateSelector's.</summary>
     public class DashboardTemplateSelector : DataTemplateSelector
     {
         readonly Dictionary<Type, DataTemplate> _templates = new Dictionary<Type, DataTemplate>();
+        readonly WalletTemplateSelector _wallet = new WalletTemplateSelector();
 
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
@@ -25,10 +25,7 @@ namespace QUALERIO.Mobile.Views.TemplateSelectors
                 case BenefitBalanceListTileViewModel _: view = typeof(BenefitBalanceListTile); break;
                 case NovatedLeaseListTileViewModel _: view = typeof(NovatedLeaseListTile); break;
                 case NovatedLeaseLeadTileViewModel _: view = typeof(NovatedLeaseLeadTile); break;
-                case WalletTileViewModel wallet:
-                    view = wallet.WalletType == WalletTitleType.SingleBenefitSingleEmployer ? typeof(WalletTileSingleBenefitSingleEmployer)
-                        : wallet.WalletType == WalletTitleType.MultipleBenefitsSingleEmployer ? typeof(WalletTileMultipleBenefits) : typeof(WalletTileGeneral);
-                    break;
+                case WalletTileViewModel _: return _wallet.SelectTemplate(item, container);
                 default: return null;
             }
             if (!_templates.TryGetValue(view, out var template))

@@ -1,10 +1,12 @@
+using QUALERIO.Mobile.DTOs.Dashboard;
 using QUALERIO.Mobile.ViewModels.Dashboard.Tiles;
+using QUALERIO.Mobile.Views.DashboardTiles;
 using Xamarin.Forms;
 
 namespace QUALERIO.Mobile.Views.TemplateSelectors
 {
     /// <summary>
-    /// Picks the wallet tile layout by model type: multiple employers, several benefits under one
+    /// Picks the wallet tile layout by the tile's WalletType: multiple employers, several benefits under one
     /// employer, or one benefit under one employer.
     /// </summary>
     public class WalletTemplateSelector : DataTemplateSelector
@@ -19,14 +21,14 @@ namespace QUALERIO.Mobile.Views.TemplateSelectors
         /// </summary>
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container) 
         {
-            switch (item)
+            switch ((item as WalletTileViewModel)?.WalletType)
             {
-                case WalletTemplateMultipleEmployers _:
-                    return _walletTemplateMultipleEmployers ?? (_walletTemplateMultipleEmployers = new DataTemplate(typeof(WalletTemplateMultipleEmployers)));
-                case WalletTemplateMultipleBenefitsSingleEmployerViewModel _:
-                    return _walletTemplateMultipleBenefitsSingleEmployer ?? (_walletTemplateMultipleBenefitsSingleEmployer = new DataTemplate(typeof(WalletTemplateMultipleBenefitsSingleEmployerViewModel)));
-                case WalletTemplateSingleBenefitSingleEmployerViewModel _:
-                    return _walletTemplateSingleBenefitSingleEmployer ?? (_walletTemplateSingleBenefitSingleEmployer = new DataTemplate(typeof(WalletTemplateSingleBenefitSingleEmployerViewModel)));
+                case WalletTitleType.MultipleEmployers:
+                    return _walletTemplateMultipleEmployers ?? (_walletTemplateMultipleEmployers = new DataTemplate(typeof(WalletTileGeneral)));
+                case WalletTitleType.MultipleBenefitsSingleEmployer:
+                    return _walletTemplateMultipleBenefitsSingleEmployer ?? (_walletTemplateMultipleBenefitsSingleEmployer = new DataTemplate(typeof(WalletTileMultipleBenefits)));
+                case WalletTitleType.SingleBenefitSingleEmployer:
+                    return _walletTemplateSingleBenefitSingleEmployer ?? (_walletTemplateSingleBenefitSingleEmployer = new DataTemplate(typeof(WalletTileSingleBenefitSingleEmployer)));
             }
           
             return null;
