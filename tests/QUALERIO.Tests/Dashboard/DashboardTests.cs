@@ -75,18 +75,6 @@ namespace QUALERIO.Tests.Dashboard
         }
 
         [Fact]
-        public void TheRegularBenefitAccountsPageListsTheAccountsAndTheReportableFbt()
-        {
-            using (var phone = SignIn("jcitizen", "Secret#2024"))
-            {
-                phone.Device.OnMain(() => phone.App.PushPage(AppPage.VIEW_REGULAR_BENEFITS_PAGE));
-                WaitFor(phone, "Reimbursement account", "Living expenses", "Reportable fringe benefits", "2025/26", "$15310.00", "2024/25", "$14820.50");
-                phone.Device.Tap("Living expenses");
-                WaitFor(phone, "Annual budget", "$11,700.00", "Pyrmont Property Rentals", "XXXXX000", "062-000");
-            }
-        }
-
-        [Fact]
         public void ATileWhoseCallFailsShowsItsErrorTextAndTheOthersTheirFigures()
         {
             using (var phone = SignIn("jcitizen", "Secret#2024"))

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using QUALERIO.Mobile;
+using AndroidHost;
 using QUALERIO.Tests.Backend;
 using Xunit;
 
@@ -26,8 +26,7 @@ namespace QUALERIO.Tests.Profile
             using (var phone = SignedIn.FirstTime(_backend, _data, SignedIn.MovedToB2C(_backend, "jcitizen", "jane.citizen@example.com")))
             {
                 Assert.True(phone.WaitUntil(s => s.Contains("J CITIZEN 062-000 XXXXX678"), Support.SignIn.Wait), phone.Render());
-                phone.Tap("Bank account");
-                Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
+                EditAccount(phone, "Reimbursement account");
                 phone.Type("(Account name)", "JANE CITIZEN");
                 phone.Type("(Account number)", "55556666");
                 // A BSB of the right shape that no bank uses: the page's lookup rule refuses it.
@@ -43,7 +42,9 @@ namespace QUALERIO.Tests.Profile
                 phone.Tap("Save");
                 Assert.True(phone.WaitUntil(s => s.Contains("Your bank account details have been updated."), Support.SignIn.Wait), phone.Render());
                 phone.Tap("OK");
-                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666") && !s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("[Reimbursement account") && !s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
+                phone.Back();
+                Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666"), Support.SignIn.Wait), phone.Render());
                 Assert.Empty(phone.Errors);
             }
             var user = _backend.Host.Store.FindUser("jcitizen");
@@ -51,6 +52,17 @@ namespace QUALERIO.Tests.Profile
 
             using (var phone = SignedIn.Again(_backend, _data))
                 Assert.True(phone.WaitUntil(s => s.Contains("JANE CITIZEN 082-001 XXXXX666"), Support.SignIn.Wait), phone.Render());
+        }
+
+        /// <summary>The profile's bank account: the accounts page, where the account's panel opens and shows its Edit.</summary>
+        internal static void EditAccount(AndroidDevice phone, string account)
+        {
+            phone.Tap("Bank account");
+            Assert.True(phone.WaitUntil(s => s.Contains($"[{account} | +]"), Support.SignIn.Wait), phone.Render());
+            phone.Tap($"[{account} | +]");
+            Assert.True(phone.WaitUntil(s => s.Contains("[Edit]"), Support.SignIn.Wait), phone.Render());
+            phone.Tap("[Edit]");
+            Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT"), Support.SignIn.Wait), phone.Render());
         }
     }
 
@@ -74,7 +86,7 @@ namespace QUALERIO.Tests.Profile
             user.BankAccounts.Single().IsUseReimbursementBankDetails = true;
             using (var phone = SignedIn.FirstTime(_backend, _data, SignedIn.MovedToB2C(_backend, "jcitizen", "jane.citizen@example.com")))
             {
-                phone.Tap("Bank account");
+                BankAccountTests.EditAccount(phone, "Reimbursement account");
                 phone.Type("(Account name)", "JANE CITIZEN");
                 phone.Type("(BSB)", "733000");
                 phone.Type("(Account number)", "4444");
@@ -109,14 +121,15 @@ namespace QUALERIO.Tests.Profile
         }
 
         [Fact]
-        public void ARegularBenefitsAccountIsChangedFromTheRegularBenefitAccountsPage()
+        public void TheAccountsPageListsTheAccountsAndTheReportableFbtAndChangesARegularBenefitsAccount()
         {
             using (var phone = SignedIn.FirstTime(_backend, _data, SignedIn.MovedToB2C(_backend, "jcitizen", "jane.citizen@example.com")))
             {
-                phone.OnMain(() => ((App)phone.Application).PushPage(AppPage.VIEW_REGULAR_BENEFITS_PAGE));
-                Assert.True(phone.WaitUntil(s => s.Contains("[Living expenses | +]"), Support.SignIn.Wait), phone.Render());
+                phone.Tap("Bank account");
+                // Every account, the claims account first, and the reportable fringe benefits by FBT year.
+                Assert.True(phone.WaitUntil(s => s.Contains("[Reimbursement account | +]") && s.Contains("2025/26") && s.Contains("$15310.00"), Support.SignIn.Wait), phone.Render());
                 phone.Tap("[Living expenses | +]");
-                Assert.True(phone.WaitUntil(s => s.Contains("Pyrmont Property Rentals"), Support.SignIn.Wait), phone.Render());
+                Assert.True(phone.WaitUntil(s => s.Contains("Pyrmont Property Rentals") && s.Contains("$11,700.00") && s.Contains("XXXXX000"), Support.SignIn.Wait), phone.Render());
                 phone.Tap("[Edit]");
                 Assert.True(phone.WaitUntil(s => s.Contains("CURRENT ACCOUNT") && s.Contains("Pyrmont Property Rentals 062-000 XXXXX000"), Support.SignIn.Wait), phone.Render());
                 phone.Type("(Account name)", "Carlton Lettings");

@@ -14,7 +14,7 @@ namespace QUALERIO.Mobile.ContentPages
                 Link(ProfileText.SubTitleEmailAddress, "Employee.HomeEmailAddress", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_EMAIL_ADDRESS),
                 Link(ProfileText.SubTitlePhoneNumber, "Employee.MobilePhoneNumber", nameof(ViewModel.NavigateCommand), AppPage.PROFILE_PHONE_NUMBERS),
                 Link(ProfileText.SubTitleResidentialAddress, nameof(ViewModel.ResidentialAddress), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_RESIDENTIAL_ADDRESS),
-                Link(ProfileText.SubTitleBankAccount, nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.PROFILE_UPDATE_BANK_ACCOUNT_REIMBURSEMENT));
+                Link(ProfileText.SubTitleBankAccount, nameof(ViewModel.BankAccount), nameof(ViewModel.NavigateCommand), AppPage.VIEW_REGULAR_BENEFITS_PAGE));
         }
     }
 }
