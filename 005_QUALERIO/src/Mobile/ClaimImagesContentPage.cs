@@ -25,7 +25,7 @@ namespace QUALERIO.Mobile
             Content = new StackLayout
             {
                 Padding = 20,
-                Children = { receipt, images, error, camera, Button(QUALERIO.Mobile.Resources.AppText.RentalPayments.ChooseFromLibraryText, "GalleryCommand"), Button("Photo tips", "PhotoHelpCommand"),
+                Children = { receipt, images, error, camera, Button(QUALERIO.Mobile.Resources.AppText.RentalPayments.ChooseFromLibraryText, "GalleryCommand"),
                     Button("Add another receipt", "AddReceiptCommand"), Button(QUALERIO.Mobile.Resources.AppText.Claim.ProceedButtonText, "NextCommand") }
             };
         }

@@ -4,7 +4,8 @@ namespace QUALERIO.Mobile
 {
     /// <summary>
     /// Base of the older code-laid-out pages: once the page has its size, DoPageLayout builds a ContentLayout over the
-    /// page's area (less the bottom navigation, where there is one) between BeginLayout and EndLayout.
+    /// page's area (less the bottom navigation, where there is one) between BeginLayout and EndLayout. The page takes
+    /// its view model's Title.
     /// </summary>
     public class QUALERIOContentPage : ContentPage
     {
@@ -14,6 +15,7 @@ namespace QUALERIO.Mobile
 
         public QUALERIOContentPage()
         {
+            this.SetBinding(TitleProperty, "Title");
             Init();
         }
 

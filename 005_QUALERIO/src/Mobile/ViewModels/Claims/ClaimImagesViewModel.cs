@@ -18,7 +18,6 @@ namespace QUALERIO.Mobile.ViewModels.Claims
             GalleryCommand = new Command(async () => await AddPhoto(false));
             CameraCommand = new Command(async () => await AddPhoto(true));
             AddReceiptCommand = new Command(AddReceipt);
-            PhotoHelpCommand = new Command(() => App.PushPage(AppSubPage.PHOTO_HELP));
             ImageSelectedCommand = new Command<ReceiptImage>(SelectImage);
             NextCommand = new Command(Next);
         }
@@ -40,8 +39,6 @@ namespace QUALERIO.Mobile.ViewModels.Claims
         public ICommand CameraCommand { get; }
 
         public ICommand AddReceiptCommand { get; }
-
-        public ICommand PhotoHelpCommand { get; }
 
         public ICommand ImageSelectedCommand { get; }
 
