@@ -3,7 +3,7 @@ using Xamarin.Forms;
 namespace QUALERIO.Mobile
 {
     /// <summary>
-    /// Base of the pages built in code: the page's view model (GetViewModel) is its binding context and GetContent its
+    /// Base of the pages built in code: the page's view model (GetViewModel) is its binding context (its Title the page's) and GetContent its
     /// content; the helpers give the app's help button, action button, separator and framed panel.
     /// </summary>
     public class QUALERIONewContentPage : ContentPage
@@ -14,6 +14,7 @@ namespace QUALERIO.Mobile
         {
             ViewModel = GetViewModel();
             BindingContext = ViewModel;
+            this.SetBinding(TitleProperty, "Title");
             Content = GetContent();
         }
 

@@ -71,7 +71,7 @@ namespace Backend
                 return false;
             // An account is named by its id, or (one not yet known to the app) by its employee and benefit.
             var pairs = bankAccounts.Select(sent => (Sent: sent, Saved: user.BankAccounts.FirstOrDefault(b => sent.RegularBankAccountId != 0
-                ? b.RegularBankAccountId == sent.RegularBankAccountId : b.BenefitId == sent.BenefitId && (sent.EmployeeId == 0 || b.EmployeeId == sent.EmployeeId)))).ToList();
+                ? b.RegularBankAccountId == sent.RegularBankAccountId : b.BenefitId == sent.BenefitId && b.EmployeeId == sent.EmployeeId))).ToList();
             if (pairs.Any(p => p.Saved == null || string.IsNullOrWhiteSpace(p.Sent.AccountName) || !KnownBsb(p.Sent.AccountBsb) || !ValidAccountNo(p.Sent.AccountNumber)))
                 return false;
             foreach (var (sent, saved) in pairs)

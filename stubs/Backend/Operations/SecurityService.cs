@@ -178,11 +178,11 @@ namespace Backend
             return AuthenticationOutcome.OK;
         }
 
-        /// <summary>The device given, when it is the user's, else a new one registered to the user (another account on the phone keeps its own).</summary>
+        /// <summary>The device given, when it is the user's or no account's yet, else a new one registered to the user (another account on the phone keeps its own).</summary>
         Device DeviceFor(User user, int accountDeviceID, DeviceContext context, BrandType brandID)
         {
             var device = store.FindDevice(accountDeviceID);
-            if (device == null || device.AccountID != user.AccountID)
+            if (device == null || device.AccountID != 0 && device.AccountID != user.AccountID)
             {
                 device = new Device { AccountDeviceID = store.NewId(), BrandID = brandID };
                 store.State.Devices.Add(device);

@@ -85,12 +85,16 @@ namespace QUALERIO.Tests.SignInPages
         {
             using (var phone = Launch())
             {
+                var started = AppOf(phone).User.AccountDeviceID;
                 Assert.Contains("Set up your account", SignInB2C(phone, "sam.taylor@example.com").Text);
+                // The first account signed in takes the registration the phone got at its start; the next gets its own.
+                Assert.Equal(started, AppOf(phone).User.AccountDeviceID);
                 phone.Back();
                 phone.Back();
 
                 var screen = SignInLegacy(phone, "jcitizen", "Secret#2024");
                 Assert.Contains("We've improved the way you log in", screen.Text);
+                Assert.NotEqual(started, AppOf(phone).User.AccountDeviceID);
                 phone.Tap("[Log out]");
 
                 Assert.True(phone.WaitUntil(s => s.Contains("Choose an account"), Wait), phone.Render());

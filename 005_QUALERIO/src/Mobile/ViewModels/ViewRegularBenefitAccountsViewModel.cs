@@ -40,6 +40,8 @@ namespace QUALERIO.Mobile.ViewModels
         public string AddRegularBenefitAccountLabel => CMS.GetValue(Section, nameof(AddRegularBenefitAccountLabel));
         public string RegularBankNoEditMessage => CMS.GetValue(Section, nameof(RegularBankNoEditMessage));
 
+        public ViewRegularBenefitAccountsViewModel() => Title = Resources.AppText.Profile.SubTitleBankAccount;
+
         static SecurityService Channel() => ApiConfig.CreateChannel<SecurityService>("SecurityService");
 
         IEnumerable<Package> Packages => App.User.Employee?.Packages ?? new Package[0];
@@ -61,7 +63,7 @@ namespace QUALERIO.Mobile.ViewModels
                 }));
                 Accounts = reimbursement.Concat(regular.Select(r => new RegularBenefitAccountDetails
                 {
-                    BenefitId = r.BenefitId,
+                    BenefitId = r.BenefitId, EmployeeId = benefits.FirstOrDefault(x => x.b.ID == r.BenefitId).p?.EmployeeID ?? 0,
                     BenefitName = benefits.FirstOrDefault(x => x.b.ID == r.BenefitId).b?.Name,
                     AccountName = r.AccountName, AccountNo = r.AccountNumber, Bsb = r.AccountBsb,
                     AnnualBudget = r.AnnualPaymentAmount, PayCycleAmount = r.PaymentAmount, PaymentCycle = r.PaymentFrequency,
