@@ -61,16 +61,18 @@ namespace QUALERIO.Mobile.ViewModels
                     EmployeeId = p.EmployeeID, BenefitName = CMS.GetValue(Section, "ReimbursementAccountName"), AccountName = a.Name,
                     AccountNo = a.AccountNo, Bsb = a.BSBNo, IsReimbursementAccount = true, SourceType = a.SourceType
                 }));
-                Accounts = reimbursement.Concat(regular.Select(r => new RegularBenefitAccountDetails
-                {
-                    BenefitId = r.BenefitId, EmployeeId = benefits.FirstOrDefault(x => x.b.ID == r.BenefitId).p?.EmployeeID ?? 0,
-                    BenefitName = benefits.FirstOrDefault(x => x.b.ID == r.BenefitId).b?.Name,
-                    AccountName = r.AccountName, AccountNo = r.AccountNumber, Bsb = r.AccountBsb,
-                    AnnualBudget = r.AnnualPaymentAmount, PayCycleAmount = r.PaymentAmount, PaymentCycle = r.PaymentFrequency,
-                    TerminationDate = r.TerminationDate, IsInValidTerminationDate = r.IsInValidTerminationDate,
-                    // A variable payment is set up by the back office; a fixed one's bank account the user may change.
-                    AllowEdit = !r.IsVariablePayment, SourceType = r.SourceType
-                })).ToList();
+                Accounts = reimbursement.Concat(from r in regular
+                    let owner = benefits.FirstOrDefault(x => x.b.ID == r.BenefitId)
+                    select new RegularBenefitAccountDetails
+                    {
+                        BenefitId = r.BenefitId, EmployeeId = owner.p?.EmployeeID ?? 0,
+                        BenefitName = owner.b?.Name,
+                        AccountName = r.AccountName, AccountNo = r.AccountNumber, Bsb = r.AccountBsb,
+                        AnnualBudget = r.AnnualPaymentAmount, PayCycleAmount = r.PaymentAmount, PaymentCycle = r.PaymentFrequency,
+                        TerminationDate = r.TerminationDate, IsInValidTerminationDate = r.IsInValidTerminationDate,
+                        // A variable payment is set up by the back office; a fixed one's bank account the user may change.
+                        AllowEdit = !r.IsVariablePayment, SourceType = r.SourceType
+                    }).ToList();
             }
             catch (Exception ex)
             {
