@@ -4,7 +4,6 @@ using Android.Content;
 using AndroidX.AppCompat.Graphics.Drawable;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 using Android.Widget;
-using ImageButton = Android.Widget.ImageButton;
 
 using QUALERIO.Mobile.CustomControls;
 using QUALERIO.Mobile.Helpers;
@@ -77,7 +76,7 @@ namespace QUALERIO.Mobile.Droid.CustomControls
                     toolbar.SetBackgroundColor(toolbarBackground);
                     for (int i = 0; i < toolbar.ChildCount; i++)
                     {
-                        var toolbarChild = toolbar.GetChildAt(i) as ImageButton;
+                        var toolbarChild = toolbar.GetChildAt(i) as Android.Widget.ImageButton;
                         if (toolbarChild != null)
                         {
                             var drawable = toolbarChild?.Drawable as DrawerArrowDrawable;
