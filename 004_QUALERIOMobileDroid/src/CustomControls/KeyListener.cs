@@ -22,7 +22,7 @@ namespace QUALERIO.Mobile.Droid.CustomControls
 
         public bool OnKey(View v, [Android.Runtime.GeneratedEnum] Keycode keyCode, KeyEvent e)
         {
-            if (keyCode == Keycode.Del)
+            if (keyCode == Keycode.Del && e.Action == KeyEventActions.Down)
             {
                 // The cast assumes the renderer is only attached to BackspaceEntry elements; any
                 // other Entry throws here.

@@ -155,6 +155,13 @@ namespace Android.Views
     [Register("android/view/KeyEvent", DoNotGenerateAcw = true)]
     public class KeyEvent : Java.Lang.Object
     {
+        public KeyEventActions Action { get; internal set; }
+    }
+
+    public enum KeyEventActions
+    {
+        Down = 0,
+        Up = 1
     }
 
     public enum Keycode
