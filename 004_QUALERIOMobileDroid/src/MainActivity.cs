@@ -136,14 +136,19 @@ namespace QUALERIO.Mobile.Droid
         private static void LogError(string error)
         {
             Task.Run(async () => {
-                _app.Logout();
+                try
+                {
+                    _app?.Logout();
 
-                _app.LogError(error, null);
+                    _app?.LogError(error, null);
 
-                await Task.Delay(2000);
-
-                // Signal completion
-                resetEvent.Set();
+                    await Task.Delay(2000);
+                }
+                finally
+                {
+                    // Signal completion
+                    resetEvent.Set();
+                }
             });
 
             // Wait for signal from LogError
