@@ -365,11 +365,12 @@ namespace QUALERIO.Mobile.Droid
 			} catch(Exception ex)
 			{
 				_app.LogError(ex, "Error while on android picture taken ");
+				RaiseOnMediaPicked(new MediaPickedEventArgs(_requestID, ex));
 			}
 			
 
-			// The activity finishes even when saving failed; in that case no MediaPicked event is
-			// raised.
+			// The activity finishes even when saving failed; in that case the MediaPicked event
+			// carries the error.
 			Finish();
 		}
 

@@ -136,9 +136,18 @@ namespace QUALERIO.Tests.Claims
                 TapWhen(phone, "Take photo");
                 TapWhen(phone, "[Cancel]");          // the first photo: cancelling would discard the claim
                 TapWhen(phone, "Keep claim");
-                TapWhen(phone, "[image Lolly]");     // the shutter
-                Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
+                // Storage that can't be written (a file where the photos' folder goes): the claim says the photo wasn't added.
                 var app = (App)phone.Application;
+                var folder = app.DeviceInfo.GetFullPath(Constants.ImageOptions.Directory);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder);
+                File.WriteAllText(folder, "");
+                TapWhen(phone, "[image Lolly]");     // the shutter
+                Assert.True(phone.WaitUntil(s => s.Contains("The photo could not be added."), Wait), phone.Render());
+                File.Delete(folder);
+                TapWhen(phone, "Take photo");
+                TapWhen(phone, "[image Lolly]");
+                Assert.True(phone.WaitUntil(s => s.Contains("IMG_"), Wait), phone.Render());
                 var saved = File.ReadAllBytes(app.DeviceInfo.GetFullPath(Constants.ImageOptions.Directory, app.User.CurrentSubmission.ActiveReceipt.Images.Single().FileName));
                 using (var codec = SKCodec.Create(new SKMemoryStream(saved)))
                 using (var photo = SKBitmap.Decode(saved))
