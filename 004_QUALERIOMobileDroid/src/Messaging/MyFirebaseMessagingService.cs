@@ -92,7 +92,7 @@ namespace QUALERIO.Mobile.Droid.Messaging
                 // notification.
                 var title = message.GetNotification()?.Title;
                 var messageBody = message.GetNotification()?.Body;
-                Log.Debug(TAG, messageBody);
+                Log.Debug(TAG, messageBody ?? string.Empty);
                 var builder = new NotificationCompat.Builder(this, MainActivity.CHANNEL_ID)
                           .SetAutoCancel(true)
                           .SetSmallIcon(QUALERIO.Mobile.Droid.Resource.Drawable.ic_app)
