@@ -219,7 +219,7 @@ namespace QUALERIO.Mobile.ContentPages.FundsReversal
             PayrollNumberPicker.Effects.Add(new EntryNoBorderEffect());
             var payrollBehavior = new EventToCommandBehavior();
             payrollBehavior.SetValue(EventToCommandBehavior.EventNameProperty, "SelectedIndexChanged");
-            payrollBehavior.SetBinding(EventToCommandBehavior.CommandProperty, "SelectedPaymentType.TriggerValidationCommand");
+            payrollBehavior.SetBinding(EventToCommandBehavior.CommandProperty, "SelectedPayrollNumber.TriggerValidationCommand");
             PayrollNumberPicker.Behaviors.Add(payrollBehavior);
             formGrid.Children.Add(PayrollNumberPicker);
 
