@@ -200,8 +200,8 @@ namespace QUALERIO.Mobile.Helpers
             // string instead.
             if (value == null)
                 value = "";
-            // Not awaited: the method returns before the secure write has completed.
-            SecureStorage.SetAsync(key, value);
+            // Blocks the caller until the secure write finishes, so later reads see the new value.
+            SecureStorage.SetAsync(key, value).GetAwaiter().GetResult();
         }
     }
 }
