@@ -314,13 +314,13 @@ namespace QUALERIO.Mobile
                 case ReceiptType.SubmissionType.FMNL_VehicleReimbursement:
                 case ReceiptType.SubmissionType.SMNL_VehicleReimbursement:
                     tag = "VehicleReimbursement";
-                    sbfilter.Append("<VehicleRegistration>" + VehicleRegistration + "</VehicleRegistration>");
+                    sbfilter.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
                     break;
                 case ReceiptType.SubmissionType.FuelReimbursement:
                     tag = "FuelReimbursement";
-                    sbfilter.Append("<VehicleRegistration>" + VehicleRegistration + "</VehicleRegistration>");
+                    sbfilter.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
                     sbfilter.Append($"<ODOReading>{ODOReading}</ODOReading>");
-                    sbfilter.Append("<FuelType>" + FuelType + "</FuelType>");
+                    sbfilter.Append("<FuelType>" + XmlText(FuelType) + "</FuelType>");
                     sbfilter.Append($"<Litres>{Litres}</Litres>");
                     break;
                 case ReceiptType.SubmissionType.TravelReimbursement:
@@ -355,7 +355,7 @@ namespace QUALERIO.Mobile
                     if (PaymentType == ReceiptType.PaymentType.DirectPayment && !String.IsNullOrWhiteSpace(StateTerritory))
                     {
                         var state = StateTerritory.ToUpper();
-                        sbfilter.Append("<StateTerritoryData>" + state + "</StateTerritoryData>");
+                        sbfilter.Append("<StateTerritoryData>" + XmlText(state) + "</StateTerritoryData>");
                         if (state == "NSW")
                             sbfilter.Append($"<CTPData>{CtpData}</CTPData>");
                     }
@@ -384,12 +384,12 @@ namespace QUALERIO.Mobile
 
             if (receiptType == ReceiptType.SubmissionType.VehicleInsuranceReimbursement)
             {
-                sb.Append("<VehicleRegistration>" + VehicleRegistration + "</VehicleRegistration>");
+                sb.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
             }
 
             if (receiptType == ReceiptType.SubmissionType.VehicleRegEvrarexReimbursement)
             {
-                sb.Append("<VehicleRegistration>" + VehicleRegistration + "</VehicleRegistration>");
+                sb.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
                 // A missing new expiry date defaults to tomorrow.
                 var regDate = (NewRegExpiryDate ?? DateTime.Today.AddDays(1)).ToString("dd/MM/yyyy", culture);
                 sb.Append("<NewRegistrationExpiryDateData>" + regDate + "</NewRegistrationExpiryDateData>");
@@ -399,6 +399,11 @@ namespace QUALERIO.Mobile
 
             sb.Append("</FormType>");
             return sb.ToString();
+        }
+
+        private static string XmlText(string value)
+        {
+            return value == null ? null : value.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&apos;");
         }
 
         /// <summary>
@@ -412,7 +417,7 @@ namespace QUALERIO.Mobile
             {
                 var info = "";
                 if (PaymentType == ReceiptType.PaymentType.DirectPayment && PaymentMethod == ReceiptType.PaymentMethod.DirectTransfer
-                    && BSB.Length > 2 && AccountNumber.Length > 4)
+                    && BSB?.Length > 2 && AccountNumber?.Length > 4)
                 {
                     info = "BSB: xxx-x" + BSB.Substring(BSB.Length - 2) + " Acc: xxxxx" + AccountNumber.Substring(AccountNumber.Length - 4);
                 }
