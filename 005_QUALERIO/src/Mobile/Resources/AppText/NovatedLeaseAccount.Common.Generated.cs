@@ -727,25 +727,24 @@ namespace QUALERIO.Mobile.Resources.AppText
 			get { return CMS.GetValue(SectionName, "YourDetails", false); }
         }
 		/// <summary>
-		/// Parsed with double.Parse on every read, using the current culture, so the stored text
-		/// must use that culture's decimal separator. Under a culture whose decimal separator is a
-		/// comma, "0.5" reads the dot as a group separator and gives 5, not 0.5. A null value
+		/// Parsed with double.Parse on every read, using the invariant culture, so the stored text
+		/// must use a dot as its decimal separator whatever the device culture is. A null value
 		/// throws ArgumentNullException and non-numeric text throws FormatException, both at the
 		/// point of reading; there is no fallback default. Xamarin.Forms opacity is on a 0 to 1
 		/// scale.
 		/// </summary>
 		public static double TileOverlayOpacity
 		{
-			get { return double.Parse(CMS.GetValue(SectionName, "TileOverlayOpacity", false)); }
+			get { return double.Parse(CMS.GetValue(SectionName, "TileOverlayOpacity", false), System.Globalization.CultureInfo.InvariantCulture); }
         }
 		/// <summary>
-		/// Follows the same parsing rules as TileOverlayOpacity. The decimal separator depends on
-		/// the culture, and a null or non-numeric stored value throws instead of falling back to a
+		/// Follows the same parsing rules as TileOverlayOpacity. The decimal separator is always
+		/// a dot, and a null or non-numeric stored value throws instead of falling back to a
 		/// default.
 		/// </summary>
 		public static double EnquiryFormOverlayOpacity
 		{
-			get { return double.Parse(CMS.GetValue(SectionName, "EnquiryFormOverlayOpacity", false)); }
+			get { return double.Parse(CMS.GetValue(SectionName, "EnquiryFormOverlayOpacity", false), System.Globalization.CultureInfo.InvariantCulture); }
         }
 		/// <summary>
 		/// Colour values are plain text. Conversion to a colour, and the handling of an
