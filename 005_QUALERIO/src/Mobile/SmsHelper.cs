@@ -192,6 +192,8 @@ namespace QUALERIO.Mobile
             ShowLoader(false);
             Device.BeginInvokeOnMainThread(async () =>
             {
+                try
+                {
                 var result = e.Result.Result;
 
                 if (result == QUALERIO.RexxOnline.Mobile.Entities.ValidateSmsResultType.Valid)
@@ -252,6 +254,11 @@ namespace QUALERIO.Mobile
                             OnValidate?.Invoke(new OnValidateEventArgs { IsValid = false, Error = errorText });
                         });
                     });
+                }
+                }
+                catch (System.Exception ex)
+                {
+                    App.PreventCrash(ex);
                 }
             });
         }
