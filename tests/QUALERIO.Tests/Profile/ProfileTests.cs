@@ -29,6 +29,10 @@ namespace QUALERIO.Tests.Profile
                 phone.Tap("Email address");
                 Assert.True(phone.WaitUntil(s => s.Contains("CURRENT EMAIL ADDRESS"), Support.SignIn.Wait), phone.Render());
                 phone.Tap("Add new email address");
+                // A space typed for the dot: the whole entry must be an address, not only its end.
+                phone.Type("(Email address)", "sam taylor@taylor.example");
+                phone.Tap("Save");
+                Assert.True(phone.WaitUntil(s => s.Contains("The email address is not valid."), Support.SignIn.Wait), phone.Render());
                 phone.Type("(Email address)", "sam@taylor.example");
                 phone.Tap("Save");
                 Assert.True(phone.WaitUntil(s => s.Contains("CURRENT EMAIL ADDRESS") && s.Contains("sam@taylor.example"), Support.SignIn.Wait), phone.Render());

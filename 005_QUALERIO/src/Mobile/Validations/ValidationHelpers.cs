@@ -196,7 +196,7 @@ namespace QUALERIO.Mobile.Validations
             try
             {
                 string val = value as string;
-                Regex re = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?",RegexOptions.IgnoreCase);
+                Regex re = new Regex(@"^[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?$",RegexOptions.IgnoreCase);
                 // A null value makes IsMatch throw, which the catch turns into false.
                 return re.IsMatch(val);
             }
