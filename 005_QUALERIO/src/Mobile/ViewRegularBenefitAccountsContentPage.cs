@@ -251,7 +251,7 @@ namespace QUALERIO.Mobile
                     buttonGrid.ColumnDefinitions.Add(new ColumnDefinition() { Width = new GridLength(.2, GridUnitType.Star) });
                     var editButton = GetAppButton(ViewModel.EditRegularBenefitAccountLabel);
                     editButton.HorizontalOptions = LayoutOptions.EndAndExpand;
-                    editButton.Clicked += (sender, args) => OnEdit(details);
+                    editButton.Clicked += (sender, args) => OnEditReimbursementDetails(details);
                     buttonGrid.Children.Add(editButton, 1, 0);
                     grid.Children.Add(buttonGrid, 0, rowNumber++);
                 }

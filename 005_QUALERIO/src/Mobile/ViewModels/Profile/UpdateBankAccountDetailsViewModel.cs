@@ -51,7 +51,10 @@ namespace QUALERIO.Mobile.ViewModels
                 _bsbLoad = Task.Run(ValidBSBLookupRule.LoadBsbArray);
         }
 
-        /// <summary>The reimbursement account to change; null: the current package's.</summary>
+        /// <summary>
+        /// The reimbursement account to change; null: the current package's. One given by its BSB and number alone (the
+        /// regular benefit accounts page's) takes its id and employee from the package that holds it.
+        /// </summary>
         public void Load(ReimbursementDetails details)
         {
             if (details == null)
@@ -64,24 +67,21 @@ namespace QUALERIO.Mobile.ViewModels
                     AccountNo = account?.AccountNo, SourceType = account?.SourceType ?? package?.SourceType ?? SystemType.NotSet
                 };
             }
+            else if (details.ID == 0)
+            {
+                var owner = (App.User.Employee?.Packages ?? new Package[0]).SelectMany(p => (p.ReimbursementAccounts ?? new ReimbursementAccount[0]).Select(a => (p, a)))
+                    .FirstOrDefault(x => x.a.AccountNo == details.AccountNo && x.a.BSBNo == details.Bsb);
+                details.ID = owner.a?.ID ?? 0;
+                details.EmployeeId = owner.p?.EmployeeID ?? 0;
+            }
             Reimbursement = details;
             Title = Resources.AppText.Profile.SubTitleBankAccount;
             CurrentAccount = $"{details.Name} {RegularBenefitAccountDetails.Format(details.Bsb, details.AccountNo)}".Trim();
         }
 
-        /// <summary>A regular benefit's account; the reimbursement account (the regular benefit accounts page lists it too) is changed as such.</summary>
+        /// <summary>A regular benefit's account.</summary>
         public void Load(RegularBenefitAccountDetails details)
         {
-            if (details.IsReimbursementAccount)
-            {
-                var package = App.User.Employee?.Packages?.FirstOrDefault(p => p.EmployeeID == details.EmployeeId);
-                var account = package?.ReimbursementAccounts?.FirstOrDefault(a => a.AccountNo == details.AccountNo && a.BSBNo == details.Bsb);
-                Load(new ReimbursementDetails
-                {
-                    ID = account?.ID ?? 0, EmployeeId = details.EmployeeId, Name = details.AccountName, Bsb = details.Bsb, AccountNo = details.AccountNo, SourceType = details.SourceType
-                });
-                return;
-            }
             RegularAccount = details;
             Title = details.BenefitName;
             CurrentAccount = $"{details.AccountName} {RegularBenefitAccountDetails.Format(details.Bsb, details.AccountNo)}".Trim();
