@@ -121,7 +121,7 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
                     // Shown only with online claims on, claimable benefit groups and reimbursement
                     // accounts. EE_ERID joins the IDs as text: EmployeeID 123 and MasterID 45 give
                     // "12345".
-                    if (package.Employer.OnlineClaimEnabled && hasClaimableBGs && hasReimbursementAcctounts)
+                    if (package.Employer != null && package.Employer.OnlineClaimEnabled && hasClaimableBGs && hasReimbursementAcctounts)
                     {
                         package.Displayable = true;
                         package.EE_ERID = package.EmployeeID.ToString() + package.Employer.MasterID.ToString();
