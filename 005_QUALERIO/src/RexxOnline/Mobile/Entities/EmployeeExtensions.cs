@@ -28,9 +28,9 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
         {
             try
             {
-                // Returns 0 when no package matches. The cast of a null int? throws, and a package
-                // with a null Employer throws too; the catch turns either into 0.
-                return (int)employee?.Packages?.FirstOrDefault(p => p.Employer.ID == employerId)?.EmployeeID;
+                // Returns 0 when no package matches. The cast of a null int? throws, and the catch
+                // turns it into 0. Packages with a null Employer are skipped.
+                return (int)employee?.Packages?.FirstOrDefault(p => p.Employer?.ID == employerId)?.EmployeeID;
             }
             catch (Exception ex)
             {
