@@ -340,6 +340,8 @@ namespace QUALERIO.RexxOnline.Mobile.Entities
         {
             get
             {
+                    if (ClaimBenefitGroups == null)
+                        return new List<BenefitGroup>();
                     return ClaimBenefitGroups.Where(x => x.Displayable).ToList();
             }
         }
