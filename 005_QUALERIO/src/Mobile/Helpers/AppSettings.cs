@@ -122,7 +122,7 @@ namespace QUALERIO.Mobile.Helpers
                 try
                 {
                     var employeeEmployerId = EmployeeExtensions.GetSelectedEmployeeIdAndEmployerId();
-                    var package = App.User.Employee.Packages.FirstOrDefault(x => x.Employer.ID == App.EmployerSelected); 
+                    var package = App.User.Employee.Packages.FirstOrDefault(x => x.Employer?.ID == App.EmployerSelected); 
                     var key = Constants.Caching.HasDismissedAtCapNotification.FormatWith(employeeEmployerId.Item1, employeeEmployerId.Item2);
                     var result = Preferences.Get(key, false);
                     return result;
@@ -138,7 +138,7 @@ namespace QUALERIO.Mobile.Helpers
                 try
                 {
                     var employeeEmployerId = EmployeeExtensions.GetSelectedEmployeeIdAndEmployerId();
-                    var package = App.User.Employee.Packages.FirstOrDefault(x => x.Employer.ID == App.EmployerSelected);
+                    var package = App.User.Employee.Packages.FirstOrDefault(x => x.Employer?.ID == App.EmployerSelected);
 
                     var key = Constants.Caching.HasDismissedAtCapNotification.FormatWith(employeeEmployerId.Item1, employeeEmployerId.Item2);
                     Preferences.Set(key, value);

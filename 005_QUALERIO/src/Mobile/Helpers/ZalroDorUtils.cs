@@ -13,7 +13,7 @@ namespace QUALERIO.Mobile.Helpers
         /// Package of the selected employee whose employer ID matches App.EmployerSelected. Null
         /// when none matches.
         /// </summary>
-        public static Package CurrentPackage => EmployeeExtensions.GetSelectedEmployee().Packages.Where(x => x.Employer.ID == App.EmployerSelected).Select(x => x).FirstOrDefault();
+        public static Package CurrentPackage => EmployeeExtensions.GetSelectedEmployee().Packages.Where(x => x.Employer?.ID == App.EmployerSelected).Select(x => x).FirstOrDefault();
         public static Employer SelectedEmployer => EmployeeExtensions.GetSelectedEmployer();
         public static Employee SelectedEmployee => EmployeeExtensions.GetSelectedEmployee();
 
