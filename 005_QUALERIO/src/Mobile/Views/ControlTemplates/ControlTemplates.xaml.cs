@@ -11,7 +11,7 @@ namespace QUALERIO.Mobile.Views.ControlTemplates
 			// Loads the XAML resources, DashboardTileStyle included; without it the dictionary is
 			// empty.
 			InitializeComponent();
-			// The templates built in code (.2, .4, .5), under the keys the tiles and the application steps look up.
+			// The templates built in code (LoadStepTemplate, LeadGenerationTileTemplate, DashboardTileTemplate), under the keys the tiles and the application steps look up.
 			Add("DashboardTileTemplate", new ControlTemplate(new ma { parentValues = new object[] { this } }.LoadDataTemplate));
 			Add("DashboardLeadGenerationTileTemplate", new ControlTemplate(new LeadGenerationTileTemplate().LoadDataTemplate));
 			Add("RentalPaymentSectionTemplate", new ControlTemplate(LoadStepTemplate));

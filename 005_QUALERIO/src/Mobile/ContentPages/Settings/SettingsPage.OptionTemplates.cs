@@ -9,7 +9,7 @@ namespace QUALERIO.Mobile.ContentPages.Settings
     {
         private SettingsPage SettingsPageRef;
 
-        /// <summary>The row template of InitializeComponent's (SettingsPage.2) three option lists.</summary>
+        /// <summary>The row template of InitializeComponent's (SettingsPage.Layout) three option lists.</summary>
         private class ChangePinOptionTemplate
         {
             public SettingsPage root;
