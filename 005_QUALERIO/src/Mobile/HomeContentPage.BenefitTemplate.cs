@@ -7,7 +7,7 @@ namespace QUALERIO.Mobile
 {
     public partial class HomeContentPage : QUALERIOContentPage
     {
-        private sealed partial class dc
+        private sealed partial class BenefitTemplate
         {
             /// <summary>
             /// Builds one benefits-list row: the name, then the amount grid, then the chevron, side

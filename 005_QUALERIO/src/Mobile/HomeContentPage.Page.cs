@@ -42,9 +42,9 @@ namespace QUALERIO.Mobile
             return new ViewCell { View = label };
         }
 
-        object LoadBenefitTemplate() => new dc { parentValues = new object[] { this } }.LoadDataTemplate();
+        object LoadBenefitTemplate() => new BenefitTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private sealed partial class dc
+        private sealed partial class BenefitTemplate
         {
             internal object[] parentValues;
         }

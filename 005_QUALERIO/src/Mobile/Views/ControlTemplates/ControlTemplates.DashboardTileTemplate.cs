@@ -11,7 +11,7 @@ namespace QUALERIO.Mobile.Views.ControlTemplates
 {
 	public partial class ControlTemplates : ResourceDictionary
 	{
-		private sealed partial class ma
+		private sealed partial class DashboardTileTemplate
 		{
 			internal object[] parentValues;
 

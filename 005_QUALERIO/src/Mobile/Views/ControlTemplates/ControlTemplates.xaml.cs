@@ -12,7 +12,7 @@ namespace QUALERIO.Mobile.Views.ControlTemplates
 			// empty.
 			InitializeComponent();
 			// The templates built in code (LoadStepTemplate, LeadGenerationTileTemplate, DashboardTileTemplate), under the keys the tiles and the application steps look up.
-			Add("DashboardTileTemplate", new ControlTemplate(new ma { parentValues = new object[] { this } }.LoadDataTemplate));
+			Add("DashboardTileTemplate", new ControlTemplate(new DashboardTileTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
 			Add("DashboardLeadGenerationTileTemplate", new ControlTemplate(new LeadGenerationTileTemplate().LoadDataTemplate));
 			Add("RentalPaymentSectionTemplate", new ControlTemplate(LoadStepTemplate));
 			Add("HomeMortgageSectionTemplate", new ControlTemplate(LoadStepTemplate));
