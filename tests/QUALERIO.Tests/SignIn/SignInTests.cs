@@ -9,7 +9,7 @@ using static QUALERIO.Tests.Support.SignIn;
 
 namespace QUALERIO.Tests.SignInPages
 {
-    // Signing in (issue 6) through the launcher activity against the stand-in back end (a fresh one per test), as a user
+    // Signing in through the launcher activity against the stand-in back end (a fresh one per test), as a user
     // does: B2C sign-in through the tenant's pages, user ID and password, the saved accounts, and the move to B2C.
     [Collection(nameof(Pin.PinTests))]
     public class SignInTests : IDisposable
