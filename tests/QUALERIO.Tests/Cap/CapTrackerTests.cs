@@ -8,7 +8,7 @@ using Xunit;
 
 namespace QUALERIO.Tests.Cap
 {
-    // The cap tracker and putting deductions on hold (job 20); returning funds to payroll: a request, the history, a delete (job 21).
+    // The cap tracker and putting deductions on hold; returning funds to payroll: a request, the history, a delete.
     public class CapTrackerTests : IClassFixture<BackendFixture>
     {
         readonly BackendFixture _backend;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace QUALERIO.Tests.History
 {
-    // Claim history (job 12): the claims list and a claim's details, over the REST GetClaimsHistory.
+    // Claim history: the claims list and a claim's details, over the REST GetClaimsHistory.
     public class ClaimsTests : IClassFixture<BackendFixture>
     {
         readonly BackendFixture _backend;

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace QUALERIO.Tests.History
 {
-    // Payment status (job 13): the summary, a benefit category's payment plans and one plan, over REST.
+    // Payment status: the summary, a benefit category's payment plans and one plan, over REST.
     public class PaymentStatusTests : IClassFixture<BackendFixture>
     {
         readonly BackendFixture _backend;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace QUALERIO.Tests.Lease
 {
-    // Novated lease (job 24), as a user takes it in the app started by the launcher: signed in through the login pages,
+    // Novated lease, as a user takes it in the app started by the launcher: signed in through the login pages,
     // from the dashboard's novated-lease tile.
     public class LeaseTests : IDisposable
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace QUALERIO.Tests.Payments
 {
-    // Rental payment and home-loan payment applications (jobs 22, 23), as a user makes them in the app the launcher
+    // Rental payment and home-loan payment applications, as a user makes them in the app the launcher
     // starts: signed in through the login pages, from "Make a claim", Living expenses; the payment status then lists them.
     public class PaymentApplicationTests : IDisposable
     {
