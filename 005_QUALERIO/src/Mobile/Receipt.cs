@@ -314,13 +314,13 @@ namespace QUALERIO.Mobile
                 case ReceiptType.SubmissionType.FMNL_VehicleReimbursement:
                 case ReceiptType.SubmissionType.SMNL_VehicleReimbursement:
                     tag = "VehicleReimbursement";
-                    sbfilter.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
+                    sbfilter.Append("<VehicleRegistration>" + System.Security.SecurityElement.Escape(VehicleRegistration) + "</VehicleRegistration>");
                     break;
                 case ReceiptType.SubmissionType.FuelReimbursement:
                     tag = "FuelReimbursement";
-                    sbfilter.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
+                    sbfilter.Append("<VehicleRegistration>" + System.Security.SecurityElement.Escape(VehicleRegistration) + "</VehicleRegistration>");
                     sbfilter.Append($"<ODOReading>{ODOReading}</ODOReading>");
-                    sbfilter.Append("<FuelType>" + XmlText(FuelType) + "</FuelType>");
+                    sbfilter.Append("<FuelType>" + System.Security.SecurityElement.Escape(FuelType) + "</FuelType>");
                     sbfilter.Append($"<Litres>{Litres}</Litres>");
                     break;
                 case ReceiptType.SubmissionType.TravelReimbursement:
@@ -355,7 +355,7 @@ namespace QUALERIO.Mobile
                     if (PaymentType == ReceiptType.PaymentType.DirectPayment && !String.IsNullOrWhiteSpace(StateTerritory))
                     {
                         var state = StateTerritory.ToUpper();
-                        sbfilter.Append("<StateTerritoryData>" + XmlText(state) + "</StateTerritoryData>");
+                        sbfilter.Append("<StateTerritoryData>" + System.Security.SecurityElement.Escape(state) + "</StateTerritoryData>");
                         if (state == "NSW")
                             sbfilter.Append($"<CTPData>{CtpData}</CTPData>");
                     }
@@ -384,12 +384,12 @@ namespace QUALERIO.Mobile
 
             if (receiptType == ReceiptType.SubmissionType.VehicleInsuranceReimbursement)
             {
-                sb.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
+                sb.Append("<VehicleRegistration>" + System.Security.SecurityElement.Escape(VehicleRegistration) + "</VehicleRegistration>");
             }
 
             if (receiptType == ReceiptType.SubmissionType.VehicleRegEvrarexReimbursement)
             {
-                sb.Append("<VehicleRegistration>" + XmlText(VehicleRegistration) + "</VehicleRegistration>");
+                sb.Append("<VehicleRegistration>" + System.Security.SecurityElement.Escape(VehicleRegistration) + "</VehicleRegistration>");
                 // A missing new expiry date defaults to tomorrow.
                 var regDate = (NewRegExpiryDate ?? DateTime.Today.AddDays(1)).ToString("dd/MM/yyyy", culture);
                 sb.Append("<NewRegistrationExpiryDateData>" + regDate + "</NewRegistrationExpiryDateData>");
@@ -399,11 +399,6 @@ namespace QUALERIO.Mobile
 
             sb.Append("</FormType>");
             return sb.ToString();
-        }
-
-        private static string XmlText(string value)
-        {
-            return value == null ? null : value.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&apos;");
         }
 
         /// <summary>
