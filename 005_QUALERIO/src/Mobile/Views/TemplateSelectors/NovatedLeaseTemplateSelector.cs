@@ -29,11 +29,11 @@ namespace QUALERIO.Mobile.Views.TemplateSelectors
                 case NovatedLeaseDetailsHeaderCellModel _:
                     return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailHeaderCell)));
                 case NovatedLeaseDetailsBaseInsuranceCellModel _:
-                    return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailsBaseInsuranceCellModel)));
+                    return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailHeaderCell)));
                 case NovatedLeaseDetailsComprehensiveInsuranceCellModel _:
-                    return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailsComprehensiveInsuranceCellModel)));
+                    return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailHeaderCell)));
                 case NovatedLeaseDetailsExtendedWarrantyInsuranceCellModel _:
-                    return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailsExtendedWarrantyInsuranceCellModel)));
+                    return _headerTemplate ?? (_headerTemplate = new DataTemplate(typeof(NovatedLeaseDetailHeaderCell)));
                 case PhoneNumberCellModel _:
                     return _phoneNumberTemplate ?? (_phoneNumberTemplate = new DataTemplate(typeof(PhoneNumberCell)));
                 // Simple cells split on IsGroupHeader. Ordinary rows show as key-value pairs and
